@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eHudBuyEventClick : MonoBehaviour
+{
+	void OnClick() 
+	{
+		cShop.BuyEBundle();
+	}
+}

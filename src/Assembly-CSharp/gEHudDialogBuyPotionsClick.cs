@@ -1,0 +1,14 @@
+using UnityEngine;
+using Framework;
+using Framework.States;
+
+public class eHudDialogBuyPotionsClick : MonoBehaviour {
+	
+	void OnClick() {
+		cShop.SetCameraSnap(ShopCameraSnapTabs.snapPotion);
+		gSimulation.isMenuRedirected = false;
+		cUI.redirectOnCloseUI = cUI.UI.mainMenu;
+		cUI.sender = cUI.UI.mainMenu;
+		cUI.SetUI(cUI.UI.shop);
+	}
+}

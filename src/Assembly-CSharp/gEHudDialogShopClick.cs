@@ -1,0 +1,20 @@
+using UnityEngine;
+using Framework;
+using Framework.States;
+using Framework.UI;
+
+
+public class eHudDialogShopClick : MonoBehaviour
+{
+
+	public bool offerWallOpen;
+
+	void OnClick()
+	{
+		cShop.isFreeShopRedirect = offerWallOpen;
+		cHudDialogs.CloseDialog();
+		cUI.redirectOnCloseUI = cUI.UI.mainMenu	;
+		cUI.sender = cUI.UI.mainMenu;
+		cUI.SetUI(cUI.UI.shop);
+	}
+}

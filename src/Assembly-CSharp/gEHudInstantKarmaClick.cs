@@ -1,0 +1,16 @@
+using UnityEngine;
+using Framework;
+using Framework.States;
+
+public class eHudInstantKarmaClick : MonoBehaviour
+{
+	void OnClick() 
+	{
+		if(cTutorial.isTutorialMode)
+		{
+			return;
+		}
+		cAudio.PlaySound(cAudio.Sound.InstantKarmaOpen);
+		cInstantKarma.ShowInstantKarmaDialog();
+	}
+}

@@ -1,0 +1,23 @@
+using UnityEngine;
+using Framework;
+using Framework.States;
+
+public class eMagnetInner : MonoBehaviour
+{
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "smallCoin")
+        {
+            pCoinState coin = other.GetComponent<pCoinState>();
+            coin.touchingMagnet = true;
+        }
+    }
+    void OnTriggerExit(Collider other)
+    {
+        if (other.tag == "smallCoin")
+        {
+            pCoinState coin = other.GetComponent<pCoinState>();
+            coin.touchingMagnet = false;
+        }
+    }
+}

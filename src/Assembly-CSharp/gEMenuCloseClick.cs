@@ -1,0 +1,26 @@
+using UnityEngine;
+using Framework;
+using Framework.UtilityExtensions;
+
+public class eMenuCloseClick : MonoBehaviour {
+
+    public GameObject dialogGrpoup;
+    private TweenScale tweenComp;
+
+    void OnClick()
+    {
+		cHudDialogs.dialogBusy = false;
+		if(PigmeUmbrella.isActivated && cMasterPrefs.Instance.AfxSoundOn)
+		{
+			NGUITools.SetActive(GameObject.Find("AudioReferences").GetComponent<pAudioReferences>().PigmySpinningSound.gameObject,true);
+		}
+		Close();
+    }
+
+    void Close()
+    {
+		DebugUtility.Debug.Log("menu close called.......");
+        cMainMenu.CloseMenuDialog();
+    }
+
+}

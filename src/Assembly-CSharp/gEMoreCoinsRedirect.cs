@@ -1,0 +1,30 @@
+using UnityEngine;
+using Framework;
+using Framework.States;
+
+public class eMoreCoinsRedirect : MonoBehaviour
+{
+	public bool offerWallOpen;
+	public bool sendEvent;
+
+	void OnClick()
+	{
+		if(sendEvent)
+		{
+			if(cHud.isPowerUpActive())
+			{
+				cAudio.PlaySound(cAudio.Sound.tutorialProgress);
+				return;
+			}
+			cAnalyticsInterface.BankFreeHud();
+		}
+
+		cShop.isFreeShopRedirect = offerWallOpen;
+		cUI.redirectOnCloseUI = cUI.UI.mainMenu	;
+		cUI.sender = cUI.UI.outOfCoins;
+		gSimulation.isMenuRedirected = false;
+		cUI.SetUI(cUI.UI.shop);
+
+	}
+
+}

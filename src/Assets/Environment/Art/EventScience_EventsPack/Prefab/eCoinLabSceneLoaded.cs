@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eCoinLabSceneLoaded : MonoBehaviour
+{
+    void Awake()
+    {
+        cCoinLab.OnOpen(gameObject);
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+using LitJson;
+
+public class UnityAdsDelegate : MonoBehaviour {
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eFeedback : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.SendFeedback ();
+	}
+}

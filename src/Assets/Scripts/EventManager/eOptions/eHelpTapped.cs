@@ -1,0 +1,10 @@
+using Utilities;
+using UnityEngine;
+
+public class eHelpTapped : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.GotoHelp ();
+	}
+}

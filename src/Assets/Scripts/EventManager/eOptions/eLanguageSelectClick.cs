@@ -1,0 +1,15 @@
+using UnityEngine;
+using Utilities;
+
+public class eLanguageSelectClick : MonoBehaviour
+{
+	void Start ()
+	{
+	
+	}
+
+	void OnClick ()
+	{
+		cOptions.ShowSelectLanguageDialog ();
+	}
+}

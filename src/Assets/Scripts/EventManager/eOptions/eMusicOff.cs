@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eMusicOff : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.MusicOff ();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eMusicOn : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.MusicOn ();
+	}
+}

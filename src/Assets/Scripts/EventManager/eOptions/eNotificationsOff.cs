@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eNotificationsOff : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.NotificationsOff ();
+	}
+}

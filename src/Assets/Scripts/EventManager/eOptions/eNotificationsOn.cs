@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eNotificationsOn : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.NotificationsOn ();
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Utilities;
+
+public class eOptionSceneHelper : MonoBehaviour
+{
+	void Awake ()
+	{
+		cOptions.Initialize ();
+		cOptions.OnOpen (gameObject);
+	}
+}

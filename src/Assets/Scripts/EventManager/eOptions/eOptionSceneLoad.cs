@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eOptionSceneLoad : MonoBehaviour
+{
+	void Awake ()
+	{
+		cOptions.OnOpen (gameObject);
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eOptionsClose : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cUI.SetUI (cUI.UI.mainMenu);
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using Utilities;
+
+public class eSelectLanguage : MonoBehaviour
+{
+	public string id;
+
+	void OnClick ()
+	{
+		cOptions.CloseLanguageSelect ();
+		cLocalization.SetNewLanguage (id);
+	}
+}

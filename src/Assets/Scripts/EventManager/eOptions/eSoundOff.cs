@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eSoundOff : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.SoundOff ();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eSoundOn : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.SoundOn ();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using Utilities;
+
+public class eVibration : MonoBehaviour
+{
+	void OnClick ()
+	{
+		cOptions.ToggleVibration ();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class eRewardsClick : MonoBehaviour
+{
+    public GameObject hud;
+
+    void OnClick ()
+    {
+    }
+}

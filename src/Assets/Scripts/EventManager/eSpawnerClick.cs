@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eSpawnerClick : MonoBehaviour
+{
+    void OnClick ()
+    {
+        cUI.SetUI(cUI.UI.spawner);
+    }
+}

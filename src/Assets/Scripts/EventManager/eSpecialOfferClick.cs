@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eSpecialOfferClick : MonoBehaviour
+{
+    void OnClick ()
+    {
+        cHudDialogs.ShowSpecialOfferDialog();
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eTutorialClick : MonoBehaviour
+{
+    void OnClick()
+    {
+        Application.OpenURL(gSimulation.tutorialVideoUrl);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class wxSharePrizeMethAwake : MonoBehaviour
+{
+	void Awake ()
+	{
+		GetComponent<MeshRenderer> ().material.mainTexture = Resources.Load("MeshPostCard_" + PlayPrefs.GetInt("MeshPostCardCount", -1)) as Texture2D;
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+ 
+public class eSpeedUpOK : MonoBehaviour 
+{
+
+	void OnClick()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using DebugUtility;
+using UnityEngine;
+
+public class eSubmitCrash : MonoBehaviour
+{
+
+    void OnClick()
+    {
+        cCrashController.HandleSubmitClick();
+    }
+}
+public class eCancelCrash : MonoBehaviour
+{
+
+    void OnClick()
+    {
+        cCrashController.HandleCancelClick();
+    }
+}

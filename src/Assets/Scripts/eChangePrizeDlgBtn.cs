@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class eChangePrize : MonoBehaviour
+{
+    void OnClick()
+    {
+        if (cTutorial.isTutorialMode) return;
+
+        cHudDialogs.ShowChangeUpcomingDialog();
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class eBetBucks : MonoBehaviour
+{
+
+    void OnClick()
+    {
+        cSlot.betBucksFactorIndex++;
+        cSlot.UpdateBetBucks();
+    }
+}

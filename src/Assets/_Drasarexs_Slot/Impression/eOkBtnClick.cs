@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class eOkBtnClick : MonoBehaviour
+{
+  
+    void OnClick()
+    {
+        cSlot.HideDiamonddialog();
+     }
+}

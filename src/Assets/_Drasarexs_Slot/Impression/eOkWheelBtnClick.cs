@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class eOkWheelBtnClick : MonoBehaviour {
+
+    void OnClick()
+    {
+        cWheel.HideDiamondDialog();
+    }
+
+}

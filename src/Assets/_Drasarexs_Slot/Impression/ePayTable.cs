@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class ePayTable : MonoBehaviour
+{
+
+    void OnClick()
+    {
+        cSlot.ShowPayTableDlg();
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eShopDlgClosed : MonoBehaviour 
+{
+    public void OnClick()
+    {
+       cHudDialogs.ClosePurchaseDialog();
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class eShopSceneHelper : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Awake () 
+    {
+        cShop.OnOpen(gameObject);
+	}
+}

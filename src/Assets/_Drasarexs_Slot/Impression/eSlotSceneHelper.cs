@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class eSlotSceneHelper : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+        cSlot.OnOpen();
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class eSpin : MonoBehaviour
+{
+    void OnClick()
+    {
+        cSlot.HighlightComingSoon();
+
+    }
+}

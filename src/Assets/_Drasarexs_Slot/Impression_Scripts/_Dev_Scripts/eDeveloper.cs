@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ResetTable : MonoBehaviour {
+
+    public void OnClick()
+    {
+        cDevSpawner.ResetTable();
+    }
+
+
+}

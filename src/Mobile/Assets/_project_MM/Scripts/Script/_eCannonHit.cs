@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class eCannonHit : MonoBehaviour {
+	public float destoryTime = 3;
+	// Use this for initialization
+	void Start () {
+		DestroyObject(gameObject, destoryTime);
+	}
+	
+	
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eTutorial : MonoBehaviour
+{
+	public void OnClick ()
+	{
+		cTutorial.ContinueTutorial();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eWheelDiamondDialog : MonoBehaviour
+{
+	public void OkayClick ()
+	{	
+		cWheel.HideDiamondDialog();
+	}
+}

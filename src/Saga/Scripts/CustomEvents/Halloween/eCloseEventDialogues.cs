@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eCloseEventDialogues : MonoBehaviour
+{
+    void OnClick()
+    {
+        cHudDialogs.HideEventRewardsCollectDialog();
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class eGrantAWishBtnClicks : MonoBehaviour
+{
+    public GrantAWishRewardTypes wishType;
+
+    void OnClick()
+    {
+        Debug.Log("GrantAwishClick");
+        CEventDialogs.GrantWish(wishType);
+    }
+}

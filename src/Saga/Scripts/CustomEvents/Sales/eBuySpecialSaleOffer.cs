@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class eBuySpecialSaleOffer : MonoBehaviour 
+{
+	void OnClick()
+	{
+		Debug.Log("Click");
+		cHudDialogs.ShowEventSaleOfferDialog();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eCoinUpgradesClicked : MonoBehaviour
+{
+    void OnClick()
+    {
+        cCoinLab.SetTab(UpgradeType.Chip, false);
+    }
+}

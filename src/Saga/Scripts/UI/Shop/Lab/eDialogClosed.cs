@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eDialogClosed : MonoBehaviour
+{
+	void OnClick()
+	{
+		cCoinLab.DialogClosed();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eSpecialUpgradesClicked : MonoBehaviour
+{
+    void OnClick()
+    {
+        cCoinLab.SetTab(UpgradeType.Special, false); 
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class pQuestCardBottomBarReferences : MonoBehaviour{
+    public UILabel currentBonusCoins, currentPartyBucks;
+}

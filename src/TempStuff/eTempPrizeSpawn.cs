@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class eTempPrizeSpawn : MonoBehaviour {
+	void OnClick()
+	{
+		cSpawner.SpawnPrize();		
+	}
+}
