@@ -1,9 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.States;
-using Framework.Home;
-using CoinParty.Ui.Treatment;
-using UnityEngine.Assertions;
 
 public class eHudDialogCancel : MonoBehaviour {
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Framework;
-using Framework.States;
 using System.Collections.Generic;
 
 public class eHudDialogOk : MonoBehaviour 

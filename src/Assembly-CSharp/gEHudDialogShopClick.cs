@@ -1,7 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.States;
-using Framework.UI;
 
 
 public class eHudDialogShopClick : MonoBehaviour

@@ -20,8 +20,8 @@ public class eHudWXShare : MonoBehaviour
 	void OnEnable()
 	{
 		hudRefs = GameObject.Find("UIHudDialogReferences").GetComponent<pUIHudDialogReferences>();
-		mTex = Resources.Load("postCard_"+PlayPrefs.GetInt("MeshPostCardCount",-1)) as Texture2D;
-		Debug.Log("MeshPostCardCount数据"+ PlayPrefs.GetInt("MeshPostCardCount",-1));
+		mTex = Resources.Load("postCard_"+PlayerPrefs.GetInt("MeshPostCardCount",-1)) as Texture2D;
+		Debug.Log("MeshPostCardCount数据"+ PlayerPrefs.GetInt("MeshPostCardCount",-1));
 		hudRefs.dlgWxSharePostCardTexture.mainTexture = mTex;
 		cHudDialogs.dialogBusy = true;
 	}
@@ -48,7 +48,7 @@ public class eHudWXShare : MonoBehaviour
 					PlayerPrefs.SetInt("WxShareFirst",1);
 				}
 			};
-		string spriteName = "postCard_"+PlayPrefs.GetInt("MeshPostCardCount",1);
+		string spriteName = "postCard_"+PlayerPrefs.GetInt("MeshPostCardCount",1);
         //保存至缓存文件夹
         string postCardFilePath = Application.persistentDataPath + "/" + spriteName;      
         if(!File.Exists(postCardFilePath))
@@ -75,17 +75,17 @@ public class eHudWXShare : MonoBehaviour
 	{
 		refs = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
 		GameObject cBanner = (GameObject)Instantiate(refs.wxSharePrize, new Vector3(-2.7f,1f,4f), Quaternion.Euler(-90f, -90f, 0));
-		int spriteId = PlayPrefs.GetInt("MeshPostCardCount",0);
+		int spriteId = PlayerPrefs.GetInt("MeshPostCardCount",0);
 		Debug.Log("MeshPostCardCount" + spriteId);
 		spriteId++;
 		if(spriteId > 5)
 		{
-			PlayPrefs.SetInt("MeshPostCardCount",1);
+			PlayerPrefs.SetInt("MeshPostCardCount",1);
 			spriteId = 1;
 		}
 		else
 		{	
-			PlayPrefs.SetInt("MeshPostCardCount",spriteId);
+			PlayerPrefs.SetInt("MeshPostCardCount",spriteId);
 		}
 		cBanner.GetComponent<MeshRenderer>().material.mainTexture = Resources.Load("MeshPostCard_"+spriteId) as Texture2D;
 		cSpawner.RegisterSpawn(refs.wxSharePrize,cBanner);

@@ -1,10 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.States;
-using Lean;
-using CustomFramework;
-using Framework.Home;
-using Framework.UI;
 
 public class eInstandKarmaCloseClick : MonoBehaviour {
 

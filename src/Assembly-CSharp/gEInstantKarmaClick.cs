@@ -1,6 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.States;
 
 
 public class eInstantKarmaClick : MonoBehaviour 

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.UI;
-using Framework.Home;
 
 public class eLabClick : MonoBehaviour 
 {

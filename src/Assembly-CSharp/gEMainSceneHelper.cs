@@ -1,10 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.UtilityExtensions;
-using Framework.UI;
-using Framework.States;
-using CustomFramework;
-using Framework.Home;
 
 public class eMainSceneHelper : MonoBehaviour
 {

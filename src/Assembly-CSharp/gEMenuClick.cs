@@ -1,7 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.UtilityExtensions;
-using Framework.UI;
 
 public class eMenuClick : MonoBehaviour
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using Framework;
-using Framework.UtilityExtensions;
 
 public class eMenuCloseClick : MonoBehaviour {
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using LitJson;
 
 public class UmengDelegate : MonoBehaviour {
 

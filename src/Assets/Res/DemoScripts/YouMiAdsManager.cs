@@ -1,7 +1,6 @@
 using System;
 
 using UnityEngine;
-using LitJson;
 
 public class YouMiAdsManager : MonoBehaviour {
 
@@ -62,7 +61,7 @@ public class YouMiAdsManager : MonoBehaviour {
 
 	public void showSplashView(){
 
-		if(PlayPrefs.GetInt ("MPK_LEVEL_COUNT", 0) > 2 ){}else{
+		if(PlayerPrefs.GetInt ("MPK_LEVEL_COUNT", 0) > 2 ){}else{
 			return;
 		}
 

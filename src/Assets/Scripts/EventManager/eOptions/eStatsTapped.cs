@@ -1,5 +1,4 @@
 using DebugUtility;
-using Utilities;
 using UnityEngine;
 
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using DG.Tweening;
  
 public class pUIGrandWheelReferences : MonoBehaviour {
 	//--------------------------------------------------------------------------
@@ -116,6 +115,8 @@ public class pUIGrandWheelReferences : MonoBehaviour {
 		tweenToLeft.duration = Random.Range(20f, 30f);
 		tweenToLeft.from = cloudSprite.transform.localPosition;
 		tweenToLeft.to = new Vector3(-470, cloudSprite.transform.localPosition.y, cloudSprite.transform.localPosition.z );
+		tweenToLeft.eventReceiver = gameObject;
+		tweenToLeft.callWhenFinished = "onFinish";
 		tweenToLeft.Play ();
 	}
 

@@ -18,7 +18,8 @@ public class eEventDialog : MonoBehaviour
 
     public void InitMultiPowerDialog()
     {
-        CEventDialogs.initializeHalloweenDialogs();
+        if (GameObject.Find("EventRefs") != null) CEventDialogs.initializeDialogs();
+        if (GameObject.Find("HalloweenRefs") != null) CEventDialogs.initializeHalloweenDialogs();
     }
 
     public void InitGrantAWishDialog()

@@ -9,7 +9,7 @@ public enum ShopCameraSnapTabs{
 	bucks=1,
 	powers=2,
 	gold=3,
-	goldBar=4
+	goldBar=4, snapBucks=1, snapSpin=2, snapPotion=3, snapGoldBar=4
 }
 
 
@@ -447,7 +447,7 @@ public static class cShop
 
     public static void PurchasesDisabled()
     {
-        if (gSimulation.platform == RuntimePlatform.OSXEditor)
+        if (gSimulation.platform == gSimulation.Platform.Apple)
             cHudDialogs.ShowEnableIOSPaymentsDialog();
     }
 
@@ -1081,13 +1081,13 @@ public static class cShop
             s_androidAmountDic = new Dictionary<string, int>();
             s_androidAmountDic["0"] = 15;
             s_androidAmountDic["1"] = 100;
-            s_androidAmountDic["2"] = 255;
+            s_androidAmountDic["2"] = 225;
             s_androidAmountDic["3"] = 350;
 
             s_androidAmountDic["4"] = 10; //钞票
             s_androidAmountDic["5"] = 25;
             s_androidAmountDic["6"] = 40;
-
+            s_androidAmountDic["20"] = 600;
             s_androidAmountDic["7"] = 5; // 奖卷
             s_androidAmountDic["8"] = 12;
             s_androidAmountDic["9"] = 20;
@@ -1103,8 +1103,8 @@ public static class cShop
             s_androidAmountDic["16"] = 1;
 
             s_androidAmountDic["17"] = 1;
-
             s_androidAmountDic["18"] = 1;
+            s_androidAmountDic["19"] = 1;
         }
 
         return s_androidAmountDic;
@@ -1178,7 +1178,7 @@ public static class cShop
             s_androidPriceDic["4"] = 6f;
             s_androidPriceDic["5"] = 12f;
             s_androidPriceDic["6"] = 18f;
-
+            s_androidPriceDic["20"] = 328f;
             s_androidPriceDic["7"] = 6f;
             s_androidPriceDic["8"] = 12f;
             s_androidPriceDic["9"] = 18f;
@@ -1196,7 +1196,7 @@ public static class cShop
             s_androidPriceDic["17"] = 9f;
 
             s_androidPriceDic["18"] = 18f;
-
+            s_androidPriceDic["19"] = 19.99f;
         }
 
         return s_androidPriceDic;
@@ -1269,7 +1269,7 @@ public static class cShop
             s_androidNameDic["4"] = "10钞票";
             s_androidNameDic["5"] = "25钞票";
             s_androidNameDic["6"] = "40钞票";
-
+            s_androidNameDic["20"] = "600钞票";
             s_androidNameDic["7"] = "5奖卷";
             s_androidNameDic["8"] = "12奖卷";
             s_androidNameDic["9"] = "20奖卷";

@@ -1,0 +1,132 @@
+// The player: a console host that does Unity's part for Coin Party (the scene list is in Scenes.cs).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+
+public static class Player
+{
+	public const float frame = 1f / 30f;
+
+	public static void Main(string[] args)
+	{
+		TextReader input = args.Length > 0 ? new StreamReader(args[0]) : Console.In;
+		Start();
+		string line;
+		while ((line = input.ReadLine()) != null)
+		{
+			if (!Command(line))
+				break;
+		}
+	}
+
+	public static void Start()
+	{
+		Host.SceneBuilder = Scenes.Build;
+		Application.LoadLevel(Scenes.first);
+		Host.Frame(frame);
+	}
+
+	public static bool Command(string line)
+	{
+		string[] words = line.Trim().Split(new char[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0 || words[0].StartsWith("#"))
+			return true;
+		switch (words[0])
+		{
+		case "click":
+			GameObject target = Holder(words[1]);
+			if (words.Length > 3)
+				target.SendMessage(words[2], words[3], SendMessageOptions.DontRequireReceiver);
+			else
+				target.SendMessage(words.Length > 2 ? words[2] : "OnClick", SendMessageOptions.DontRequireReceiver);
+			break;
+		case "wait":
+			Host.Run(float.Parse(words[1], System.Globalization.CultureInfo.InvariantCulture));
+			return true;
+		case "trigger":
+		case "collide":
+			GameObject receiver = Holder(words[1]);
+			GameObject other = Scenes.Named(words[2], receiver.transform.position);
+			if (words[0] == "trigger")
+				receiver.SendMessage("OnTriggerEnter", other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+			else
+				receiver.SendMessage("OnCollisionEnter", Host.MakeCollision(other, other.transform.position), SendMessageOptions.DontRequireReceiver);
+			break;
+		case "gui":
+			Host.PressGuiButton(line.Trim().Substring(4));
+			break;
+		case "type":
+			Host.TypeText(line.Trim().Substring(5));
+			break;
+		case "pause":
+			Host.Broadcast("OnApplicationPause", true);
+			break;
+		case "resume":
+			Host.Broadcast("OnApplicationPause", false);
+			break;
+		case "back":
+			Host.PressKey(KeyCode.Escape);
+			break;
+		case "quit":
+			Host.Broadcast("OnApplicationQuit", null);
+			PlayerPrefs.Save();
+			return false;
+		case "show":
+			Show();
+			return true;
+		default:
+			Console.WriteLine("unknown command: " + words[0]);
+			return true;
+		}
+		Host.Frame(frame);
+		return true;
+	}
+
+	// The object that holds the script, placed as the scene would if none is live.
+	public static GameObject Holder(string script)
+	{
+		Type type = Scenes.Script(script);
+		foreach (GameObject go in Host.Objects())
+			if (go.activeInHierarchy && Scenes.Has(go, type))
+				return go;
+		return Scenes.Place(script, script);
+	}
+
+	static void Show()
+	{
+		Console.WriteLine("scene: " + Application.loadedLevelName);
+		Console.WriteLine("screen: " + Static("cUI", "activeId"));
+		object prefs = Static("cMasterPrefs", "Instance");
+		foreach (string name in Scenes.currencies)
+			Console.WriteLine(name + ": " + Member(prefs, name));
+		foreach (GameObject go in Host.Objects())
+			if (go.activeInHierarchy)
+				foreach (UILabel label in go.GetComponents<UILabel>())
+					if (label.enabled && !string.IsNullOrEmpty(label.text))
+						Console.WriteLine("label " + go.name + ": " + label.text);
+	}
+
+	static object Static(string type, string member)
+	{
+		Type t = Scenes.Script(type);
+		return t == null ? null : Member(null, member, t);
+	}
+
+	static object Member(object target, string member, Type type = null)
+	{
+		if (type == null)
+		{
+			if (target == null)
+				return null;
+			type = target.GetType();
+		}
+		BindingFlags flags = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+		FieldInfo field = type.GetField(member, flags);
+		if (field != null)
+			return field.GetValue(target);
+		PropertyInfo property = type.GetProperty(member, flags);
+		return property == null ? null : property.GetValue(target, null);
+	}
+}

@@ -1,0 +1,33 @@
+/// <summary>
+///  Local notifications through the Umeng bridge: scheduled when the player leaves, cleared when the player is back.
+/// </summary>
+public static class cNotifications
+{
+	public static void ProcessNotifications()
+	{
+		UmengDelegate umeng = UmengDelegate.getInstnace();
+		if(umeng != null)
+		{
+			umeng.LocalPushClear();
+		}
+	}
+
+	public static void CreateNotifications()
+	{
+		UmengDelegate umeng = UmengDelegate.getInstnace();
+		if(umeng == null)
+		{
+			return;
+		}
+		// pause and quit may both come: schedule once
+		umeng.LocalPushClear();
+
+		int coins = cMasterPrefs.Instance.Coins;
+		int regenMax = cData.GetRegenMax();
+		if(coins < regenMax)
+		{
+			// seconds until the coins are full again
+			umeng.LocalPushShowCoinsRegen((regenMax - coins) * cData.GetOfflineRegenRate());
+		}
+	}
+}

@@ -1,0 +1,8 @@
+public enum QuestRewardTypes
+{
+	coins,
+	dollars,
+	spinTokens,
+	potions,
+	goldBars
+}

@@ -1,0 +1,1 @@
+public enum EventTypes { Concert, Science }

@@ -1,0 +1,1 @@
+public enum GrantAWishRewardTypes { restoreKarma, fillPrizeBar, refillCoins }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eBuyBumperSaleOffer : MonoBehaviour
+{
+	void OnClick()
+	{
+		cShop.BuyIBundle();
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eQuestIslandClick : MonoBehaviour
+{
+	void OnClick()
+	{
+		cQuest.IslandClicked(this);
+	}
+}

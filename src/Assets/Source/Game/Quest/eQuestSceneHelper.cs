@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eQuestSceneHelper : MonoBehaviour
+{
+	void Start()
+	{
+		cQuest.OnOpen();
+	}
+}

@@ -1,0 +1,109 @@
+using UnityEngine;
+
+/// <summary>
+/// Hall of fame: this build's leaderboard is KTPlay's board "tgqlb_android", scored by the coin score.
+/// </summary>
+public static class cLeaderboards
+{
+	const string leaderboardId = "tgqlb_android";
+	const string scoreTag = "金币";
+
+	// Tick comes every second; a changed coin score goes up once a minute
+	const int reportTicks = 60;
+
+	static int ticks = 0;
+	static int reportedScore = -1;
+
+	// hall of fame login: KTPlay's login view, then the coin score goes up
+	public static void Authenticate()
+	{
+		KTPlayDelegate ktPlay = KTPlayDelegate.getInstance();
+		if (ktPlay == null)
+		{
+			return;
+		}
+		KTAccountManager.ShowLoginView(true, ktPlay, onLogin);
+	}
+
+	public static void ReportCoinScore()
+	{
+		KTPlayDelegate ktPlay = KTPlayDelegate.getInstance();
+		if (ktPlay == null || !KTAccountManager.IsLoggedIn())
+		{
+			return;
+		}
+		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, ktPlay, onReportScore);
+	}
+
+	// the leaderboard dialog where the HUD holds it, KTPlay's own view elsewhere
+	public static void ShowLeaderboard()
+	{
+		if (GameObject.Find("UIHudDialogReferences") != null)
+		{
+			eHudDlgLeaderBoard.LeaderBoardInit();
+		}
+		else
+		{
+			mmSDKDelegate.getInstance().LeaderBoard();
+		}
+	}
+
+	// KTPlay has no achievements
+	public static void ShowAchievements()
+	{
+		Debug.Log("no achievements in this build");
+	}
+
+	public static void Tick()
+	{
+		ticks++;
+		if (ticks < reportTicks)
+		{
+			return;
+		}
+		ticks = 0;
+		if (cMasterPrefs.Instance.CoinScore != reportedScore)
+		{
+			ReportCoinScore();
+		}
+	}
+
+	// no achievement service in this build
+	public static void ValidateInstantKarmaBankedAchievement()
+	{
+	}
+
+	public static void ValidatePrizeAchievement()
+	{
+	}
+
+	public static void ValidateRateUsAchievement()
+	{
+	}
+
+	static void onLogin(string param)
+	{
+		KTAccountManager.KTAccountManagerCallbackParams callbackParams = new KTAccountManager.KTAccountManagerCallbackParams(param);
+		if (callbackParams.accountManagerEventResult == KTAccountManager.KTAccountManagerCallbackParams.KTAccountManagerEvent.KTPlayAccountEventLoginViewLogin && callbackParams.oneUser != null)
+		{
+			ReportCoinScore();
+		}
+		else if (callbackParams.playError != null)
+		{
+			Debug.Log("KTPlay login failed: " + callbackParams.playError.code + " " + callbackParams.playError.description);
+		}
+	}
+
+	static void onReportScore(string param)
+	{
+		KTPlayLeaderboard.KTLeaderboardCallbackParams callbackParams = new KTPlayLeaderboard.KTLeaderboardCallbackParams(param);
+		if (callbackParams.leaderboardEventResult == KTPlayLeaderboard.KTLeaderboardCallbackParams.KTLeaderboardEvent.KTPlayLeaderboardEventReportScore)
+		{
+			reportedScore = (int)callbackParams.score;
+		}
+		else if (callbackParams.playError != null)
+		{
+			Debug.Log("KTPlay score report failed: " + callbackParams.playError.code + " " + callbackParams.playError.description);
+		}
+	}
+}

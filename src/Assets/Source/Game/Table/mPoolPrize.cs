@@ -1,0 +1,5 @@
+public struct mPoolPrize {
+	public int id;
+	public int color;
+	public int requiredCount;
+}

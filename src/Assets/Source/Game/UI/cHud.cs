@@ -1,0 +1,248 @@
+using UnityEngine;
+
+/// <summary>
+/// The table's HUD (pUIMainHudReferences): coins, level, karma bar, prize bar, potions, tokens and buttons.
+/// It may be called from any screen, so every member does nothing while the HUD is not loaded.
+/// </summary>
+public static class cHud
+{
+	public static pUIMainHudReferences refs = null;
+
+	public static void Initialize()
+	{
+		refs = null;
+		GameObject holder = GameObject.Find("UIMainHudReferences");
+		if (holder != null)
+		{
+			refs = holder.GetComponent<pUIMainHudReferences>();
+		}
+	}
+
+	public static void OnOpen()
+	{
+		cLoadingView.Hide();
+		cAudio.UpdateMusic();
+
+		if (refs != null)
+		{
+			if (refs.defaultDeactivationList != null)
+			{
+				foreach (GameObject obj in refs.defaultDeactivationList)
+				{
+					NGUITools.SetActive(obj, false);
+				}
+			}
+
+			SetCoinText(cMasterPrefs.Instance.Coins.ToString());
+			UpdateLevel();
+			UpdatePotionCount();
+			UpdateSpinTokenOnHud();
+			UpdateQuestBtnCounter();
+			UpdateBottomRightBtns();
+			UpdateKarmaFill(false);
+			UpdatePrizeBar();
+			CheckDevelopmentBuild(gSimulation.isDevelopmentBuild);
+		}
+
+		// back from a screen that was opened from the menu: show the menu again
+		if (gSimulation.isMenuRedirected)
+		{
+			gSimulation.isMenuRedirected = false;
+			cMainMenu.ShowMenuDialog();
+		}
+		else
+		{
+			gSimulation.isMenuOpened = false;
+		}
+	}
+
+	public static bool isPowerUpActive()
+	{
+		return cTable.isCannonActive()
+			|| cTable.isShieldActive()
+			|| cTable.isMegaDozerActive()
+			|| cTable.isTornadoActive()
+			|| cTable.isQuakeOn()
+			|| cTable.isPortalActive()
+			|| cTable.isCoinQuakeEgyptOn()
+			|| cTable.isPigmyAmbushActive()
+			|| cTable.isMonkeyMegaDozerActive()
+			|| cTable.isSpiritCallActive()
+			|| cTable.isJungleFenceActive()
+			|| cTable.monkeyDrumQuakeOn
+			|| cTable.coinQuakeEgyptOn;
+	}
+
+	public static void SetCoinText(string text)
+	{
+		if (refs == null || refs.coinText == null)
+			return;
+
+		refs.coinText.text = text;
+	}
+
+	static void UpdateLevel()
+	{
+		int level = cMasterPrefs.Instance.Level;
+		if (refs.levelText != null)
+		{
+			refs.levelText.text = level.ToString();
+		}
+
+		if (refs.xpFill != null)
+		{
+			float fill = 1f;
+			mLevel current;
+			mLevel next;
+			if (gEconomy.levels.TryGetValue(level, out current) && gEconomy.levels.TryGetValue(level + 1, out next)
+				&& next.exp > current.exp)
+			{
+				fill = Mathf.Clamp01((float)(cMasterPrefs.Instance.XP - current.exp) / (next.exp - current.exp));
+			}
+			refs.xpFill.fillAmount = fill;
+		}
+	}
+
+	public static void UpdatePotionCount()
+	{
+		if (refs == null)
+			return;
+
+		int count = cMasterPrefs.Instance.InstantKarmaCount;
+		if (refs.karmaPotionCount != null)
+		{
+			refs.karmaPotionCount.text = count.ToString();
+		}
+		NGUITools.SetActive(refs.karmaPotionBtnCount, count > 0);
+	}
+
+	public static void UpdateSpinTokenOnHud()
+	{
+		if (refs == null || refs.SpinTokenCounter == null)
+			return;
+
+		int tokens = cMasterPrefs.Instance.SpinTokens;
+		NGUITools.SetActive(refs.SpinTokenCounter, tokens > 0);
+		UILabel label = refs.SpinTokenCounter.GetComponentInChildren<UILabel>();
+		if (label != null)
+		{
+			label.text = tokens.ToString();
+		}
+	}
+
+	// quest progress is not kept anywhere yet, so the counter stays hidden
+	public static void UpdateQuestBtnCounter()
+	{
+		if (refs == null)
+			return;
+
+		NGUITools.SetActive(refs.questCounterParent, false);
+	}
+
+	public static void UpdateBottomRightBtns()
+	{
+		if (refs == null)
+			return;
+
+		NGUITools.SetActive(refs.freeCupidBtn, cMasterPrefs.Instance.ShouldShowEventRewardBtn);
+	}
+
+	public static void UpdateKarmaFill(bool animate)
+	{
+		if (refs == null)
+			return;
+
+		float karma = cTableCurrentKarmas.GetKarmaFillForCurrentTable();
+		int tier = 0;
+		if (karma >= gEconomy.generalSettings.maxKarma)
+			tier = 3;
+		else if (karma >= gEconomy.generalSettings.midKarma)
+			tier = 2;
+		else if (karma >= gEconomy.generalSettings.minKarma)
+			tier = 1;
+
+		NGUITools.SetActive(refs.karmaFill0Obj, tier == 0);
+		NGUITools.SetActive(refs.karmaFill1Obj, tier == 1);
+		NGUITools.SetActive(refs.karmaFill2Obj, tier == 2);
+		NGUITools.SetActive(refs.karmaFill3Obj, tier == 3);
+		NGUITools.SetActive(refs.karmaFill3BG, tier == 3);
+		NGUITools.SetActive(refs.karmaNeon, tier == 3);
+
+		// until the karma power has been used once, point at the full bar
+		NGUITools.SetActive(refs.KarmaUsageTutorialArrow,
+			tier == 3 && !cTutorialData.isKarmaUseStepCompleted && !cTutorial.isTutorialMode);
+
+		if (animate && tier == 3 && refs.karmaBlink != null)
+		{
+			refs.karmaBlink.StartAlpha();
+		}
+	}
+
+	public static void ResetKarma()
+	{
+		cData.AddKarma(-gEconomy.generalSettings.maxKarma);
+		UpdateKarmaFill(false);
+	}
+
+	static void UpdatePrizeBar()
+	{
+		if (refs.prizeDropperFill == null)
+			return;
+
+		float fill = 0f;
+		mLevel level;
+		if (gEconomy.levels.TryGetValue(cMasterPrefs.Instance.Level, out level) && level.PrizeDropRate > 0)
+		{
+			fill = Mathf.Clamp01((float)cMasterPrefs.Instance.PrizeDropperCoins / level.PrizeDropRate);
+		}
+		refs.prizeDropperFill.fillAmount = fill;
+		NGUITools.SetActive(refs.prizeBarGlow, fill >= 1f);
+	}
+
+	public static void ResetPrizeBar()
+	{
+		if (refs == null)
+			return;
+
+		if (refs.prizeDropperFill != null)
+		{
+			refs.prizeDropperFill.fillAmount = 0f;
+		}
+		NGUITools.SetActive(refs.prizeBarGlow, false);
+	}
+
+	// the event prize's particles are scene objects on InactiveReferences; they go when the prize is banked
+	public static void HideEventParticlesInScene()
+	{
+		if (cTable.refs == null)
+			return;
+
+		NGUITools.SetActive(cTable.refs.scienceEventParticals, false);
+		NGUITools.SetActive(cTable.refs.concertEventParticals, false);
+	}
+
+	public static void EnableTapHere()
+	{
+		if (refs == null)
+			return;
+
+		NGUITools.SetActive(refs.tapHere, true);
+	}
+
+	public static void DisableTapHere()
+	{
+		if (refs == null)
+			return;
+
+		NGUITools.SetActive(refs.tapHere, false);
+	}
+
+	public static void CheckDevelopmentBuild(bool isDev)
+	{
+		if (refs == null)
+			return;
+
+		NGUITools.SetActive(refs.devBtnSpawner, isDev);
+		NGUITools.SetActive(refs.devBtnEditor, isDev);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class eWheelSceneHelper : MonoBehaviour
+{
+	void Start()
+	{
+		cWheel.OnOpen();
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UIDraggableCamera, the camera that drags a scrolled list.
+using UnityEngine;
+
+public class UIDraggableCamera : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Stand-in for NGUI: UISlider, a progress bar.
+using UnityEngine;
+
+public class UISlider : MonoBehaviour
+{
+}

@@ -1,0 +1,354 @@
+// Stand-in for Unity's engine (part 4: Time, Screen, Application, Input, PlayerPrefs, Debug, Resources).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform
+	{
+		OSXEditor = 0,
+		OSXPlayer = 1,
+		WindowsPlayer = 2,
+		WindowsEditor = 7,
+		IPhonePlayer = 8,
+		Android = 11,
+		LinuxPlayer = 13
+	}
+
+	public enum NetworkReachability
+	{
+		NotReachable,
+		ReachableViaCarrierDataNetwork,
+		ReachableViaLocalAreaNetwork
+	}
+
+	public enum ScreenOrientation
+	{
+		Unknown = 0,
+		Portrait = 1,
+		PortraitUpsideDown = 2,
+		LandscapeLeft = 3,
+		LandscapeRight = 4,
+		AutoRotation = 5
+	}
+
+	public enum LogType
+	{
+		Error = 0,
+		Assert = 1,
+		Warning = 2,
+		Log = 3,
+		Exception = 4
+	}
+
+	public enum KeyCode
+	{
+		None = 0,
+		Backspace = 8,
+		Tab = 9,
+		Return = 13,
+		Escape = 27,
+		Space = 32,
+		Menu = 319
+	}
+
+	public static class Time
+	{
+		internal static double s_Time;
+		internal static double s_FixedTime;
+		internal static double s_Real;
+		internal static bool s_InFixed;
+		internal static float s_Delta;
+		internal static int s_Frame;
+		public static float fixedDeltaTime = 0.02f;
+		public static float timeScale = 1f;
+
+		public static float time { get { return (float)(s_InFixed ? s_FixedTime : s_Time); } }
+		public static float deltaTime { get { return s_InFixed ? fixedDeltaTime : s_Delta; } }
+		public static float fixedTime { get { return (float)s_FixedTime; } }
+		public static int frameCount { get { return s_Frame; } }
+		public static float realtimeSinceStartup { get { return (float)s_Real; } }
+	}
+
+	public static class Screen
+	{
+		public static int width = 720;
+		public static int height = 1280;
+		public static ScreenOrientation orientation = ScreenOrientation.Portrait;
+		public static bool autorotateToPortrait;
+		public static bool autorotateToPortraitUpsideDown;
+		public static bool autorotateToLandscapeLeft;
+		public static bool autorotateToLandscapeRight;
+	}
+
+	public static class Application
+	{
+		public delegate void LogCallback(string condition, string stackTrace, LogType type);
+
+		internal static LogCallback s_LogCallback;
+		internal static string s_Level = "";
+		internal static string s_DataPath;
+
+		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
+		public static string loadedLevelName { get { return s_Level; } }
+
+		public static string persistentDataPath
+		{
+			get
+			{
+				if (s_DataPath == null)
+				{
+					string dir = Environment.GetEnvironmentVariable("COINPARTY_DATA");
+					if (string.IsNullOrEmpty(dir))
+						dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".coinparty");
+					Directory.CreateDirectory(dir);
+					s_DataPath = dir;
+				}
+				return s_DataPath;
+			}
+		}
+
+		public static void OpenURL(string url)
+		{
+			Debug.Log("OpenURL: " + url);
+		}
+
+		public static void Quit()
+		{
+			Debug.Log("Application.Quit");
+			Host.QuitRequested = true;
+		}
+
+		public static void LoadLevel(string name)
+		{
+			Host.s_NextLevel = name;
+			Host.s_Additive = false;
+		}
+
+		public static void LoadLevelAdditive(string name)
+		{
+			Host.s_NextLevel = name;
+			Host.s_Additive = true;
+		}
+
+		public static void RegisterLogCallback(LogCallback handler)
+		{
+			s_LogCallback = handler;
+		}
+	}
+
+	public static class Input
+	{
+		internal static List<KeyCode> s_Pressed = new List<KeyCode>();
+		internal static List<KeyCode> s_Down = new List<KeyCode>();
+
+		public static bool GetKeyDown(KeyCode key)
+		{
+			return s_Down.Contains(key);
+		}
+	}
+
+	public static class Handheld
+	{
+		public static void Vibrate()
+		{
+			Debug.Log("Handheld.Vibrate");
+		}
+	}
+
+	public static class PlayerPrefs
+	{
+		static Dictionary<string, int> s_Values;
+
+		static string FilePath
+		{
+			get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); }
+		}
+
+		static Dictionary<string, int> Values
+		{
+			get
+			{
+				if (s_Values == null)
+				{
+					s_Values = new Dictionary<string, int>();
+					if (File.Exists(FilePath))
+						foreach (string line in File.ReadAllLines(FilePath))
+						{
+							int tab = line.LastIndexOf('\t');
+							if (tab > 0)
+								s_Values[Unescape(line.Substring(0, tab))] = int.Parse(line.Substring(tab + 1));
+						}
+				}
+				return s_Values;
+			}
+		}
+
+		static string Escape(string s)
+		{
+			return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
+		}
+
+		static string Unescape(string s)
+		{
+			StringBuilder sb = new StringBuilder();
+			for (int i = 0; i < s.Length; i++)
+			{
+				if (s[i] == '\\' && i + 1 < s.Length)
+				{
+					char c = s[++i];
+					sb.Append(c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c);
+				}
+				else
+					sb.Append(s[i]);
+			}
+			return sb.ToString();
+		}
+
+		public static int GetInt(string key)
+		{
+			return GetInt(key, 0);
+		}
+
+		public static int GetInt(string key, int defaultValue)
+		{
+			int v;
+			return Values.TryGetValue(key, out v) ? v : defaultValue;
+		}
+
+		public static void SetInt(string key, int value)
+		{
+			Values[key] = value;
+			Save();
+		}
+
+		public static bool HasKey(string key)
+		{
+			return Values.ContainsKey(key);
+		}
+
+		public static void DeleteKey(string key)
+		{
+			if (Values.Remove(key))
+				Save();
+		}
+
+		public static void DeleteAll()
+		{
+			Values.Clear();
+			Save();
+		}
+
+		public static void Save()
+		{
+			StringBuilder sb = new StringBuilder();
+			foreach (KeyValuePair<string, int> kv in Values)
+				sb.Append(Escape(kv.Key)).Append('\t').Append(kv.Value).Append('\n');
+			File.WriteAllText(FilePath, sb.ToString());
+		}
+	}
+
+	public static class Debug
+	{
+		static bool s_InCallback;
+
+		public static void Log(object message)
+		{
+			Write(message, LogType.Log, "");
+		}
+
+		public static void LogWarning(object message)
+		{
+			Write(message, LogType.Warning, "");
+		}
+
+		public static void LogError(object message)
+		{
+			Write(message, LogType.Error, "");
+		}
+
+		internal static void Write(object message, LogType type, string stackTrace)
+		{
+			string text = message == null ? "Null" : message.ToString();
+			if (type == LogType.Log)
+				Console.WriteLine(text);
+			else if (type == LogType.Exception)
+				Console.WriteLine(type + ": " + text + "\n" + stackTrace);
+			else
+				Console.WriteLine(type + ": " + text);
+			Application.LogCallback cb = Application.s_LogCallback;
+			if (cb != null && !s_InCallback)
+			{
+				s_InCallback = true;
+				try
+				{
+					cb(text, stackTrace, type);
+				}
+				catch (Exception e)
+				{
+					Console.WriteLine("Exception in log callback: " + e);
+				}
+				finally
+				{
+					s_InCallback = false;
+				}
+			}
+		}
+	}
+
+	public class TextAsset : Object
+	{
+		byte[] m_Bytes;
+
+		public TextAsset(string text)
+		{
+			m_Bytes = Encoding.UTF8.GetBytes(text);
+		}
+
+		internal TextAsset(byte[] bytes)
+		{
+			m_Bytes = bytes;
+		}
+
+		public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
+		public byte[] bytes { get { return m_Bytes; } }
+	}
+
+	public static class Resources
+	{
+		static readonly string[] s_TextExt = { ".csv", ".txt", ".json", ".bytes", ".xml" };
+		static readonly string[] s_ImageExt = { ".png", ".jpg", ".jpeg" };
+
+		public static Object Load(string path)
+		{
+			string basePath = Path.Combine(AppContext.BaseDirectory, "Resources", path);
+			string name = Path.GetFileName(path);
+			foreach (string ext in s_TextExt)
+				if (File.Exists(basePath + ext))
+				{
+					TextAsset t = new TextAsset(File.ReadAllBytes(basePath + ext));
+					t.name = name;
+					return t;
+				}
+			foreach (string ext in s_ImageExt)
+				if (File.Exists(basePath + ext))
+				{
+					Texture2D tex = new Texture2D(2, 2);
+					tex.name = name;
+					return tex;
+				}
+			return null;
+		}
+
+		public static void UnloadAsset(Object assetToUnload)
+		{
+		}
+
+		public static void UnloadUnusedAssets()
+		{
+		}
+	}
+}

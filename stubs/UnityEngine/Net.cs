@@ -1,0 +1,201 @@
+// Stand-in for Unity's engine (part 6: yield instructions, WWW offline, asset bundles, IMGUI, the Android bridge).
+using System;
+
+namespace UnityEngine
+{
+	public class YieldInstruction
+	{
+	}
+
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		internal float m_Seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			m_Seconds = seconds;
+		}
+	}
+
+	public sealed class Coroutine : YieldInstruction
+	{
+		internal MonoBehaviour m_Owner;
+		internal System.Collections.IEnumerator m_Routine;
+		internal object m_Wait;
+		internal double m_ResumeAt;
+		internal int m_Frame;
+		internal bool m_Done;
+	}
+
+	public sealed class WWW : IDisposable
+	{
+		string m_Url;
+		int m_Frame;
+
+		public WWW(string url)
+		{
+			m_Url = url;
+			m_Frame = Time.frameCount;
+		}
+
+		public static WWW LoadFromCacheOrDownload(string url, int version)
+		{
+			return new WWW(url);
+		}
+
+		public bool isDone { get { return Time.frameCount > m_Frame; } }
+		public string error { get { return isDone ? "offline: " + m_Url : null; } }
+		public string text { get { return ""; } }
+		public Texture2D texture { get { return null; } }
+		public AssetBundle assetBundle { get { return null; } }
+
+		public void Dispose()
+		{
+		}
+	}
+
+	public sealed class AssetBundle : Object
+	{
+		public Object mainAsset;
+
+		public void Unload(bool unloadAllLoadedObjects)
+		{
+		}
+	}
+
+	public static class Caching
+	{
+		public static bool ready { get { return true; } }
+	}
+
+	public class GUIStyle
+	{
+		public int fontSize;
+
+		public GUIStyle()
+		{
+		}
+
+		public GUIStyle(GUIStyle other)
+		{
+			fontSize = other.fontSize;
+		}
+	}
+
+	public sealed class GUISkin
+	{
+		public GUIStyle textArea = new GUIStyle();
+	}
+
+	public static class GUI
+	{
+		public delegate void WindowFunction(int id);
+
+		internal static string s_PressNext;
+		internal static string s_Pressed;
+		internal static string s_TypeNext;
+		internal static string s_Typed;
+		public static GUISkin skin = new GUISkin();
+
+		public static bool Button(Rect position, string text)
+		{
+			if (s_Pressed != null && s_Pressed == text)
+			{
+				s_Pressed = null;
+				return true;
+			}
+			return false;
+		}
+
+		public static string TextField(Rect position, string text)
+		{
+			if (s_Typed != null)
+			{
+				text = s_Typed;
+				s_Typed = null;
+			}
+			return text;
+		}
+
+		public static string TextArea(Rect position, string text, GUIStyle style)
+		{
+			return text;
+		}
+
+		public static Rect Window(int id, Rect clientRect, WindowFunction func, string text)
+		{
+			func(id);
+			return clientRect;
+		}
+
+		public static void DragWindow(Rect position)
+		{
+		}
+	}
+
+	public class AndroidJavaObject : IDisposable
+	{
+		// Only tests set this: WeChat is then there (isWxShareEnable) and a share succeeds.
+		public static bool TestWeChatShare;
+
+		string m_Receiver;
+
+		// The native managers answer through UnitySendMessage to the receiver object; offline a share fails and no video is there.
+		public void Call(string methodName, params object[] args)
+		{
+			if (methodName == "setUnityReceiver" && args.Length > 0)
+				m_Receiver = args[0] as string;
+			else if (methodName == "directShare" || methodName == "PostCardShare")
+				Answer(TestWeChatShare ? "shareSuccess" : "shareFailed", "");
+			else if (methodName == "showVideo")
+				Answer("NoAdsAvaliable", null);
+		}
+
+		void Answer(string message, object value)
+		{
+			GameObject receiver = m_Receiver == null ? null : GameObject.Find(m_Receiver);
+			if ((object)receiver == null)
+				return;
+			if (value == null)
+				receiver.SendMessage(message);
+			else
+				receiver.SendMessage(message, value);
+		}
+
+		public ReturnType Call<ReturnType>(string methodName, params object[] args)
+		{
+			if (methodName == "isWxShareEnable")
+				return (ReturnType)(object)TestWeChatShare;
+			return Blank<ReturnType>();
+		}
+
+		public void CallStatic(string methodName, params object[] args)
+		{
+		}
+
+		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
+		{
+			return Blank<ReturnType>();
+		}
+
+		static ReturnType Blank<ReturnType>()
+		{
+			if (typeof(ReturnType) == typeof(string))
+				return (ReturnType)(object)"";
+			if (typeof(AndroidJavaObject).IsAssignableFrom(typeof(ReturnType)))
+				return (ReturnType)(object)new AndroidJavaObject();
+			return default(ReturnType);
+		}
+
+		public void Dispose()
+		{
+		}
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className)
+		{
+		}
+	}
+}
