@@ -54,6 +54,9 @@ public static class Player
 			else
 				receiver.SendMessage("OnCollisionEnter", Host.MakeCollision(other, other.transform.position), SendMessageOptions.DontRequireReceiver);
 			break;
+		case "load":
+			Application.LoadLevel(words[1]);
+			break;
 		case "gui":
 			Host.PressGuiButton(line.Trim().Substring(4));
 			break;
@@ -84,14 +87,15 @@ public static class Player
 		return true;
 	}
 
-	// The object that holds the script, placed as the scene would if none is live.
+	// The object that holds the script (Script@Object: the one of that name), placed as the scene would if none is live.
 	public static GameObject Holder(string script)
 	{
-		Type type = Scenes.Script(script);
+		string[] parts = script.Split('@');
+		Type type = Scenes.Script(parts[0]);
 		foreach (GameObject go in Host.Objects())
-			if (go.activeInHierarchy && Scenes.Has(go, type))
+			if (go.activeInHierarchy && Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
 				return go;
-		return Scenes.Place(script, script);
+		return Scenes.Place(parts[parts.Length - 1], parts[0]);
 	}
 
 	static void Show()

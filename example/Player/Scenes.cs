@@ -9,24 +9,49 @@ public static class Scenes
 {
 	public const string first = "Loading";
 
-	// scene name -> "ObjectName: Script, Script" per placed object
+	// scene name -> "Parent/ObjectName#tag: Script, Script" per placed object (parent and tag optional)
 	static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>
 	{
-		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator" } },
+		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator", "AppstateHelper: AppstateHelper",
+			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
+			"LabNotifications: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
+			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
+			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
+			"DomobManager: eDontDestroyOnLoad, DomobManager" } },
+		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences",
+			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences", "UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
+			"karmaBlink: eKarmaBlink", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
+			"LoginTab: eHudDlgLeaderBoard(type=Login)" } },
+		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences" } },
+		{ "SlotMachine", new string[] { "SlotHelper: eSlotSceneHelper", "SlotMachineReferences: pSlotMachineReferences",
+			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "Reel1#Reel1: eRotateReel", "Reel2#Reel2: eRotateReel", "Reel3#Reel3: eRotateReel" } },
+		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
+			"StarsTrailWheel: eStarsTrailWheel" } },
+		{ "CoinLab", new string[] { "CoinLab: eCoinLabSceneLoaded", "CoinLab/UICoinLabReferences: pUICoinLabReferences",
+			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex", "InstantBtn: eInstantUpgradeClicked, pButtonIndex" } },
+		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper", "UIOptionReferences: pUIOptionReferences" } },
+		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
+			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences", "Island: eQuestIslandClick" } },
+		{ "PrizeCabinet", new string[] { "UIPrizeCabinetReferences: pUIPrizeCabinetReferences" } },
+		{ "PlayerEditor", new string[] { "UIPlayerEditorReferences: pUIPlayerEditorReferences" } },
+		{ "Spawner", new string[] { "SpawnerSceneLoad: eSpawnerSceneLoad" } },
+		{ "KTPlayTest", new string[] { "KTPlayTest: KTPlayTest, KTInfoWindow" } },
 	};
 
 	// prefab object name (as the field that refers to it) -> "tag: Script, Script"
 	static readonly Dictionary<string, string> prefabs = new Dictionary<string, string>
 	{
+		{ "LeaderBoardRank", "Untagged: eLeaderBoardSetRank, MyDownloadTexture" },
 	};
 
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)
 	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
 	{
+		{ "eRotateReel.reelObjects", 5 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
 	};
 	const int defaultCount = 10;
 
-	public static readonly string[] currencies = { };
+	public static readonly string[] currencies = { "Coins", "Dollars", "GoldBars", "SpinTokens", "Diamonds", "InstantKarmaCount", "Level", "XP" };
 
 	static readonly Assembly[] assemblies = { typeof(DebugUtility.Debug).Assembly, typeof(UILabel).Assembly, typeof(GameObject).Assembly };
 	static List<Component> placed = new List<Component>();
@@ -64,11 +89,14 @@ public static class Scenes
 		foreach (string entry in objects)
 		{
 			string[] parts = entry.Split(':');
-			string[] path = parts[0].Trim().Split('/');
+			string[] tagged = parts[0].Trim().Split('#');
+			string[] path = tagged[0].Split('/');
 			GameObject go = new GameObject(path[path.Length - 1]);
+			if (tagged.Length > 1)
+				go.tag = tagged[1];
 			if (path.Length > 1)
 				go.transform.parent = built[path[0]].transform;
-			built[parts[0].Trim()] = go;
+			built[tagged[0]] = go;
 			AddScripts(go, parts[1], added);
 		}
 		foreach (Component c in added)
@@ -100,13 +128,23 @@ public static class Scenes
 	{
 		foreach (string s in scripts.Split(','))
 		{
-			Type type = Script(s.Trim());
+			// Script(field=value; field=value): the values the inspector would have set
+			string[] parts = s.Trim().TrimEnd(')').Split('(');
+			Type type = Script(parts[0]);
 			if (type == null)
 			{
-				Debug.LogWarning("no script " + s.Trim());
+				Debug.LogWarning("no script " + parts[0]);
 				continue;
 			}
 			Component c = go.AddComponent(type);
+			if (parts.Length > 1)
+				foreach (string pair in parts[1].Split(';'))
+				{
+					string[] kv = pair.Split('=');
+					FieldInfo field = type.GetField(kv[0].Trim());
+					string text = kv[1].Trim();
+					field.SetValue(c, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+				}
 			added.Add(c);
 			placed.Add(c);
 		}

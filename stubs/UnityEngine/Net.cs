@@ -109,10 +109,12 @@ namespace UnityEngine
 
 		public static string TextField(Rect position, string text)
 		{
+			// the host's text, split at '|', fills the pass's text fields in order
 			if (s_Typed != null)
 			{
-				text = s_Typed;
-				s_Typed = null;
+				int bar = s_Typed.IndexOf('|');
+				text = bar < 0 ? s_Typed : s_Typed.Substring(0, bar);
+				s_Typed = bar < 0 ? null : s_Typed.Substring(bar + 1);
 			}
 			return text;
 		}

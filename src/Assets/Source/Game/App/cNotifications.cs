@@ -24,7 +24,7 @@ public static class cNotifications
 
 		int coins = cMasterPrefs.Instance.Coins;
 		int regenMax = cData.GetRegenMax();
-		if(coins < regenMax)
+		if(cMasterPrefs.Instance.NotificationsOn && coins < regenMax)
 		{
 			// seconds until the coins are full again
 			umeng.LocalPushShowCoinsRegen((regenMax - coins) * cData.GetOfflineRegenRate());

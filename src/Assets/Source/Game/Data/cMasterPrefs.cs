@@ -189,6 +189,30 @@ public class cMasterPrefs
 		set { SetBool("AfxSoundOn", value); }
 	}
 
+	public bool MusicOn
+	{
+		get { return GetBool("MusicOn", true); }
+		set { SetBool("MusicOn", value); }
+	}
+
+	public bool NotificationsOn
+	{
+		get { return GetBool("NotificationsOn", true); }
+		set { SetBool("NotificationsOn", value); }
+	}
+
+	public bool VibrationOn
+	{
+		get { return GetBool("VibrationOn", true); }
+		set { SetBool("VibrationOn", value); }
+	}
+
+	public int Language
+	{
+		get { return PlayerPrefs.GetInt("Language", 0); }
+		set { PlayerPrefs.SetInt("Language", value); }
+	}
+
 	public bool IsTutorialCompleted
 	{
 		get { return GetBool("IsTutorialCompleted", false); }

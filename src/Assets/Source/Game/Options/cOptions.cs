@@ -7,9 +7,9 @@ using UnityEngine;
 public static class cOptions
 {
 	// the build's version, as in the economy bundle's name (gEEconomyUpdate)
-	public const string version = "4.1.5";
-	// the feedback mail goes to this address; empty lets the player pick it in the mail view
-	public static string feedbackAddress = "";
+	const string version = "4.1.5";
+	// the feedback mail goes to this address; empty lets the player fill it in the mail view
+	const string feedbackAddress = "";
 
 	static pUIOptionReferences refs = null;
 
@@ -88,7 +88,6 @@ public static class cOptions
 	{
 		cMasterPrefs.Instance.VibrationOn = !cMasterPrefs.Instance.VibrationOn;
 		UpdateButtons();
-		Vibrate();
 	}
 
 	public static void Vibrate()

@@ -30,6 +30,18 @@ public static class cSpawner {
 	public static void Initialize () {
 		coinRefData = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
 		eventPrefab = coinRefData.concertEventPrefab;
+
+		// a prize knows its id (1-10) and colour (its index in the list)
+		for (int id = 1; id <= 10; id++) {
+			List<GameObject> list = PrizeList(coinRefData, id);
+			for (int color = 0; color < list.Count; color++) {
+				pOriginalPrizeState state = list[color].GetComponent<pOriginalPrizeState>();
+				if (state != null && state.id == 0) {
+					state.id = id;
+					state.color = color;
+				}
+			}
+		}
 	}
 
 	static bool IsTableLoaded () {
@@ -45,17 +57,7 @@ public static class cSpawner {
 		spawn.position = spawned.transform.position;
 		spawn.rotation = spawned.transform.rotation;
 		spawns.Add(spawn);
-		MarkPrize(spawned, spawn.typeId);
 		dirty = true;
-	}
-
-	static void MarkPrize (GameObject obj, int typeId) {
-		if (typeId < 100) return;
-		pOriginalPrizeState state = obj.GetComponent<pOriginalPrizeState>();
-		if (state != null) {
-			state.id = (typeId - 100) / 10;
-			state.color = typeId % 10;
-		}
 	}
 
 	public static void LoadSavedSpawns () {
@@ -73,7 +75,6 @@ public static class cSpawner {
 				if (type == null) continue;
 				spawn.type = type;
 				spawn.spawned = (GameObject)Object.Instantiate(type, spawn.position, spawn.rotation);
-				MarkPrize(spawn.spawned, spawn.typeId);
 			}
 			if (isSpecialCoin(spawn.spawned.tag)) {
 				gSimulation.tableSpecialCoinCount++;
