@@ -17,21 +17,36 @@ public static class Scenes
 			"LabNotifications: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
-			"DomobManager: eDontDestroyOnLoad, DomobManager" } },
+			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad, eSwitchPurchaseMode" } },
 		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences",
 			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences", "UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
 			"karmaBlink: eKarmaBlink", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
-			"LoginTab: eHudDlgLeaderBoard(type=Login)" } },
-		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences" } },
+			"LoginTab: eHudDlgLeaderBoard(type=Login)",
+			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick", "SpecialOfferClose: eSpecialOfferCloseClick",
+			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "BuyBumperBundle: eBuyBumperSaleOffer", "EventTimer: eEventTimer",
+			"HalloweenRefs: pEasterRefs", "ScienceEventDialog: eEventDialog(eventType=Science)", "CloseEventDialog: eCloseEventDialogues",
+			"Egg0: eEggClicked(eggIndex=0)", "Egg1: eEggClicked(eggIndex=1)", "Egg2: eEggClicked(eggIndex=2)", "WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
+			"WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)", "WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)" } },
+		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
+			"ShopClose: eShopCloseClicked", "ShopDlgClose: eShopDlgClosed", "FreeShopDlgClose: eFreeShopDlgClose",
+			"OfferWallCoins: eOpenOfferWall(type=coins)", "OfferWallBucks: eOpenOfferWall(type=bucks)", "VideoCoins: eWatchVideoClick(type=coins)",
+			"VideoBucks: eWatchVideoClick(type=bucks)", "DownloadApp: eDownloadAppClick", "IBundle: iBundlesSetData",
+			"TabCoins: eTopItemClicked(snapToTab=coins)", "TabBucks: eTopItemClicked(snapToTab=bucks)", "TabPowers: eTopItemClicked(snapToTab=powers)",
+			"TabGold: eTopItemClicked(snapToTab=gold)", "TabGoldBar: eTopItemClicked(snapToTab=goldBar)",
+			"coins1: eBuyShopItem(itemType=coins1)", "coins2: eBuyShopItem(itemType=coins2)", "coins3: eBuyShopItem(itemType=coins3)", "coins4: eBuyShopItem(itemType=coins4)", "bucks1: eBuyShopItem(itemType=bucks1)", "bucks2: eBuyShopItem(itemType=bucks2)",
+			"bucks3: eBuyShopItem(itemType=bucks3)", "bucks4: eBuyShopItem(itemType=bucks4)", "tokens1: eBuyShopItem(itemType=tokens1)", "tokens2: eBuyShopItem(itemType=tokens2)", "tokens3: eBuyShopItem(itemType=tokens3)", "potions1: eBuyShopItem(itemType=potions1)",
+			"potions2: eBuyShopItem(itemType=potions2)", "potions3: eBuyShopItem(itemType=potions3)", "GoldBars1: eBuyShopItem(itemType=GoldBars1)", "GoldBars2: eBuyShopItem(itemType=GoldBars2)", "GoldBars3: eBuyShopItem(itemType=GoldBars3)" } },
 		{ "SlotMachine", new string[] { "SlotHelper: eSlotSceneHelper", "SlotMachineReferences: pSlotMachineReferences",
-			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "Reel1#Reel1: eRotateReel", "Reel2#Reel2: eRotateReel", "Reel3#Reel3: eRotateReel" } },
+			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "Reel1#Reel1: eRotateReel", "Reel2#Reel2: eRotateReel", "Reel3#Reel3: eRotateReel",
+			"SpinBtn: eSpinSlotMachineClick(type=btn)", "Handle: eSpinSlotMachineClick(type=handle)" } },
 		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
 			"StarsTrailWheel: eStarsTrailWheel" } },
 		{ "CoinLab", new string[] { "CoinLab: eCoinLabSceneLoaded", "CoinLab/UICoinLabReferences: pUICoinLabReferences",
 			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex", "InstantBtn: eInstantUpgradeClicked, pButtonIndex" } },
-		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper", "UIOptionReferences: pUIOptionReferences" } },
+		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper, eOptionButtons", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
+			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
 		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
-			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences", "Island: eQuestIslandClick" } },
+			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences" } },
 		{ "PrizeCabinet", new string[] { "UIPrizeCabinetReferences: pUIPrizeCabinetReferences" } },
 		{ "PlayerEditor", new string[] { "UIPlayerEditorReferences: pUIPlayerEditorReferences" } },
 		{ "Spawner", new string[] { "SpawnerSceneLoad: eSpawnerSceneLoad" } },
@@ -42,12 +57,22 @@ public static class Scenes
 	static readonly Dictionary<string, string> prefabs = new Dictionary<string, string>
 	{
 		{ "LeaderBoardRank", "Untagged: eLeaderBoardSetRank, MyDownloadTexture" },
+		{ "wxSharePrize", "wxSharePrize: wxSharePrizeMethAwake" },
+		{ "prizeOne0", "prize: pOriginalPrizeState(id=1; color=0), PrizeFloatAway" },
+	};
+
+	// "Script.field" -> the game scripts that the scene puts on each object of that field (elements included)
+	static readonly Dictionary<string, string> fieldScripts = new Dictionary<string, string>
+	{
+		{ "pUICoinLabReferences.coin_slot_set", "pSlotReferences" }, { "pUICoinLabReferences.karma_slot_set", "pSlotReferences" },
+		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" },
+		{ "pSlotMachineReferences.winTitle", "SlotMachineWInAnimation" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
 	};
 
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)
 	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
 	{
-		{ "eRotateReel.reelObjects", 5 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
+		{ "eRotateReel.reelObjects", 5 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 }, { "pEasterRefs.prizeAmount", 6 }, { "pEasterRefs.prizes", 6 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
 	};
 	const int defaultCount = 10;
 
@@ -97,7 +122,7 @@ public static class Scenes
 			if (path.Length > 1)
 				go.transform.parent = built[path[0]].transform;
 			built[tagged[0]] = go;
-			AddScripts(go, parts[1], added);
+			AddScripts(go, parts[1], added, true);
 		}
 		foreach (Component c in added)
 			Fill(c);
@@ -108,7 +133,7 @@ public static class Scenes
 	{
 		GameObject go = new GameObject(name);
 		List<Component> added = new List<Component>();
-		AddScripts(go, script, added);
+		AddScripts(go, script, added, true);
 		foreach (Component c in added)
 			Fill(c);
 		return go;
@@ -124,19 +149,41 @@ public static class Scenes
 		return (GameObject)UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
 	}
 
-	static void AddScripts(GameObject go, string scripts, List<Component> added)
+	// "Scripts | child: Scripts | child: Scripts": the object's scripts, then its children in order
+	static void Compose(GameObject go, string spec, bool live)
+	{
+		string[] pieces = spec.Split('|');
+		List<Component> added = new List<Component>();
+		AddScripts(go, pieces[0], added, live);
+		for (int i = 1; i < pieces.Length; i++)
+		{
+			string[] child = pieces[i].Split(':');
+			GameObject part = new GameObject(child[0].Trim());
+			part.transform.parent = go.transform;
+			if (child.Length > 1)
+				AddScripts(part, child[1], added, live);
+		}
+		foreach (Component c in added)
+			Fill(c);
+	}
+
+	static void AddScripts(GameObject go, string scripts, List<Component> added, bool live)
 	{
 		foreach (string s in scripts.Split(','))
 		{
-			// Script(field=value; field=value): the values the inspector would have set
+			// Script(field=value; field=value): the values the inspector would have set; !Script: disabled
 			string[] parts = s.Trim().TrimEnd(')').Split('(');
-			Type type = Script(parts[0]);
+			if (parts[0] == "")
+				continue;
+			Type type = Script(parts[0].TrimStart('!'));
 			if (type == null)
 			{
 				Debug.LogWarning("no script " + parts[0]);
 				continue;
 			}
 			Component c = go.AddComponent(type);
+			if (parts[0].StartsWith("!"))
+				((Behaviour)c).enabled = false;
 			if (parts.Length > 1)
 				foreach (string pair in parts[1].Split(';'))
 				{
@@ -146,7 +193,8 @@ public static class Scenes
 					field.SetValue(c, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
 				}
 			added.Add(c);
-			placed.Add(c);
+			if (live)
+				placed.Add(c);
 		}
 	}
 
@@ -198,7 +246,10 @@ public static class Scenes
 	{
 		if (type.Assembly == assemblies[0])
 		{
-			foreach (Component c in placed)
+			List<Component> candidates = new List<Component>(placed);
+			if (holder != null)
+				candidates.InsertRange(0, holder.gameObject.GetComponents<Component>());
+			foreach (Component c in candidates)
 				if (type.IsInstanceOfType(c))
 					return c;
 			return null;
@@ -207,17 +258,19 @@ public static class Scenes
 		string prefab;
 		if (prefabs.TryGetValue(name, out prefab))
 		{
-			string[] parts = prefab.Split(':');
-			go.tag = parts[0].Trim();
-			List<Component> added = new List<Component>();
-			if (parts.Length > 1)
-				AddScripts(go, parts[1], added);
-			foreach (Component c in added)
-				Fill(c);
+			int colon = prefab.IndexOf(':');
+			go.tag = (colon < 0 ? prefab : prefab.Substring(0, colon)).Trim();
+			if (colon >= 0)
+				Compose(go, prefab.Substring(colon + 1), false);
 			Host.MakePrefab(go);
 		}
 		else if (holder != null)
+		{
 			go.transform.parent = holder.transform;
+			string scripts;
+			if (fieldScripts.TryGetValue(holder.GetType().Name + "." + name.TrimEnd("0123456789".ToCharArray()), out scripts))
+				Compose(go, scripts, true);
+		}
 		if (type == typeof(GameObject))
 			return go;
 		if (type == typeof(Transform))

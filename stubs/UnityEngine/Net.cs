@@ -142,7 +142,7 @@ namespace UnityEngine
 
 		string m_Receiver;
 
-		// The native managers answer through UnitySendMessage to the receiver object; offline a share fails and no video is there.
+		// The native managers answer through UnitySendMessage to the receiver object; offline a share fails and no video is there; local pushes are logged.
 		public void Call(string methodName, params object[] args)
 		{
 			if (methodName == "setUnityReceiver" && args.Length > 0)
@@ -151,6 +151,8 @@ namespace UnityEngine
 				Answer(TestWeChatShare ? "shareSuccess" : "shareFailed", "");
 			else if (methodName == "showVideo")
 				Answer("NoAdsAvaliable", null);
+			else if (methodName.StartsWith("LocalPush"))
+				Debug.Log("Android " + methodName + (args.Length > 0 ? " " + args[0] : ""));
 		}
 
 		void Answer(string message, object value)

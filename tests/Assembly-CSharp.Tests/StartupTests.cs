@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class StartupTests
@@ -10,5 +11,121 @@ public class StartupTests
 		Assert.Contains("scene: Main", shown);
 		Assert.Contains("Coins: 100", shown);
 		Assert.True(gEconomy.levels.Count > 0);
+		Assert.Equal(ScreenOrientation.AutoRotation, Screen.orientation);
+		Assert.False(Screen.autorotateToLandscapeLeft);
+	}
+
+	[Fact]
+	public void S2_OfflineUpdateKeepsTheBuiltInEconomy()
+	{
+		Game.Start("wait 2");
+		Game.Run("click eEconomyUpdate", "wait 1");
+		string log = Game.Log();
+		Assert.Contains("version not found in prefs", log);
+		Assert.Contains("Loading Economy from resources", log);
+		Assert.Equal(50, gEconomy.levels[1].coinRegenLimit);
+		Assert.Equal(-1, PlayerPrefs.GetInt("kEconomyVersion", -1));
+	}
+
+	[Fact]
+	public void S3_EconomyTablesFilledAndUnknownSectionLogged()
+	{
+		Game.Start("wait 1");
+		Assert.Equal(2, gEconomy.upgradesChip["1_2"].quality);
+		Assert.Equal(0, gEconomy.upgradesChip["1_2"].prize2);
+		Assert.Equal(125, gEconomy.prizeValuesJungle["10"].Coins);
+		Assert.Equal(10, gEconomy.levels.Count);
+		Assert.Equal(2, gEconomy.questCardsList.Count);
+		Game.Log();
+		cSettingsLoader.LoadEconomy(new TextAsset("[BONUS]\nid\n1\n[END]\n"));
+		Assert.Contains("Invalid sectionId : [BONUS]", Game.Log());
+	}
+
+	[Fact]
+	public void S4_MainSceneStartsTheTable()
+	{
+		Game.Start("wait 2");
+		string shown = Game.Show();
+		Assert.Contains("label coinText: 100", shown);
+		Assert.Contains("label levelText: 1", shown);
+		Assert.True(gSimulation.initComplete);
+		Assert.True(cTutorial.isTutorialMode);
+		Vector3 dozer = cTable.dozer.transform.position;
+		Game.Run("wait 0.5");
+		Assert.NotEqual(dozer, cTable.dozer.transform.position);
+	}
+
+	[Fact]
+	public void S5_PauseSavesAndResumeWelcomesBack()
+	{
+		Game.Start("wait 2");
+		cTutorialData.isTutorialMode = false;
+		cMasterPrefs.Instance.Coins = 10;
+		Game.Run("pause");
+		string log = Game.Log();
+		Assert.Contains("PlayAreaEnd", log);
+		Assert.Contains("Android LocalPushShowCoinsRegen 2400", log);
+		Assert.True(cMasterPrefs.Instance.LastSeen > 0);
+		Game.Run("resume", "wait 1");
+		Assert.Contains("PlayAreaStart", Game.Log());
+		Assert.Equal(mHudDialogs.DialogId.welcomeBack, cHudDialogs.currentDialogId);
+	}
+
+	[Fact]
+	public void S6_BackOpensAndClosesExitDialogAndLeavesScreens()
+	{
+		Game.Start("wait 2");
+		cTutorialData.isTutorialMode = false;
+		cMasterPrefs.Instance.IsTutorialCompleted = true;
+		Game.Run("back", "wait 0.5");
+		Assert.Equal(mHudDialogs.DialogId.exitGame, cHudDialogs.currentDialogId);
+		Game.Run("back", "wait 0.5");
+		Assert.Equal(mHudDialogs.DialogId.none, cHudDialogs.currentDialogId);
+		Game.Run("click eOptionsClick", "wait 1", "back", "wait 1");
+		Assert.Contains("screen: mainMenu", Game.Show());
+		Game.Run("click eSlotMachineClick", "wait 1", "back", "wait 1");
+		Assert.Contains("scene: Main", Game.Show());
+	}
+
+	[Fact]
+	public void S7_CrashDialogOpensOnExceptionAndCloses()
+	{
+		Game.Start("wait 2");
+		PlayerPrefs.SetInt("kEconomyVersion", 7);
+		Game.Run("click eEconomyUpdate", "wait 1");
+		Assert.Contains("pref version is .......7", Game.Log());
+		AppstateHelper app = Game.Find<AppstateHelper>();
+		Assert.True(app.crashDialogue.activeSelf);
+		Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
+		Game.Run("click eSubmitCrash");
+		Assert.Contains("Crash report: ", Game.Log());
+		Assert.False(app.crashDialogue.activeSelf);
+		Game.Run("click eEconomyUpdate@Updater2", "wait 1");
+		Assert.True(app.crashDialogue.activeSelf);
+		Game.Run("click eCancelCrash");
+		Assert.DoesNotContain("Crash report", Game.Log());
+		Assert.False(app.crashDialogue.activeSelf);
+		Assert.False(AppstateHelper.gameCrshed);
+	}
+
+	[Fact]
+	public void AUTO10_AppObjectsSurviveSceneLoads()
+	{
+		Game.Start("wait 2", "load Options", "wait 1");
+		Assert.NotNull(Game.Find<AppstateHelper>());
+		Assert.NotNull(Game.Find<pAudioReferences>());
+		Assert.NotNull(Game.Find<YouMiTimer>());
+		Assert.Null(Game.Find<LoadingAnimator>());
+	}
+
+	[Fact]
+	public void AUTO11_CoinsRegenerateUpToTheCap()
+	{
+		Game.Start("wait 2");
+		cMasterPrefs.Instance.Coins = 48;
+		Game.Run("wait 12");
+		Assert.Equal(49, cMasterPrefs.Instance.Coins);
+		Game.Run("wait 30");
+		Assert.Equal(50, cMasterPrefs.Instance.Coins);
 	}
 }

@@ -132,6 +132,7 @@ public class KTAccountManager
 		TestLoginAllowed = false;
 		users.Clear();
 		current = null;
+		lastUserId = 10000000;
 		statusObj = null;
 		statusCallback = null;
 	}

@@ -171,10 +171,17 @@ public class KTPlay
 		Debug.Log("KTPlay notifications " + enabled);
 	}
 
-	// No interstitial notification is ever pending offline.
+	// A notice at a named point appears and is closed by the player; without a point there is none.
 	public static void ShowInterstitialNotification(MonoBehaviour obj, Callback callback, string identifier)
 	{
-		KTParams.Error(104, "no interstitial notification for " + identifier).SendTo(obj, callback);
+		if (string.IsNullOrEmpty(identifier))
+		{
+			KTParams.Error(104, "no interstitial notification").SendTo(obj, callback);
+			return;
+		}
+		Debug.Log("KTPlay interstitial notification " + identifier);
+		new KTParams("OnInterstitialShow").Set("interstitialState", "OnInterstitialNotificationWillAppear").SendTo(obj, callback);
+		new KTParams("OnInterstitialShow").Set("interstitialState", "OnInterstitialNotificationDidFinish").SendTo(obj, callback);
 	}
 
 	// Tests only: forget every user, friend, score, callback and switch.

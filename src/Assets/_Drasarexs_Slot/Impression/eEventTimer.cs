@@ -14,8 +14,8 @@ public class eEventTimer : MonoBehaviour
 
     void UpdateCounters()
     {
-        System.TimeSpan time = cEventsManager.EventTimeLeft();
-        bool eventActivated = cEventsManager.IsEventRewardValid();
+        System.TimeSpan time = new System.TimeSpan();
+        bool eventActivated = false;
 
         if (eventActivated && time.TotalSeconds > 0.0f)
         {

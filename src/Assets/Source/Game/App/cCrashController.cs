@@ -50,6 +50,8 @@ public static class cCrashController
 	static void CloseDialog()
 	{
 		report = null;
+		// the dialog held the ticks; the game goes on
+		AppstateHelper.gameCrshed = false;
 		AppstateHelper helper = GetAppState();
 		if(helper != null && helper.crashDialogue != null)
 		{

@@ -51,26 +51,6 @@ public static class cQuest
 		}
 	}
 
-	public static void IslandClicked(eQuestIslandClick island)
-	{
-		if (refs == null) OnOpen();
-		if (refs == null) return;
-		int index = -1;
-		if (refs.questIslands != null)
-		{
-			for (int i = 0; i < refs.questIslands.Length && index < 0; i++)
-			{
-				if (refs.questIslands[i] == island) index = i;
-			}
-		}
-		if (index >= 0 && index != IslandOf(cMasterPrefs.Instance.CurrentQuestCard))
-		{
-			cAudio.PlaySound(cAudio.Sound.tutorialProgress);
-			return;
-		}
-		OpenCard(cMasterPrefs.Instance.CurrentQuestCard);
-	}
-
 	public static void OpenCard(int cardId)
 	{
 		cQuestCard.UpdateProgress();

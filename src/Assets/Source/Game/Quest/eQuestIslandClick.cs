@@ -2,8 +2,4 @@ using UnityEngine;
 
 public class eQuestIslandClick : MonoBehaviour
 {
-	void OnClick()
-	{
-		cQuest.IslandClicked(this);
-	}
 }

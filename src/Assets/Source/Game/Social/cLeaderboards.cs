@@ -8,12 +8,6 @@ public static class cLeaderboards
 	const string leaderboardId = "tgqlb_android";
 	const string scoreTag = "金币";
 
-	// Tick comes every second; a changed coin score goes up once a minute
-	const int reportTicks = 60;
-
-	static int ticks = 0;
-	static int reportedScore = -1;
-
 	// hall of fame login: KTPlay's login view, then the coin score goes up
 	public static void Authenticate()
 	{
@@ -54,18 +48,9 @@ public static class cLeaderboards
 		Debug.Log("no achievements in this build");
 	}
 
+	// scores go up when the hall of fame opens
 	public static void Tick()
 	{
-		ticks++;
-		if (ticks < reportTicks)
-		{
-			return;
-		}
-		ticks = 0;
-		if (cMasterPrefs.Instance.CoinScore != reportedScore)
-		{
-			ReportCoinScore();
-		}
 	}
 
 	// no achievement service in this build
@@ -97,11 +82,7 @@ public static class cLeaderboards
 	static void onReportScore(string param)
 	{
 		KTPlayLeaderboard.KTLeaderboardCallbackParams callbackParams = new KTPlayLeaderboard.KTLeaderboardCallbackParams(param);
-		if (callbackParams.leaderboardEventResult == KTPlayLeaderboard.KTLeaderboardCallbackParams.KTLeaderboardEvent.KTPlayLeaderboardEventReportScore)
-		{
-			reportedScore = (int)callbackParams.score;
-		}
-		else if (callbackParams.playError != null)
+		if (callbackParams.playError != null)
 		{
 			Debug.Log("KTPlay score report failed: " + callbackParams.playError.code + " " + callbackParams.playError.description);
 		}

@@ -17,7 +17,8 @@ public static class cSpawner {
 
 	static List<mSpawn> spawns = new List<mSpawn>();
 	static bool spawnsLoaded = false;
-	static bool dirty = false;
+	static bool changed = false;
+	static bool moved = false;
 	static float saveStamp = 0f;
 
 	static string[] specialTags = { "bonusCoin", "xpCoin", "magnetCoin", "karmaCoin", "blitzCoin",
@@ -57,7 +58,7 @@ public static class cSpawner {
 		spawn.position = spawned.transform.position;
 		spawn.rotation = spawned.transform.rotation;
 		spawns.Add(spawn);
-		dirty = true;
+		changed = true;
 	}
 
 	public static void LoadSavedSpawns () {
@@ -93,14 +94,14 @@ public static class cSpawner {
 				mSpawn spawn = spawns[i];
 				if (spawn.spawned == null) {
 					spawns.RemoveAt(i);
-					dirty = true;
+					changed = true;
 					continue;
 				}
 				Vector3 pos = spawn.spawned.transform.position;
 				if (pos != spawn.position) {
 					spawn.position = pos;
 					spawn.rotation = spawn.spawned.transform.rotation;
-					dirty = true;
+					moved = true;
 				}
 			}
 
@@ -115,7 +116,7 @@ public static class cSpawner {
 			}
 		}
 
-		if (dirty && (Time.time - saveStamp) >= saveInterval) {
+		if (changed || (moved && (Time.time - saveStamp) >= saveInterval)) {
 			SaveToPrefs();
 		}
 	}
@@ -183,7 +184,7 @@ public static class cSpawner {
 		if (target.spawned == null) {
 			target.type = type;
 			target.typeId = TypeId(type);
-			dirty = true;
+			changed = true;
 			return;
 		}
 		Vector3 pos = target.spawned.transform.position;
@@ -229,7 +230,7 @@ public static class cSpawner {
 		}
 		spawns.Clear();
 		spawnsLoaded = true;
-		dirty = true;
+		changed = true;
 	}
 
 	// A fresh table: rows of regular coins over the play area, put on the table when it is loaded
@@ -247,7 +248,7 @@ public static class cSpawner {
 				spawns.Add(spawn);
 			}
 		}
-		dirty = true;
+		changed = true;
 	}
 
 	////////////////
@@ -305,7 +306,8 @@ public static class cSpawner {
 	}
 
 	static void SaveToPrefs () {
-		dirty = false;
+		changed = false;
+		moved = false;
 		saveStamp = Time.time;
 		int n = 0;
 		foreach (mSpawn spawn in spawns) {

@@ -26,6 +26,25 @@ public static class cHudDialogs
 			refs = holder.GetComponent<pUIHudDialogReferences>();
 		}
 
+		// the scene holds every dialog hidden
+		if (refs != null)
+		{
+			GameObject[] groups = {
+				refs.menuDlgGroup, refs.instantKarmaDialogGroup, refs.instantKarmaDlgBlocker,
+				refs.instantKarmaPowerLockedDialogGroup, refs.specialOfferDlgGroup, refs.scienceEventRewardDialog,
+				refs.concertEventRewardDialog, refs.LeaderBoardDlgGroup, refs.dlgWXShareGroup
+			};
+			foreach (GameObject group in groups)
+			{
+				NGUITools.SetActive(group, false);
+			}
+			if (refs.MenuRefs != null)
+			{
+				NGUITools.SetActive(refs.MenuRefs.userProfile, false);
+			}
+			HideDialogs();
+		}
+
 		currentDialogId = mHudDialogs.DialogId.none;
 		dialogBusy = false;
 		isOfferDialogBeingShown = false;
@@ -176,6 +195,16 @@ public static class cHudDialogs
 	// hides every dialog that Open shows
 	public static void CloseDialog()
 	{
+		HideDialogs();
+
+		currentDialogId = mHudDialogs.DialogId.none;
+		dialogBusy = false;
+
+		OpenQuedDlgAfterClose();
+	}
+
+	static void HideDialogs()
+	{
 		if (refs != null)
 		{
 			GameObject[] groups = {
@@ -190,11 +219,6 @@ public static class cHudDialogs
 				NGUITools.SetActive(group, false);
 			}
 		}
-
-		currentDialogId = mHudDialogs.DialogId.none;
-		dialogBusy = false;
-
-		OpenQuedDlgAfterClose();
 	}
 
 	#endregion

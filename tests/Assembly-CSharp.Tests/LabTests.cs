@@ -1,0 +1,136 @@
+using UnityEngine;
+using Xunit;
+
+public class LabTests
+{
+	[Fact]
+	public void CL1_LabOpensOnTheCoinTabWithBucks()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1");
+		pUICoinLabReferences refs = Game.Find<pUICoinLabReferences>();
+		string shown = Game.Show();
+		Assert.Contains("scene: CoinLab", shown);
+		Assert.Contains("screen: coinLab", shown);
+		Assert.Contains("label dollars: 5", shown);
+		Assert.True(refs.bg_coins.activeSelf);
+		Assert.False(refs.bg_karma.activeSelf);
+	}
+
+	[Fact]
+	public void CL2_KarmaTabShowsTheKarmaSlots()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1", "click eKarmaUpgradesClicked");
+		pUICoinLabReferences refs = Game.Find<pUICoinLabReferences>();
+		Assert.True(refs.bg_karma.activeSelf);
+		Assert.True(refs.karma_slot_set[0].activeSelf);
+		Assert.False(refs.coin_slot_set[0].activeSelf);
+	}
+
+	[Fact]
+	public void CL3_ResearchTakesTheRecipePrizesAndRunsTheTimer()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1");
+		pUICoinLabReferences refs = Game.Find<pUICoinLabReferences>();
+		Game.Run("click eResearchBtnClicked");
+		Assert.True(refs.dlgNeedRecipeRegular[0].activeSelf);
+		Assert.Equal(0, cMasterPrefs.Instance.ResearchId);
+
+		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1");
+		Game.Run("click eResearchBtnClicked", "wait 3");
+		Assert.Contains("label title: RESEARCH STARTED", Game.Show());
+		Assert.Equal(1, cMasterPrefs.Instance.ResearchId);
+		Assert.Equal(0, cMasterPrefs.Instance.GetPrizeCount(1, 0));
+		Assert.InRange(cMasterPrefs.Instance.ResearchTimeLeft, 290, 299);
+	}
+
+	[Fact]
+	public void CL4_SpeedUpPaysAndCompletesTheUpgrade()
+	{
+		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1");
+		Game.Run("click eResearchBtnClicked", "click eSpeedUpBtnClicked");
+		string shown = Game.Show();
+		Assert.Contains("Dollars: 0", shown);
+		Assert.Contains("label title: UPGRADE COMPLETE", shown);
+		Assert.Equal(2, cMasterPrefs.Instance.GetUpgradeLevel(UpgradeType.Chip, 1));
+		Assert.Equal(0, cMasterPrefs.Instance.ResearchId);
+	}
+
+	[Fact]
+	public void CL5_InfoShowsThenFadesOut()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1");
+		pUICoinLabReferences refs = Game.Find<pUICoinLabReferences>();
+		Game.Run("click eInfoClick");
+		Assert.True(refs.infoDialog.activeSelf);
+		Game.Run("click eInfoDlgTapped", "wait 1");
+		Assert.False(Game.Find<eInfoDlgTapped>().DialogGroup.activeSelf);
+	}
+
+	[Fact]
+	public void CL6_NeedBucksDialogClosesAndTheUpgradeWaits()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1");
+		pUICoinLabReferences refs = Game.Find<pUICoinLabReferences>();
+		Game.Run("click eInstantUpgradeClicked");
+		Assert.True(refs.dlgNeedDollarsRegular[0].activeSelf);
+		Assert.Equal(1, cMasterPrefs.Instance.GetUpgradeLevel(UpgradeType.Chip, 1));
+		Game.Run("click eDialogClosed");
+		Assert.False(refs.dlgNeedDollarsRegular[0].activeSelf);
+	}
+
+	[Fact]
+	public void CL7_BuyBucksOpensTheShopAndComesBack()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1", "click eShopRedirect", "wait 1");
+		Assert.Contains("screen: shop", Game.Show());
+		Game.Run("click eShopCloseClicked", "wait 1");
+		Assert.Contains("scene: CoinLab", Game.Show());
+	}
+
+	[Fact]
+	public void CL8_CloseGoesBackToTheTable()
+	{
+		Game.Start("wait 2", "click eLabClick", "wait 1", "click eLabCloseClick", "wait 1");
+		string shown = Game.Show();
+		Assert.Contains("scene: Main", shown);
+		Assert.Contains("screen: mainMenu", shown);
+	}
+
+	[Fact]
+	public void M8_PrizesButtonOpensTheCabinet()
+	{
+		Game.Start("wait 2", "click ePrizeCabinetClick", "wait 1");
+		string shown = Game.Show();
+		Assert.Contains("scene: PrizeCabinet", shown);
+		Assert.Contains("screen: prizeCabinet", shown);
+	}
+
+	[Fact]
+	public void M10_QuestButtonsOpenTheMapAtTheFirstIsland()
+	{
+		Game.Start("wait 2", "click eProfileQuestClick", "wait 1");
+		Assert.Contains("screen: quest", Game.Show());
+		pQuestReferences refs = Game.Find<pQuestReferences>();
+		Assert.True(refs.questUI.activeSelf);
+		Assert.True(refs.arrowOcean_Cannon.activeSelf);
+		Assert.False(refs.cannonLock.activeSelf);
+		Assert.True(refs.shieldLock.activeSelf);
+
+		Game.Start("wait 2", "click eLabClick", "wait 1", "click eCompleteQuestBtnClicked", "wait 1");
+		Assert.Contains("scene: Quest", Game.Show());
+		Assert.Equal(cUI.UI.coinLab, cUI.redirectOnCloseUI);
+	}
+
+	[Fact]
+	public void AUTO7_EagleTurnsAndUnlockRelayRefreshesIslands()
+	{
+		Game.Start("wait 2", "click eProfileQuestClick", "wait 1", "click pQuestReferences SendEagleToTopLeft");
+		pQuestReferences refs = Game.Find<pQuestReferences>();
+		Assert.Equal(-90f, refs.EagleObject.transform.localScale.x);
+		Game.Run("click pQuestReferences SendEagleToTopRight");
+		Assert.Equal(90f, refs.EagleObject.transform.localScale.x);
+		refs.arrowOcean_Cannon.SetActive(false);
+		Game.Run("click pQuestReferences CallUnlockNewQuestCard");
+		Assert.True(refs.arrowOcean_Cannon.activeSelf);
+	}
+}

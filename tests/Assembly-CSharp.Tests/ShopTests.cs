@@ -1,0 +1,208 @@
+using UnityEngine;
+using Xunit;
+
+public class ShopTests
+{
+	[Fact]
+	public void SH1_ShopOpensWithBalances()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		string shown = Game.Show();
+		Assert.Contains("scene: Shop", shown);
+		Assert.Contains("label lblCoins: 100", shown);
+		Assert.Contains("label lblBucks: 5", shown);
+		Assert.Contains("label lblfreeShopCoins: 100", shown);
+	}
+
+	[Fact]
+	public void SH2_BuyPackAsksTheStoreAndStaysUnpaid()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eBuyShopItem@bucks4", "click eBuyShopItem@coins3");
+		string log = Game.Log();
+		Assert.Contains("mmSDK purchase 20 600钞票 price 328", log);
+		Assert.Contains("mmSDK purchase 2 225金币 price 12", log);
+		Assert.Contains("BankIAPFailed 2", log);
+		Assert.Contains("Dollars: 5", Game.Show());
+	}
+
+	[Fact]
+	public void SH3_PaymentModeCancelsOrPaysBySms()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eSwitchPurchaseMode");
+		eSwitchPurchaseMode mode = Game.Find<eSwitchPurchaseMode>();
+		Assert.False(mode.refs.activeSelf);
+		Assert.Contains("BankIAPCancel", Game.Log());
+		mode.type = PurchaseMode.SMS_purchase;
+		Game.Run("click eSwitchPurchaseMode");
+		Assert.Contains(" mode 0", Game.Log());
+	}
+
+	[Fact]
+	public void SH4_PaidPurchaseRaisesBalances()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		mmSDKDelegate.TestNextPurchasePaid = true;
+		Game.Run("click eBuyShopItem@coins3");
+		string shown = Game.Show();
+		Assert.Contains("Coins: 325", shown);
+		Assert.Contains("label lblCoins: 325", shown);
+		Assert.Contains("Dollars: 5", shown);
+	}
+
+	[Fact]
+	public void SH5_EventBundleGivesEveryCurrency()
+	{
+		Game.Start("wait 2");
+		mmSDKDelegate.TestNextPurchasePaid = true;
+		Game.Run("click eHudBuyEventClick");
+		string shown = Game.Show();
+		Assert.Contains("Coins: 380", shown);
+		Assert.Contains("Dollars: 15", shown);
+		Assert.Contains("SpinTokens: 5", shown);
+		Assert.Contains("InstantKarmaCount: 8", shown);
+		Assert.Equal(1, PlayerPrefs.GetInt("hadBuyEBundle"));
+	}
+
+	[Fact]
+	public void SH6_TabClickSpringsTheDragCamera()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eTopItemClicked@TabGold");
+		SpringPosition spring = cShop.refs.dragComp.GetComponent<SpringPosition>();
+		Assert.Equal(cShop.refs.tabTitles[3].transform.position.y - 0.6f, spring.target.y, 3);
+	}
+
+	[Fact]
+	public void SH7_OfferWallOpensTheFreeShop()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallBucks");
+		eOpenOfferWall wall = GameObject.Find("OfferWallBucks").GetComponent<eOpenOfferWall>();
+		Assert.True(cShop.isFreeShopOpen);
+		Assert.True(wall.OfferWallBucks.activeSelf);
+		Assert.False(wall.OfferWallCoins.activeSelf);
+		Assert.Equal("Free_shop_title", cShop.refs.title.spriteName);
+	}
+
+	[Fact]
+	public void SH8_WatchedVideoPaysBucks()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallBucks", "click eWatchVideoClick@VideoBucks", "click YouMiAdsManager GiveReward x", "wait 1");
+		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
+		string shown = Game.Show();
+		Assert.Contains("Dollars: 6", shown);
+		Assert.Contains("label lblBucks: 6", shown);
+	}
+
+	[Fact]
+	public void SDK5_VideoCallbackPaysCoins()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eWatchVideoClick@VideoCoins", "click YouMiAdsManager GiveReward x", "wait 1");
+		Assert.Contains("label lblCoins: 125", Game.Show());
+	}
+
+	[Fact]
+	public void SH9_OfferWallPointsGiveCoins()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eDownloadAppClick", "click YouMiAdsManager clearPoints 30", "wait 1");
+		Assert.Contains("Coins: 130", Game.Show());
+	}
+
+	[Fact]
+	public void SDK6_MmPointsGiveCoinsOnlyAboveZero()
+	{
+		Game.Start("wait 2", "click mmAdsManager clearPoint 0", "click mmAdsManager clearPoint 20", "wait 1");
+		Assert.Contains("Coins: 120", Game.Show());
+	}
+
+	[Fact]
+	public void SH10_CloseLeavesFreeShopThenShop()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallCoins", "click eShopCloseClicked");
+		Assert.False(cShop.isFreeShopOpen);
+		Assert.Equal("title", cShop.refs.title.spriteName);
+		Game.Run("click eShopCloseClicked", "wait 2");
+		Assert.Contains("scene: Main", Game.Show());
+		cTutorialData.isTutorialMode = false;
+		Game.Run("click eShopClick", "wait 2", "back", "wait 2");
+		Assert.Contains("scene: Main", Game.Show());
+	}
+
+	[Fact]
+	public void SH11_PurchaseAndFreeShopDialogsClose()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		cShop.refs.dlgGroup.SetActive(true);
+		eFreeShopDlgClose close = Game.Find<eFreeShopDlgClose>();
+		Game.Run("click eShopDlgClosed", "click eFreeShopDlgClose");
+		Assert.False(cShop.refs.dlgGroup.activeSelf);
+		Assert.False(close.freeShopDlg.activeSelf);
+		Assert.False(close.FreeShopBlocker.activeSelf);
+	}
+
+	[Fact]
+	public void D11_SpecialOfferOpensAndFolds()
+	{
+		Game.Start("wait 2", "click eSpecialOfferClick");
+		GameObject dialog = Game.Find<pUIHudDialogReferences>().specialOfferDlgGroup;
+		Assert.True(dialog.activeSelf);
+		Game.Run("click eSpecialOfferCloseClick", "wait 1");
+		Assert.False(dialog.activeSelf);
+		Assert.True(Game.Find<eSpecialOfferCloseClick>().GetComponent<Collider>().enabled);
+	}
+
+	[Fact]
+	public void D12_BumperSaleShowsOnSecondLaunch()
+	{
+		Game.Start("wait 2");
+		Assert.False(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
+		Game.Run("load Main", "wait 2");
+		Assert.Equal(2, PlayerPrefs.GetInt("EnterGameAmount"));
+		cTutorialData.isTutorialMode = false;
+		Game.Run("click eBumperSaleOffer@BumperSaleBtn");
+		Assert.True(Game.Find<pUIHudDialogReferences>().bumperSaleOffer.activeSelf);
+	}
+
+	[Fact]
+	public void D13_SaleButtonsNeedIBundleAndOpenEventSale()
+	{
+		Game.Start("wait 2", "click eBuySpecialSaleOffer");
+		Assert.False(Game.Find<eSpecialSaleOffer>().gameObject.activeSelf);
+		Assert.True(Game.Find<pUIHudDialogReferences>().EventSaleOffer.activeSelf);
+	}
+
+	[Fact]
+	public void E1_TwoEggsCrackForRewards()
+	{
+		Game.Start("wait 2", "click eEggClicked@Egg0", "click eEggClicked@Egg1", "click eEggClicked@Egg2", "wait 1");
+		pEasterRefs refs = Game.Find<pEasterRefs>();
+		Assert.True(refs.brokenEggs[0].activeSelf && refs.brokenEggs[1].activeSelf && refs.OkBtn.activeSelf);
+		Assert.Contains(refs.prizeSprites[0].spriteName, CEventDialogs.prizesSprites);
+		Assert.Contains(refs.prizeSprites[2].spriteName, CEventDialogs.prizesSpritesDisabled);
+		Assert.Equal("", refs.prizeAmount[2].text);
+	}
+
+	[Fact]
+	public void E3_WishRestoresKarma()
+	{
+		Game.Start("wait 2", "click eGrantAWishBtnClicks@WishKarma");
+		Assert.Equal(gEconomy.generalSettings.maxKarma, (int)cTableCurrentKarmas.GetKarmaFillForTable(0));
+	}
+
+	[Fact]
+	public void E4_CloseHidesEventDialog()
+	{
+		Game.Start("wait 2");
+		cHudDialogs.ShowEventRewardsCollectDialog();
+		Game.Run("click eCloseEventDialogues");
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.False(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
+	}
+
+	[Fact]
+	public void AUTO8_EventTimerShowsZeros()
+	{
+		Game.Start("wait 2");
+		string shown = Game.Show();
+		Assert.Contains("label daysLbl: 00", shown);
+		Assert.Contains("label secsLbl: 00", shown);
+	}
+}

@@ -1,0 +1,269 @@
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class SocialTests
+{
+	static readonly FieldInfo info = typeof(KTInfoWindow).GetField("s_info", BindingFlags.NonPublic | BindingFlags.Static);
+
+	[Fact]
+	public void L1_LeaderboardListsReportedPlayers()
+	{
+		Game.Start("wait 2");
+		KTAccountManager.TestLoginAllowed = true;
+		cMasterPrefs.Instance.CoinScore = 420;
+		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event");
+		string shown = Game.Show();
+		Assert.Contains("label LeaderBoardTitle: 世界排行榜", shown);
+		Assert.Contains("label RankCount: 1", shown);
+		Assert.Contains("label Name: Player10000001", shown);
+		Assert.Contains("label CoinCount: 420", shown);
+		Assert.Equal("Rank1", Game.Find<eLeaderBoardSetRank>().RankSpirit.spriteName);
+		Assert.True(cHudDialogs.dialogBusy);
+	}
+
+	[Fact]
+	public void L2_TabsSwitchListsAndAskForLogin()
+	{
+		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("label LeaderBoardTitle: 好友排行榜", Game.Show());
+		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
+		Assert.True(eHudDlgLeaderBoard.refs.LeaderBoardFriendRankList.activeSelf);
+		Game.Run("click eHudDlgLeaderBoard@GlobalTab");
+		Assert.Contains("label LeaderBoardTitle: 世界排行榜", Game.Show());
+		Assert.False(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
+		Assert.False(eHudDlgLeaderBoard.refs.LeaderBoardFriendRankList.activeSelf);
+	}
+
+	[Fact]
+	public void L3_LoginHidesTheLoginButtonAndListsFriends()
+	{
+		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab");
+		Assert.Contains("code:101", Game.Log());
+		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
+		KTAccountManager.TestLoginAllowed = true;
+		Game.Run("click eHudDlgLeaderBoard@LoginTab");
+		Assert.True(KTAccountManager.IsLoggedIn());
+		Assert.False(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
+		Game.Run("click eLeaderBoardClose", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("label Name: Player10000001", Game.Show());
+	}
+
+	[Fact]
+	public void L4_CloseDestroysTheRows()
+	{
+		Game.Start("wait 2");
+		KTAccountManager.TestLoginAllowed = true;
+		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose");
+		Assert.Null(Game.Find<eLeaderBoardSetRank>());
+		Assert.False(cHudDialogs.dialogBusy);
+		Assert.False(eLeaderBoardClose.refs.LeaderBoardDlgGroup.activeSelf);
+		Assert.Empty(KTPlayDelegate.FriendObjList);
+	}
+
+	[Fact]
+	public void L5_HallOfFameLogsInReportsAndShowsTheBoard()
+	{
+		Game.Start("wait 2");
+		KTAccountManager.TestLoginAllowed = true;
+		cMasterPrefs.Instance.CoinScore = 77;
+		cHudDialogs.currentDialogId = mHudDialogs.DialogId.hallofFameLogin;
+		Game.Run("click eHudDialogOk", "click eHallOfFamePick");
+		Assert.Contains("label CoinCount: 77", Game.Show());
+		Game.Run("click eMainMenu LeaderBoardBtnClicked");
+		Assert.Contains("ktplay is disabled", Game.Log());
+		Game.Find<eHallOfFamePick>().clickType = eHallOfFamePick.ClickType.Achievements;
+		Game.Run("click eHallOfFamePick");
+		Assert.Contains("no achievements", Game.Log());
+	}
+
+	[Fact]
+	public void D14_PostcardShareGivesSpinTokens()
+	{
+		AndroidJavaObject.TestWeChatShare = false;
+		Game.Start("wait 2");
+		eHudWXShare.wxSharePrizeInit();
+		Assert.Equal(1, PlayerPrefs.GetInt("MeshPostCardCount"));
+		Game.Run("wait 0.1", "trigger eObjectCollected wxSharePrize", "click eHudWXShare");
+		Assert.True(eObjectCollected.HudDialogRefs.dlgWXShareGroup.activeSelf);
+		Game.Find<eHudWXShare>().Type = eHudWXShare.Mode.WXShare;
+		AndroidJavaObject.TestWeChatShare = true;
+		Game.Run("click eHudWXShare");
+		Assert.Contains("SpinTokens: 3", Game.Show());
+		Assert.Equal(1, PlayerPrefs.GetInt("WxShareFirst"));
+		Game.Run("click eHudWXShare");
+		Assert.Contains("SpinTokens: 4", Game.Show());
+		AndroidJavaObject.TestWeChatShare = false;
+	}
+
+	[Fact]
+	public void D15_SharedPictureGives25Coins()
+	{
+		AndroidJavaObject.TestWeChatShare = false;
+		AndroidJavaObject.TestWeChatShare = true;
+		Game.Start("wait 2", "click eLikeFb");
+		Assert.Contains("Coins: 125", Game.Show());
+		Assert.Equal(1, PlayerPrefs.GetInt("WX_SHARE_AT_LEVEL"));
+		Assert.False(UmengDelegate.getInstnace().IsShareEnable());
+		AndroidJavaObject.TestWeChatShare = false;
+	}
+
+	[Fact]
+	public void D16_RateUsOpensTheStoreAndGives25Coins()
+	{
+		Game.Start("wait 2");
+		Game.Log();
+		Game.Run("click eRateUs");
+		Assert.Contains("OpenURL: market://details?id=", Game.Log());
+		Assert.Contains("Coins: 125", Game.Show());
+	}
+
+	[Fact]
+	public void D17_FacebookButtonsNeedTheInternet()
+	{
+		Game.Start("wait 2", "click eFBConnect");
+		Assert.True(cHudDialogs.refs.internetAvailableDlgGroup.activeSelf);
+		Game.Run("click eFBFriendsClick");
+		Assert.Contains("fb friends...", Game.Log());
+	}
+
+	[Fact]
+	public void SDK1_OnlineConfigOverridesTheSwitches()
+	{
+		Game.Start("wait 2");
+		mmSDKDelegate.getInstance().IsKTPlayEnabled = true;
+		mmAdsManager.getInstance().mainTimeSpotSwitchOn = true;
+		Game.Run("click UmengDelegate onlineConfigureUpdated", "click eMainMenu LeaderBoardBtnClicked");
+		Assert.Contains("mmSDK: ktplay is disabled", Game.Log());
+		Assert.False(mmAdsManager.getInstance().mainTimeSpotSwitchOn);
+	}
+
+	[Fact]
+	public void SDK2_FailedShareDropsTheRewardAndCountsNothing()
+	{
+		AndroidJavaObject.TestWeChatShare = false;
+		Game.Start("wait 2", "click eLikeFb", "click UmengDelegate shareSuccess x");
+		Assert.Contains("wx share failed", Game.Log());
+		Assert.Contains("Coins: 100", Game.Show());
+		AndroidJavaObject.TestWeChatShare = true;
+		Game.Run("click eLikeFb");
+		Assert.Equal(1, UmengDelegate.getInstnace().shareTimes);
+		Assert.Contains("Coins: 125", Game.Show());
+		AndroidJavaObject.TestWeChatShare = false;
+	}
+
+	[Fact]
+	public void SDK3_LeavingSchedulesTheCoinsFullPush()
+	{
+		Game.Start("wait 2");
+		cMasterPrefs.Instance.Coins = 10;
+		Game.Run("pause");
+		Assert.Contains("Android LocalPushShowCoinsRegen", Game.Log());
+		Game.Run("resume");
+		Assert.Contains("Android LocalPushClear", Game.Log());
+	}
+
+	[Fact]
+	public void SDK7_KTPlayRewardsRaiseTheCurrencies()
+	{
+		Game.Start("wait 2", "click KTPlayDelegate onKTPlay event=OnDispatchRewards&rewards=a|com.raldetro.tang.guo.coin|50,b|com.raldetro.tang.guo.gold|1,c|com.raldetro.tang.guo.buck|3,d|com.raldetro.tang.guo.token|4");
+		string shown = Game.Show();
+		Assert.Contains("Coins: 150", shown);
+		Assert.Contains("GoldBars: 1", shown);
+		Assert.Contains("Dollars: 8", shown);
+		Assert.Contains("SpinTokens: 4", shown);
+	}
+
+	[Fact]
+	public void SDK8_InfoWindowPutsTheNewestLineOnTop()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1");
+		KTInfoWindow.Info("first");
+		KTInfoWindow.Info("second");
+		Game.Run("wait 0.1");
+		Assert.StartsWith("second\nfirst\n", (string)info.GetValue(null));
+	}
+
+	[Fact]
+	public void KT1_KT16_DemoStartAndCallbacksWriteInfoLines()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "click KTPlayTest onKTPlay event=OnDeepLink&linkScheme=kt://x", "click KTPlayTest onKTPlay event=OnDispatchRewards&rewards=gift|coin|5");
+		string text = (string)info.GetValue(null);
+		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:103", text);
+		Assert.Contains("FriendShip KTPlayParams.OnKTPlayError::::   code:102", text);
+		Assert.Contains("DeepLink = kt://x", text);
+		Assert.Contains("DispatchRewoards  = gift, TypeId = coin, Value = 5", text);
+	}
+
+	[Fact]
+	public void KT2_KT3_KT4_KT6_KT7_KTPlayMenu()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui KTPlay", "gui Show");
+		Assert.True(KTPlay.IsShowing());
+		Game.Run("gui Dismiss", "wait 4");
+		Assert.False(KTPlay.IsShowing());
+		Game.Run("gui ShowLoginView");
+		KTAccountManager.TestLoginAllowed = true;
+		Game.Run("gui ShowLoginView", "gui currentUser", "gui ShareVideoToKT", "gui Return", "gui DataAPI");
+		string text = (string)info.GetValue(null);
+		Assert.Contains("status = DidDisappear", text);
+		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:101", text);
+		Assert.Contains("KTPlayAccountEventLoginViewLogin:::   currentUser:10000001", text);
+		Assert.Contains("[------Unity------]currentUser:10000001", text);
+		Assert.Contains("video_share.mp4", Game.Log());
+		Assert.True(KTPlay.IsShowing());
+		KTPlay.Dismiss();
+		Game.Run("gui Return", "gui KTPlay", "gui ShowRedemptionView");
+		Assert.True(KTPlay.IsShowing());
+	}
+
+	[Fact]
+	public void KT5_KT8_KT9_KT10_KT11_DataApiMenu()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui DataAPI", "gui [AccountManager]Login With Game User", "type bob", "gui Commit LoginWithGameUser");
+		KTAccountManager.TestLoginAllowed = true;
+		Game.Run("gui Commit LoginWithGameUser", "gui Return", "gui [AccountManager]Set Nick Name", "type Bobby", "gui Commit SetNickName",
+			"gui Return", "gui [Leaderboard]ReportScore", "type 900|lb1|pts", "gui Commit ReportScore",
+			"gui Return", "gui [Leaderboard]GlobalLeaderboard", "type lb1|0|10", "gui Commit GameLeaderboard",
+			"gui Return", "gui [Leaderboard]lastGlobalLeaderboard", "type lb1|0|10", "gui Commit LastGameLeaderboard",
+			"gui Return", "gui [FriendShip]Add Friend", "type 10000001", "gui Commit AddFriend",
+			"gui Return", "gui [FriendShip]FriendList", "gui Commit FriendList",
+			"gui Return", "gui SetNotificationEnabled", "type 1", "gui Commit SetNotificationEnabled");
+		string text = (string)info.GetValue(null);
+		Assert.Contains("code:101    description:login refused  gameUserId:bob", text);
+		Assert.Contains("KTPlayAccountEventLoginWhithGameUser:::   currentUser:10000001", text);
+		Assert.Contains("KTPlayAccountEventSetNickName:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
+		Assert.Contains("LeaderboardID:lb1   Score:900   ScoreTag:pts", text);
+		Assert.Contains("GlobalLeaderboard::::  total:1   nextCursor myRank:1 myScore:900", text);
+		Assert.Contains("Globaleaderboard:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
+		Assert.Contains("LastGlobalLeaderboard::::  total:0", text);
+		Assert.Contains("friendRequestCount::::0", text);
+		Assert.Contains("KTPlay notifications True", Game.Log());
+	}
+
+	[Fact]
+	public void KT12_KT13_KT14_SpecificalInterstitialAndChatMenus()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui Specifical", "gui KTIsEnable", "gui IsLoggedIn", "gui IsKTPlayViewShowing", "wait 4",
+			"gui Return", "gui Interstital Notice", "type start", "gui Interstitial Notice", "gui Return", "gui Group Chat", "type g7", "gui GroupChat");
+		string text = (string)info.GetValue(null);
+		Assert.Contains("KTIsEnable:True", text);
+		Assert.Contains("isLogin:False", text);
+		Assert.Contains("KT_IsKTPlayViewShowing:True", text);
+		Assert.Contains("KT_IsKTPlayViewShowing:False", text);
+		Assert.Contains("InterstitialState = OnInterstitialNotificationDidFinish", text);
+		Assert.Contains("KTPlay group chat g7", Game.Log());
+		Assert.True(KTPlay.IsShowing());
+	}
+
+	[Fact]
+	public void KT15_TaggingMenuReportsTrueOrFalse()
+	{
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui KTTagging", "gui OnChargeRequest", "type o1|CNY|6|p1|1|wx", "gui Commit ChargeRequest",
+			"gui Return", "gui OnStagePass", "type -1|30", "gui Commit StagePass", "gui Return", "gui OnNumericalEvent", "type k|5", "gui Commit Event");
+		string text = (string)info.GetValue(null);
+		Assert.Contains("onMenuChargeRequest is TRUE", text);
+		Assert.Contains("onMenuStagePass is FALSE", text);
+		Assert.Contains("OnNumericalEvent is TRUE", text);
+	}
+}
