@@ -110,6 +110,8 @@ public static class Player
 				foreach (UILabel label in go.GetComponents<UILabel>())
 					if (label.enabled && !string.IsNullOrEmpty(label.text))
 						Console.WriteLine("label " + go.name + ": " + label.text);
+		foreach (string text in Host.GuiTexts())
+			Console.WriteLine("text: " + text);
 	}
 
 	static object Static(string type, string member)

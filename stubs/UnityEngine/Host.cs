@@ -78,6 +78,7 @@ namespace UnityEngine
 				GUI.s_Typed = GUI.s_TypeNext;
 				GUI.s_PressNext = null;
 				GUI.s_TypeNext = null;
+				GUI.s_Areas.Clear();
 				Pass("OnGUI");
 				GUI.s_Pressed = null;
 				GUI.s_Typed = null;
@@ -180,6 +181,12 @@ namespace UnityEngine
 		public static Collision MakeCollision(GameObject other, Vector3 point)
 		{
 			return new Collision(other, point);
+		}
+
+		// the text areas that the last OnGUI pass drew
+		public static List<string> GuiTexts()
+		{
+			return new List<string>(GUI.s_Areas);
 		}
 
 		public static List<GameObject> Objects()

@@ -95,6 +95,7 @@ namespace UnityEngine
 		internal static string s_Pressed;
 		internal static string s_TypeNext;
 		internal static string s_Typed;
+		internal static System.Collections.Generic.List<string> s_Areas = new System.Collections.Generic.List<string>();
 		public static GUISkin skin = new GUISkin();
 
 		public static bool Button(Rect position, string text)
@@ -121,6 +122,7 @@ namespace UnityEngine
 
 		public static string TextArea(Rect position, string text, GUIStyle style)
 		{
+			s_Areas.Add(text);
 			return text;
 		}
 
