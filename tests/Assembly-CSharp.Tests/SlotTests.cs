@@ -133,12 +133,16 @@ public class SlotTests
 	}
 
 	[Fact]
-	public void W3_DiamondOkHidesTheDialog()
+	public void W3_DiamondWinDialogOkHidesIt()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1", "click eWheelButtons WheelSpinClick", "click eOkWheelBtnClick");
-		Assert.False(cWheel.dialogOn);
+		Game.Start("wait 2", "click eSpinClick", "wait 1");
+		cData.AddSpinTokens(1);
+		Random.InitState(12);
+		Game.Run("click eWheelButtons WheelSpinClick", "wait 12");
+		Assert.Contains("Diamonds: 3", Game.Show());
+		Assert.NotNull(GameObject.Find("diamondDialog"));
+		Game.Run("click eOkWheelBtnClick");
 		Assert.Null(GameObject.Find("diamondDialog"));
-		Game.Run("click eWheelButtons WheelSpinClick", "click eWheelDiamondDialog OkayClick");
 		Assert.False(cWheel.dialogOn);
 	}
 
