@@ -20,6 +20,7 @@ public static class Scenes
 			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad, eSwitchPurchaseMode" } },
 		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences", "TableTap: eTableTap", "CollectZone: eObjectCollected",
 			"PortalCollectZone: ePortalCoinCollected", "AwwZone: ePrizeAww", "PigmyCannons: PigmeUmbrella", "BlastOutReferences: pBlastOutReferences", "FireworksReferences: pFireworksReferences",
+			"InstantMegaDozer: eDlgInstantKarmaClick(karmaType=3)", "FreeGumBall: eInstantKarmaClick(karmaType=7)", "Pinwheel: eRotate(speed=1)", "Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
 			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences", "UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
 			"karmaBlink: eKarmaBlink", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
@@ -66,16 +67,16 @@ public static class Scenes
 		{ "potion", "potion: pOriginalPrizeState, !PrizeFloatAway" }, { "concertEventPrefab", "concertEventTag: pOriginalPrizeState, !PrizeFloatAway" },
 		{ "scienceEventPrefab", "scienceEventTag: pOriginalPrizeState, !PrizeFloatAway" }, { "PrizeBox", "Untagged: eGiftBoxAnimation | box" },
 		{ "pfx_prizeCollect", "Untagged" }, { "pfx_portal", "Untagged" }, { "pfx_groundImpact", "Untagged" }, { "portalCoinFirWork", "Untagged" },
-		{ "prizeOne0", "prize: pOriginalPrizeState(id=1; color=0), !PrizeFloatAway" }, 		{ "prizeOne1", "prize: pOriginalPrizeState(id=1; color=1), !PrizeFloatAway" }, 		{ "prizeOne2", "prize: pOriginalPrizeState(id=1; color=2), !PrizeFloatAway" },
-		{ "prizeTwo0", "prize: pOriginalPrizeState(id=2; color=0), !PrizeFloatAway" }, 		{ "prizeTwo1", "prize: pOriginalPrizeState(id=2; color=1), !PrizeFloatAway" }, 		{ "prizeTwo2", "prize: pOriginalPrizeState(id=2; color=2), !PrizeFloatAway" },
-		{ "prizeThree0", "prize: pOriginalPrizeState(id=3; color=0), !PrizeFloatAway" }, 		{ "prizeThree1", "prize: pOriginalPrizeState(id=3; color=1), !PrizeFloatAway" }, 		{ "prizeThree2", "prize: pOriginalPrizeState(id=3; color=2), !PrizeFloatAway" },
-		{ "prizeFour0", "prize: pOriginalPrizeState(id=4; color=0), !PrizeFloatAway" }, 		{ "prizeFour1", "prize: pOriginalPrizeState(id=4; color=1), !PrizeFloatAway" }, 		{ "prizeFour2", "prize: pOriginalPrizeState(id=4; color=2), !PrizeFloatAway" },
-		{ "prizeFive0", "prize: pOriginalPrizeState(id=5; color=0), !PrizeFloatAway" }, 		{ "prizeFive1", "prize: pOriginalPrizeState(id=5; color=1), !PrizeFloatAway" }, 		{ "prizeFive2", "prize: pOriginalPrizeState(id=5; color=2), !PrizeFloatAway" },
-		{ "prizeSix0", "prize: pOriginalPrizeState(id=6; color=0), !PrizeFloatAway" }, 		{ "prizeSix1", "prize: pOriginalPrizeState(id=6; color=1), !PrizeFloatAway" }, 		{ "prizeSix2", "prize: pOriginalPrizeState(id=6; color=2), !PrizeFloatAway" },
-		{ "prizeSeven0", "prize: pOriginalPrizeState(id=7; color=0), !PrizeFloatAway" }, 		{ "prizeSeven1", "prize: pOriginalPrizeState(id=7; color=1), !PrizeFloatAway" }, 		{ "prizeSeven2", "prize: pOriginalPrizeState(id=7; color=2), !PrizeFloatAway" },
-		{ "prizeEight0", "prize: pOriginalPrizeState(id=8; color=0), !PrizeFloatAway" }, 		{ "prizeEight1", "prize: pOriginalPrizeState(id=8; color=1), !PrizeFloatAway" }, 		{ "prizeEight2", "prize: pOriginalPrizeState(id=8; color=2), !PrizeFloatAway" },
-		{ "prizeNine0", "prize: pOriginalPrizeState(id=9; color=0), !PrizeFloatAway" }, 		{ "prizeNine1", "prize: pOriginalPrizeState(id=9; color=1), !PrizeFloatAway" }, 		{ "prizeNine2", "prize: pOriginalPrizeState(id=9; color=2), !PrizeFloatAway" },
-		{ "prizeTen0", "prize: pOriginalPrizeState(id=10; color=0), !PrizeFloatAway" }, 		{ "prizeTen1", "prize: pOriginalPrizeState(id=10; color=1), !PrizeFloatAway" }, 		{ "prizeTen2", "prize: pOriginalPrizeState(id=10; color=2), !PrizeFloatAway" },
+		{ "prizeOne0", "prize: pOriginalPrizeState(id=1; color=0), !PrizeFloatAway" }, { "prizeOne1", "prize: pOriginalPrizeState(id=1; color=1), !PrizeFloatAway" }, { "prizeOne2", "prize: pOriginalPrizeState(id=1; color=2), !PrizeFloatAway" },
+		{ "prizeTwo0", "prize: pOriginalPrizeState(id=2; color=0), !PrizeFloatAway" }, { "prizeTwo1", "prize: pOriginalPrizeState(id=2; color=1), !PrizeFloatAway" }, { "prizeTwo2", "prize: pOriginalPrizeState(id=2; color=2), !PrizeFloatAway" },
+		{ "prizeThree0", "prize: pOriginalPrizeState(id=3; color=0), !PrizeFloatAway" }, { "prizeThree1", "prize: pOriginalPrizeState(id=3; color=1), !PrizeFloatAway" }, { "prizeThree2", "prize: pOriginalPrizeState(id=3; color=2), !PrizeFloatAway" },
+		{ "prizeFour0", "prize: pOriginalPrizeState(id=4; color=0), !PrizeFloatAway" }, { "prizeFour1", "prize: pOriginalPrizeState(id=4; color=1), !PrizeFloatAway" }, { "prizeFour2", "prize: pOriginalPrizeState(id=4; color=2), !PrizeFloatAway" },
+		{ "prizeFive0", "prize: pOriginalPrizeState(id=5; color=0), !PrizeFloatAway" }, { "prizeFive1", "prize: pOriginalPrizeState(id=5; color=1), !PrizeFloatAway" }, { "prizeFive2", "prize: pOriginalPrizeState(id=5; color=2), !PrizeFloatAway" },
+		{ "prizeSix0", "prize: pOriginalPrizeState(id=6; color=0), !PrizeFloatAway" }, { "prizeSix1", "prize: pOriginalPrizeState(id=6; color=1), !PrizeFloatAway" }, { "prizeSix2", "prize: pOriginalPrizeState(id=6; color=2), !PrizeFloatAway" },
+		{ "prizeSeven0", "prize: pOriginalPrizeState(id=7; color=0), !PrizeFloatAway" }, { "prizeSeven1", "prize: pOriginalPrizeState(id=7; color=1), !PrizeFloatAway" }, { "prizeSeven2", "prize: pOriginalPrizeState(id=7; color=2), !PrizeFloatAway" },
+		{ "prizeEight0", "prize: pOriginalPrizeState(id=8; color=0), !PrizeFloatAway" }, { "prizeEight1", "prize: pOriginalPrizeState(id=8; color=1), !PrizeFloatAway" }, { "prizeEight2", "prize: pOriginalPrizeState(id=8; color=2), !PrizeFloatAway" },
+		{ "prizeNine0", "prize: pOriginalPrizeState(id=9; color=0), !PrizeFloatAway" }, { "prizeNine1", "prize: pOriginalPrizeState(id=9; color=1), !PrizeFloatAway" }, { "prizeNine2", "prize: pOriginalPrizeState(id=9; color=2), !PrizeFloatAway" },
+		{ "prizeTen0", "prize: pOriginalPrizeState(id=10; color=0), !PrizeFloatAway" }, { "prizeTen1", "prize: pOriginalPrizeState(id=10; color=1), !PrizeFloatAway" }, { "prizeTen2", "prize: pOriginalPrizeState(id=10; color=2), !PrizeFloatAway" },
 	};
 
 	// "Script.field" -> the game scripts that the scene puts on each object of that field (elements included)
@@ -87,7 +88,7 @@ public static class Scenes
 		{ "pInactiveReferences.cam", "AnimateFOV" }, { "pInactiveReferences.fence", "FenceMoveUpDown(ySpeed=2; targetY=1; targetScaleX=0.5; scaleSpeed=1)" },
 		{ "pInactiveReferences.shieldLeft", "ShieldPropRotate(rotSpeed=2; rotTarget=90)" }, { "pInactiveReferences.shieldRight", "ShieldPropRotate(rotSpeed=2; rotTarget=270)" },
 		{ "pInactiveReferences.shieldLeftWall", "ShieldWallMove(xSpeed=1; targetX=1)" }, { "pInactiveReferences.shieldRightWall", "ShieldWallMove(xSpeed=-1; targetX=-1)" },
-		{ "pInactiveReferences.tornado", " | pfx_tornado: eTornado" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
+		{ "pInactiveReferences.tornado", " | pfx_tornado: eTornado" }, { "pInactiveReferences.zombieHelper", "ZombieHelper" }, { "pInactiveReferences.dozerGlow", "DozerGlow" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
 	};
 
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)

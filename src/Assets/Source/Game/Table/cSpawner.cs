@@ -30,7 +30,7 @@ public static class cSpawner {
 
 	public static void Initialize () {
 		coinRefData = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
-		eventPrefab = coinRefData.concertEventPrefab;
+		eventPrefab = (cEventsManager.eventType == EventTypes.Science) ? coinRefData.scienceEventPrefab : coinRefData.concertEventPrefab;
 
 		// a prize knows its id (1-10) and colour (its index in the list)
 		for (int id = 1; id <= 10; id++) {
@@ -165,7 +165,7 @@ public static class cSpawner {
 	public static void SpawnEventReward () {
 		if (!IsTableLoaded()) return;
 		Spawn(eventPrefab, new Vector3(-2.85f, dropHeight, 2f));
-		NGUITools.SetActive(coinRefData.concertEventParticals, true);
+		NGUITools.SetActive((cEventsManager.eventType == EventTypes.Science) ? coinRefData.scienceEventParticals : coinRefData.concertEventParticals, true);
 	}
 
 	public static void MorphSpawn (GameObject type, bool a, bool b) {

@@ -1,0 +1,367 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+public class TableTests
+{
+	[Fact]
+	public void T1_TapDropsACoinThatLandsAndIsBanked()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eTableTap");
+		pCoinState dropped = null;
+		foreach (GameObject go in Host.Objects())
+			if (go.GetComponent<pCoinState>() != null && go.GetComponent<pCoinState>().canPlaySound)
+				dropped = go.GetComponent<pCoinState>();
+		dropped.name = "dropped";
+		Game.Run("collide eCoinLand@dropped dropped", "collide eCoinLand@dropped TableTap");
+		Assert.True(dropped.playLongDropSound);
+		Assert.False(dropped.canPlaySound);
+		Assert.True(dropped.GetComponent<eCoinLand>() == null);
+		Game.Run("trigger eObjectCollected dropped", "trigger eObjectCollected coin25", "trigger eObjectCollected spinToken", "trigger eObjectCollected coinTypeBonus");
+		string shown = Game.Show();
+		Assert.Contains("Coins: 135", shown);
+		Assert.Contains("SpinTokens: 1", shown);
+		Assert.Contains("label boCoins25: +25", shown);
+		Assert.Contains("label boBonusCoinCounter: +10", shown);
+		Assert.True(dropped == null);
+	}
+
+	[Fact]
+	public void T1_DropsStopAtTheLimiterAndWithoutCoins()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eTableTap", "click eTableTap", "click eTableTap", "click eTableTap", "click eTableTap", "click eTableTap");
+		Assert.Contains("Coins: 95", Game.Show());
+		Game.Run("wait 1.5", "click eTableTap");
+		Assert.Contains("Coins: 94", Game.Show());
+		cMasterPrefs.Instance.Coins = 0;
+		Game.Run("wait 6", "click eTableTap");
+		Assert.True(Game.Find<pUIHudDialogReferences>().dlgNeedCoinsGroup.activeSelf);
+		Assert.Equal(0, cMasterPrefs.Instance.Coins);
+	}
+
+	[Fact]
+	public void T2_PrizeIsCountedAndFloatsAway()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected prizeThree1");
+		Assert.Equal(1, cMasterPrefs.Instance.GetPrizeCount(3, 1));
+		Assert.Contains("label boPrizeWonCounter: +1", Game.Show());
+		PrizeFloatAway dummy = Game.Find<PrizeFloatAway>();
+		Assert.True(dummy.enabled);
+		Assert.Equal("prizeThree1(Clone)", dummy.name);
+	}
+
+	[Fact]
+	public void T3_PortalCollectsSideCoinsOnlyWhileOpen()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger ePortalCoinCollected coinSmall");
+		Assert.Contains("Coins: 100", Game.Show());
+		Game.Run("trigger eObjectCollected coinTypeSidePortal", "trigger ePortalCoinCollected coinSmall");
+		Assert.Contains("Coins: 101", Game.Show());
+		Assert.True(GameObject.Find("portalCoinFirWork(Clone)") != null);
+		Game.Run("wait 16");
+		Assert.False(gSimulation.collectPortalCoins);
+	}
+
+	[Fact]
+	public void T5_MagnetHoldsSmallCoins()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click SpawnMagnet", "trigger eMagnetInner coinSmall");
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
+		Assert.True(GameObject.Find("coinSmall(Clone)").GetComponent<pCoinState>().touchingMagnet);
+	}
+
+	[Fact]
+	public void T6_GiftBoxOpensIntoAPrize()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected coinTypePrize", "collide eGiftBoxAnimation TableTap", "wait 1");
+		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "prize").Count);
+		Game.Run("wait 0.5");
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize").Count);
+		Game.Run("click eGiftBoxAnimation TweenFinish");
+		Assert.Null(GameObject.Find("PrizeBox(Clone)"));
+	}
+
+	[Fact]
+	public void T7_CometsFallAndShakeThePlate()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected coinTypeComet", "wait 4");
+		Assert.Equal(5, Host.Objects().FindAll(o => o.tag == "burntCoin").Count);
+		BoxCollider quake = Game.Find<pInactiveReferences>().quakePlate.GetComponent<BoxCollider>();
+		Game.Run("collide eCometLand TableTap", "wait 0.1");
+		Assert.True(quake.enabled);
+		Game.Run("wait 1");
+		Assert.False(quake.enabled);
+	}
+
+	[Fact]
+	public void T8_KarmaFiresMegaDozerInTheTutorial()
+	{
+		Game.Start("wait 1", "click eTutorial", "click eTutorial", "click eTutorial", "click eKarmaClicked");
+		Assert.True(cTable.megaDozerOn);
+		Assert.NotEqual(cTutorial.TutorialSteps.SelectPowerUp, cTutorial.tutorialStep);
+		Game.Run("wait 1");
+		Assert.True(Game.Find<AnimateFOV>().GetComponent<Camera>().fov < 60);
+		Game.Run("wait 20");
+		Assert.Equal(60, Game.Find<AnimateFOV>().GetComponent<Camera>().fov);
+		Assert.False(cTable.megaDozerOn);
+		Assert.False(cTable.megaDozerGlowOn);
+	}
+
+	[Fact]
+	public void T8_EachTablePowerRunsAndEnds()
+	{
+		foreach (int type in new int[] { 1, 2, 4, 5, 6, 7, 8, 9, 10 })
+		{
+			Game.Start();
+			PlayerPrefs.SetInt("TutorialStarted", 1);
+			PlayerPrefs.SetInt("KarmaType0", type);
+			Game.Run("wait 2", "click eKarmaClicked", "wait 0.5");
+			Assert.True(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
+			Game.Run("wait 60");
+			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
+		}
+	}
+
+	[Fact]
+	public void T9_T11_InstantKarmaDialogOpensAndFolds()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected potion", "click eHudInstantKarmaClick");
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(refs.instantKarmaDialogGroup.activeSelf);
+		Assert.Equal("1", refs.instantKarmaCount.text);
+		Game.Run("click eInstandKarmaCloseClick", "wait 0.5");
+		Assert.False(refs.instantKarmaDialogGroup.activeSelf);
+	}
+
+	[Fact]
+	public void T10_FreeTryThenPotionFirePowers()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected potion", "click eInstantKarmaClick@FreeGumBall");
+		Assert.True(cMasterPrefs.Instance.InstantKarmaFreeTryGumBall);
+		Assert.True(PigmeUmbrella.islaunched);
+		Assert.Equal(1, cMasterPrefs.Instance.InstantKarmaCount);
+		Game.Run("click eDlgInstantKarmaClick@InstantMegaDozer");
+		Assert.True(cTable.megaDozerOn);
+		Assert.Equal(0, cMasterPrefs.Instance.InstantKarmaCount);
+		Game.Run("wait 20", "click eDlgInstantKarmaClick@InstantMegaDozer");
+		Assert.False(cTable.megaDozerOn);
+		Assert.True(Game.Find<pUIHudDialogReferences>().needPotionDlgGroup.activeSelf);
+	}
+
+	[Fact]
+	public void T12_ZeroPotionsAsksForPotions()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eZeroPotionClick");
+		Assert.True(Game.Find<pUIHudDialogReferences>().needPotionDlgGroup.activeSelf);
+	}
+
+	[Fact]
+	public void T13_ZombiesEatCoinsThenWarn()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		List<GameObject> coins = new List<GameObject> { GameObject.Find("coinSmall(Clone)") };
+		Game.Find<ZombieHelper>().Zombify(coins);
+		Game.Run("wait 2");
+		Assert.True(coins[0] == null);
+		Assert.True(Game.Find<pUIHudDialogReferences>().dlgZombieGroup.activeSelf);
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eZombieWarningClicked");
+		Assert.True(Game.Find<pUIHudDialogReferences>().dlgZombieGroup.activeSelf);
+		Assert.True(gSimulation.isZombiedlgShownOnTap);
+	}
+
+	[Fact]
+	public void T14_ChangePrizeDialogOutsideTheTutorial()
+	{
+		Game.Start("wait 2", "click eChangePrize");
+		Assert.False(Game.Find<pUIHudDialogReferences>().changeUpcomingPrizeDlg.activeSelf);
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eChangePrize");
+		Assert.True(Game.Find<pUIHudDialogReferences>().changeUpcomingPrizeDlg.activeSelf);
+	}
+
+	[Fact]
+	public void T15_DEV8_EventRewardDropsAndOpensItsDialog()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click SpawnEventAward");
+		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
+		Assert.True(hud.freeCupidBtn.activeSelf);
+		Game.Run("click eSpawnEventReward");
+		Assert.False(hud.freeCupidBtn.activeSelf);
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == cEventsManager.eventPrefabTag).Count);
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name);
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
+	}
+
+	[Fact]
+	public void DEV1_DevBuildTogglesTheDevButtons()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
+		bool dev = gSimulation.isDevelopmentBuild;
+		Game.Run("click eVideoAppClick");
+		Assert.Equal(!dev, hud.devBtnSpawner.activeSelf);
+		Game.Run("click eVideoAppClick");
+		Assert.Equal(dev, hud.devBtnEditor.activeSelf);
+	}
+
+	[Fact]
+	public void DEV2_EditorOpensWithOneMoreXP()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eEditorClick", "wait 0.5");
+		Assert.Contains("scene: PlayerEditor", Game.Show());
+		Assert.Equal(1, cMasterPrefs.Instance.XP);
+	}
+
+	[Fact]
+	public void DEV3_ResetCoinsAddsTheNextRegenCap()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eResetCoins");
+		Assert.Equal(100 + gEconomy.levels[2].coinRegenLimit, cMasterPrefs.Instance.Coins);
+	}
+
+	[Fact]
+	public void DEV4_DEV5_DEV6_SpawnerDropsTheChosenObjects()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click SpawnPenguin", "click SpawnDROP");
+		Assert.Contains("scene: Spawner", Game.Show());
+		Assert.Equal("prize", cDevSpawner.nextSpawn.tag);
+		Game.Run("click eSpawnPrize", "click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "xpCoin").Count);
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "blitzCoin").Count);
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize").Count);
+		Assert.Equal(2, gSimulation.tableSpecialCoinCount);
+	}
+
+	[Fact]
+	public void DEV9_ResetTableLaysAFreshTable()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected coinSmall", "click SpawnMagnet", "click ResetTable", "wait 0.1");
+		Assert.Equal(30, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
+		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
+		Assert.Equal(0, gSimulation.tableSpecialCoinCount);
+	}
+
+	[Fact]
+	public void DEV10_TempSpawnDropsAPrizeBox()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("click eTempPrizeSpawn");
+		Assert.NotNull(GameObject.Find("PrizeBox(Clone)"));
+	}
+
+	[Fact]
+	public void DEV11_RigidLogsItsVelocity()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Log();
+		Game.Run("click TestRigid", "wait 0.1");
+		Assert.Contains("(0.0, 0.0, 0.0)", Game.Log());
+	}
+
+	[Fact]
+	public void AUTO1_TablePropsAnimate()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Assert.NotEqual(Quaternion.identity, GameObject.Find("Pinwheel").transform.rotation);
+		Assert.NotEqual(Quaternion.identity, GameObject.Find("Lollipops").transform.rotation);
+		Assert.Null(GameObject.Find("TableLight"));
+	}
+
+	[Fact]
+	public void AUTO2_FenceAndShieldsMove()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("KarmaType0", 9);
+		Game.Run("wait 2", "click eKarmaClicked", "wait 2");
+		Assert.True(Game.Find<FenceMoveUpDown>().transform.position.y >= 1);
+		Assert.True(Game.Find<FenceMoveUpDown>().transform.localScale.x < 1);
+		Game.Run("wait 60");
+		Assert.True(Game.Find<FenceMoveUpDown>().transform.position.y < 0.1f);
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("KarmaType0", 1);
+		Game.Run("wait 2", "click eKarmaClicked", "wait 3");
+		pInactiveReferences refs = Game.Find<pInactiveReferences>();
+		Assert.True(refs.shieldLeftWall.transform.position.x >= 1);
+		Assert.True(refs.shieldLeft1.transform.eulerAngles.y > 45);
+	}
+
+	[Fact]
+	public void AUTO3_CollectedItemsFloatAwayAndGo()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected potion", "wait 0.1");
+		PrizeFloatAway potion = Game.Find<PrizeFloatAway>();
+		float y = potion.transform.position.y;
+		Game.Run("wait 1");
+		Assert.True(potion.transform.position.y > y);
+		Assert.True(potion.GetComponent<Rigidbody>().isKinematic);
+		Assert.NotNull(potion.transform.FindChild("pfx_prizeCollect(Clone)"));
+		Game.Run("wait 4.5");
+		Assert.True(potion == null);
+	}
+}
