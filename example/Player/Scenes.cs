@@ -26,7 +26,9 @@ public static class Scenes
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick", "SpecialOfferClose: eSpecialOfferCloseClick",
 			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "BuyBumperBundle: eBuyBumperSaleOffer", "EventTimer: eEventTimer",
-			"HalloweenRefs: pEasterRefs", "ScienceEventDialog: eEventDialog(eventType=Science)", "CloseEventDialog: eCloseEventDialogues",
+			"HalloweenRefs: pEasterRefs", "EventRefs: pMultiPowerRefs",
+			"Power6: ePowerUpBtnClick(PowerUpId=6)", "Power6/a: ", "Power6/b: ", "Power6/tick: ", "Power7: ePowerUpBtnClick(PowerUpId=7)", "Power7/a: ", "Power7/b: ", "Power7/tick: ", "Power8: ePowerUpBtnClick(PowerUpId=8)", "Power8/a: ", "Power8/b: ", "Power8/tick: ", "Power9: ePowerUpBtnClick(PowerUpId=9)", "Power9/a: ", "Power9/b: ", "Power9/tick: ", "Power10: ePowerUpBtnClick(PowerUpId=10)", "Power10/a: ", "Power10/b: ", "Power10/tick: ", 
+			"ScienceEventDialog: eEventDialog(eventType=Science)", "CloseEventDialog: eCloseEventDialogues",
 			"Egg0: eEggClicked(eggIndex=0)", "Egg1: eEggClicked(eggIndex=1)", "Egg2: eEggClicked(eggIndex=2)", "WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
 			"WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)", "WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)" } },
 		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
@@ -58,6 +60,7 @@ public static class Scenes
 	// prefab object name (as the field that refers to it) -> "tag: Script, Script"
 	static readonly Dictionary<string, string> prefabs = new Dictionary<string, string>
 	{
+		{ "Box", "Untagged: eMultiPowerBoxClick | lid" },
 		{ "LeaderBoardRank", "Untagged: eLeaderBoardSetRank, MyDownloadTexture" },
 		{ "wxSharePrize", "wxSharePrize: wxSharePrizeMethAwake" },
 		{ "coinSmall", "smallCoin: pCoinState, eCoinLand" }, { "coin25", "coin25: pCoinState" }, { "coinTypeBurnt", "burntCoin: pCoinState" },
@@ -256,7 +259,8 @@ public static class Scenes
 
 	static bool Reference(Type type)
 	{
-		return type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type);
+		return type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)
+			|| (typeof(UnityEngine.Object).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null);
 	}
 
 	static int Count(Component c, FieldInfo field)
@@ -276,6 +280,13 @@ public static class Scenes
 				if (type.IsInstanceOfType(c))
 					return c;
 			return null;
+		}
+		if (!typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))
+		{
+			// an asset the scene refers to (a clip, a material): blank, named after the field
+			UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance(type);
+			asset.name = name;
+			return asset;
 		}
 		GameObject go = new GameObject(name);
 		string prefab;

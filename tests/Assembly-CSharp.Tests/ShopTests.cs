@@ -181,6 +181,22 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void E2_MultiPowerBoxPicksPowersThatFire()
+	{
+		Game.Start("wait 2", "click eMultiPowerBoxClick@Box(Clone)");
+		int powers = CEventDialogs.numberOfPower;
+		Assert.Contains(new string[] { "Two Powers", "Three Powers", "Four Powers" }[powers - 2], Game.Show());
+		Game.Run("wait 2");
+		Assert.Null(GameObject.Find("Box(Clone)"));
+		Game.Run("click ePowerUpBtnClick@Power9");
+		Assert.False(cTable.jungleFence);
+		Assert.True(GameObject.Find("Power9").transform.GetChild(2).gameObject.activeSelf);
+		for (int i = 1; i < powers; i++)
+			Game.Run("click ePowerUpBtnClick@Power" + (5 + i));
+		Assert.True(cTable.jungleFence);
+	}
+
+	[Fact]
 	public void E3_WishRestoresKarma()
 	{
 		Game.Start("wait 2", "click eGrantAWishBtnClicks@WishKarma");

@@ -75,6 +75,16 @@ public class TableTests
 	}
 
 	[Fact]
+	public void T4_AwwWhenAPrizeFallsOffTheSide()
+	{
+		Game.Start("wait 2", "trigger ePrizeAww coinSmall");
+		AudioSource source = GameObject.Find("AudioReferences").GetComponent<AudioSource>();
+		Assert.NotEqual("aww", source.lastOneShot == null ? null : source.lastOneShot.name);
+		Game.Run("trigger ePrizeAww coin25");
+		Assert.Equal("aww", source.lastOneShot.name);
+	}
+
+	[Fact]
 	public void T5_MagnetHoldsSmallCoins()
 	{
 		Game.Start();
