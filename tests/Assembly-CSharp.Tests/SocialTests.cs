@@ -266,4 +266,15 @@ public class SocialTests
 		Assert.Contains("onMenuStagePass is FALSE", text);
 		Assert.Contains("OnNumericalEvent is TRUE", text);
 	}
+
+	[Fact]
+	public void AUTO9_AvatarFallsBackToTheDefaultIcon()
+	{
+		Game.Start("wait 2");
+		UITexture blank = Scenes.Place("Row", "MyDownloadTexture").GetComponent<UITexture>();
+		UITexture online = Scenes.Place("Row", "MyDownloadTexture(url=http://localhost/avatar.png)").GetComponent<UITexture>();
+		Game.Run("wait 0.5");
+		Assert.Equal("default_icon_head", blank.mainTexture.name);
+		Assert.Null(online.mainTexture);
+	}
 }

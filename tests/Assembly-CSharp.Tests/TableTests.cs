@@ -85,7 +85,7 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T5_MagnetHoldsSmallCoins()
+	public void T5_DEV7_MagnetCoinHoldsSmallCoins()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
