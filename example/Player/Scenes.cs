@@ -18,18 +18,27 @@ public static class Scenes
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
 			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad, eSwitchPurchaseMode" } },
-		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences", "TableTap: eTableTap", "CollectZone: eObjectCollected",
-			"PortalCollectZone: ePortalCoinCollected", "AwwZone: ePrizeAww", "PigmyCannons: PigmeUmbrella", "BlastOutReferences: pBlastOutReferences", "FireworksReferences: pFireworksReferences",
-			"InstantMegaDozer: eDlgInstantKarmaClick(karmaType=3)", "FreeGumBall: eInstantKarmaClick(karmaType=7)", "Pinwheel: eRotate(speed=1)", "Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
-			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences", "UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
+		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences", "TableTap: eTableTap",
+			"CollectZone: eObjectCollected",
+			"PortalCollectZone: ePortalCoinCollected", "AwwZone: ePrizeAww", "PigmyCannons: PigmeUmbrella",
+			"BlastOutReferences: pBlastOutReferences", "FireworksReferences: pFireworksReferences",
+			"InstantMegaDozer: eDlgInstantKarmaClick(karmaType=3)", "FreeGumBall: eInstantKarmaClick(karmaType=7)", "Pinwheel: eRotate(speed=1)",
+			"Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
+			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences",
+			"UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
 			"karmaBlink: eKarmaBlink", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
-			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick", "SpecialOfferClose: eSpecialOfferCloseClick",
+			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
+			"SpecialOfferClose: eSpecialOfferCloseClick",
 			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "BuyBumperBundle: eBuyBumperSaleOffer", "EventTimer: eEventTimer",
 			"HalloweenRefs: pEasterRefs", "EventRefs: pMultiPowerRefs",
-			"Power6: ePowerUpBtnClick(PowerUpId=6)", "Power6/a: ", "Power6/b: ", "Power6/tick: ", "Power7: ePowerUpBtnClick(PowerUpId=7)", "Power7/a: ", "Power7/b: ", "Power7/tick: ", "Power8: ePowerUpBtnClick(PowerUpId=8)", "Power8/a: ", "Power8/b: ", "Power8/tick: ", "Power9: ePowerUpBtnClick(PowerUpId=9)", "Power9/a: ", "Power9/b: ", "Power9/tick: ", "Power10: ePowerUpBtnClick(PowerUpId=10)", "Power10/a: ", "Power10/b: ", "Power10/tick: ", 
+			"Power6: ePowerUpBtnClick(PowerUpId=6)", "Power6/a: ", "Power6/b: ", "Power6/tick: ", "Power7: ePowerUpBtnClick(PowerUpId=7)", "Power7/a: ",
+			"Power7/b: ", "Power7/tick: ", "Power8: ePowerUpBtnClick(PowerUpId=8)", "Power8/a: ", "Power8/b: ", "Power8/tick: ",
+			"Power9: ePowerUpBtnClick(PowerUpId=9)", "Power9/a: ", "Power9/b: ", "Power9/tick: ", "Power10: ePowerUpBtnClick(PowerUpId=10)",
+			"Power10/a: ", "Power10/b: ", "Power10/tick: ",
 			"ScienceEventDialog: eEventDialog(eventType=Science)", "CloseEventDialog: eCloseEventDialogues",
-			"Egg0: eEggClicked(eggIndex=0)", "Egg1: eEggClicked(eggIndex=1)", "Egg2: eEggClicked(eggIndex=2)", "WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
+			"Egg0: eEggClicked(eggIndex=0)", "Egg1: eEggClicked(eggIndex=1)", "Egg2: eEggClicked(eggIndex=2)",
+			"WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
 			"WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)", "WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)" } },
 		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
 			"ShopClose: eShopCloseClicked", "ShopDlgClose: eShopDlgClosed", "FreeShopDlgClose: eFreeShopDlgClose",
@@ -37,16 +46,21 @@ public static class Scenes
 			"VideoBucks: eWatchVideoClick(type=bucks)", "DownloadApp: eDownloadAppClick", "IBundle: iBundlesSetData",
 			"TabCoins: eTopItemClicked(snapToTab=coins)", "TabBucks: eTopItemClicked(snapToTab=bucks)", "TabPowers: eTopItemClicked(snapToTab=powers)",
 			"TabGold: eTopItemClicked(snapToTab=gold)", "TabGoldBar: eTopItemClicked(snapToTab=goldBar)",
-			"coins1: eBuyShopItem(itemType=coins1)", "coins2: eBuyShopItem(itemType=coins2)", "coins3: eBuyShopItem(itemType=coins3)", "coins4: eBuyShopItem(itemType=coins4)", "bucks1: eBuyShopItem(itemType=bucks1)", "bucks2: eBuyShopItem(itemType=bucks2)",
-			"bucks3: eBuyShopItem(itemType=bucks3)", "bucks4: eBuyShopItem(itemType=bucks4)", "tokens1: eBuyShopItem(itemType=tokens1)", "tokens2: eBuyShopItem(itemType=tokens2)", "tokens3: eBuyShopItem(itemType=tokens3)", "potions1: eBuyShopItem(itemType=potions1)",
-			"potions2: eBuyShopItem(itemType=potions2)", "potions3: eBuyShopItem(itemType=potions3)", "GoldBars1: eBuyShopItem(itemType=GoldBars1)", "GoldBars2: eBuyShopItem(itemType=GoldBars2)", "GoldBars3: eBuyShopItem(itemType=GoldBars3)" } },
+			"coins1: eBuyShopItem(itemType=coins1)", "coins2: eBuyShopItem(itemType=coins2)", "coins3: eBuyShopItem(itemType=coins3)",
+			"coins4: eBuyShopItem(itemType=coins4)", "bucks1: eBuyShopItem(itemType=bucks1)", "bucks2: eBuyShopItem(itemType=bucks2)",
+			"bucks3: eBuyShopItem(itemType=bucks3)", "bucks4: eBuyShopItem(itemType=bucks4)", "tokens1: eBuyShopItem(itemType=tokens1)",
+			"tokens2: eBuyShopItem(itemType=tokens2)", "tokens3: eBuyShopItem(itemType=tokens3)", "potions1: eBuyShopItem(itemType=potions1)",
+			"potions2: eBuyShopItem(itemType=potions2)", "potions3: eBuyShopItem(itemType=potions3)",
+			"GoldBars1: eBuyShopItem(itemType=GoldBars1)", "GoldBars2: eBuyShopItem(itemType=GoldBars2)",
+			"GoldBars3: eBuyShopItem(itemType=GoldBars3)" } },
 		{ "SlotMachine", new string[] { "SlotHelper: eSlotSceneHelper", "SlotMachineReferences: pSlotMachineReferences",
 			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "Reel1#Reel1: eRotateReel", "Reel2#Reel2: eRotateReel", "Reel3#Reel3: eRotateReel",
 			"SpinBtn: eSpinSlotMachineClick(type=btn)", "Handle: eSpinSlotMachineClick(type=handle)" } },
 		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
 			"StarsTrailWheel: eStarsTrailWheel" } },
 		{ "CoinLab", new string[] { "CoinLab: eCoinLabSceneLoaded", "CoinLab/UICoinLabReferences: pUICoinLabReferences",
-			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex", "InstantBtn: eInstantUpgradeClicked, pButtonIndex" } },
+			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex",
+			"InstantBtn: eInstantUpgradeClicked, pButtonIndex" } },
 		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper, eOptionButtons", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
 			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
 		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
@@ -65,21 +79,12 @@ public static class Scenes
 		{ "wxSharePrize", "wxSharePrize: wxSharePrizeMethAwake" },
 		{ "coinSmall", "smallCoin: pCoinState, eCoinLand" }, { "coin25", "coin25: pCoinState" }, { "coinTypeBurnt", "burntCoin: pCoinState" },
 		{ "cometFall", "burntCoin: eCometLand" }, { "spinToken", "spinToken" }, { "coinTypeBonus", "bonusCoin" }, { "coinTypeXP", "xpCoin" },
-		{ "coinTypeMagnet", "magnetCoin: | magnetInner: eMagnetInner" }, { "coinTypeKarma", "karmaCoin" }, { "coinTypeBlitz", "blitzCoin" }, { "coinTypeComet", "cometCoin" },
+		{ "coinTypeMagnet", "magnetCoin: | magnetInner: eMagnetInner" }, { "coinTypeKarma", "karmaCoin" }, { "coinTypeBlitz", "blitzCoin" },
+		{ "coinTypeComet", "cometCoin" },
 		{ "coinTypeSidePortal", "portalCoin" }, { "coinTypePrize", "prizeCoin" }, { "coinTypePremium", "premiumCoin" }, { "coinTypeJoker", "jokerCoin" },
 		{ "potion", "potion: pOriginalPrizeState, !PrizeFloatAway" }, { "concertEventPrefab", "concertEventTag: pOriginalPrizeState, !PrizeFloatAway" },
 		{ "scienceEventPrefab", "scienceEventTag: pOriginalPrizeState, !PrizeFloatAway" }, { "PrizeBox", "Untagged: eGiftBoxAnimation | box" },
 		{ "pfx_prizeCollect", "Untagged" }, { "pfx_portal", "Untagged" }, { "pfx_groundImpact", "Untagged" }, { "portalCoinFirWork", "Untagged" },
-		{ "prizeOne0", "prize: pOriginalPrizeState(id=1; color=0), !PrizeFloatAway" }, { "prizeOne1", "prize: pOriginalPrizeState(id=1; color=1), !PrizeFloatAway" }, { "prizeOne2", "prize: pOriginalPrizeState(id=1; color=2), !PrizeFloatAway" },
-		{ "prizeTwo0", "prize: pOriginalPrizeState(id=2; color=0), !PrizeFloatAway" }, { "prizeTwo1", "prize: pOriginalPrizeState(id=2; color=1), !PrizeFloatAway" }, { "prizeTwo2", "prize: pOriginalPrizeState(id=2; color=2), !PrizeFloatAway" },
-		{ "prizeThree0", "prize: pOriginalPrizeState(id=3; color=0), !PrizeFloatAway" }, { "prizeThree1", "prize: pOriginalPrizeState(id=3; color=1), !PrizeFloatAway" }, { "prizeThree2", "prize: pOriginalPrizeState(id=3; color=2), !PrizeFloatAway" },
-		{ "prizeFour0", "prize: pOriginalPrizeState(id=4; color=0), !PrizeFloatAway" }, { "prizeFour1", "prize: pOriginalPrizeState(id=4; color=1), !PrizeFloatAway" }, { "prizeFour2", "prize: pOriginalPrizeState(id=4; color=2), !PrizeFloatAway" },
-		{ "prizeFive0", "prize: pOriginalPrizeState(id=5; color=0), !PrizeFloatAway" }, { "prizeFive1", "prize: pOriginalPrizeState(id=5; color=1), !PrizeFloatAway" }, { "prizeFive2", "prize: pOriginalPrizeState(id=5; color=2), !PrizeFloatAway" },
-		{ "prizeSix0", "prize: pOriginalPrizeState(id=6; color=0), !PrizeFloatAway" }, { "prizeSix1", "prize: pOriginalPrizeState(id=6; color=1), !PrizeFloatAway" }, { "prizeSix2", "prize: pOriginalPrizeState(id=6; color=2), !PrizeFloatAway" },
-		{ "prizeSeven0", "prize: pOriginalPrizeState(id=7; color=0), !PrizeFloatAway" }, { "prizeSeven1", "prize: pOriginalPrizeState(id=7; color=1), !PrizeFloatAway" }, { "prizeSeven2", "prize: pOriginalPrizeState(id=7; color=2), !PrizeFloatAway" },
-		{ "prizeEight0", "prize: pOriginalPrizeState(id=8; color=0), !PrizeFloatAway" }, { "prizeEight1", "prize: pOriginalPrizeState(id=8; color=1), !PrizeFloatAway" }, { "prizeEight2", "prize: pOriginalPrizeState(id=8; color=2), !PrizeFloatAway" },
-		{ "prizeNine0", "prize: pOriginalPrizeState(id=9; color=0), !PrizeFloatAway" }, { "prizeNine1", "prize: pOriginalPrizeState(id=9; color=1), !PrizeFloatAway" }, { "prizeNine2", "prize: pOriginalPrizeState(id=9; color=2), !PrizeFloatAway" },
-		{ "prizeTen0", "prize: pOriginalPrizeState(id=10; color=0), !PrizeFloatAway" }, { "prizeTen1", "prize: pOriginalPrizeState(id=10; color=1), !PrizeFloatAway" }, { "prizeTen2", "prize: pOriginalPrizeState(id=10; color=2), !PrizeFloatAway" },
 	};
 
 	// "Script.field" -> the game scripts that the scene puts on each object of that field (elements included)
@@ -88,19 +93,35 @@ public static class Scenes
 		{ "pUICoinLabReferences.coin_slot_set", "pSlotReferences" }, { "pUICoinLabReferences.karma_slot_set", "pSlotReferences" },
 		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" },
 		{ "pSlotMachineReferences.winTitle", "SlotMachineWInAnimation" },
-		{ "pInactiveReferences.cam", "AnimateFOV" }, { "pInactiveReferences.fence", "FenceMoveUpDown(ySpeed=2; targetY=1; targetScaleX=0.5; scaleSpeed=1)" },
-		{ "pInactiveReferences.shieldLeft", "ShieldPropRotate(rotSpeed=2; rotTarget=90)" }, { "pInactiveReferences.shieldRight", "ShieldPropRotate(rotSpeed=2; rotTarget=270)" },
-		{ "pInactiveReferences.shieldLeftWall", "ShieldWallMove(xSpeed=1; targetX=1)" }, { "pInactiveReferences.shieldRightWall", "ShieldWallMove(xSpeed=-1; targetX=-1)" },
-		{ "pInactiveReferences.tornado", " | pfx_tornado: eTornado" }, { "pInactiveReferences.zombieHelper", "ZombieHelper" }, { "pInactiveReferences.dozerGlow", "DozerGlow" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
+		{ "pInactiveReferences.cam", "AnimateFOV" },
+		{ "pInactiveReferences.fence", "FenceMoveUpDown(ySpeed=2; targetY=1; targetScaleX=0.5; scaleSpeed=1)" },
+		{ "pInactiveReferences.shieldLeft", "ShieldPropRotate(rotSpeed=2; rotTarget=90)" },
+		{ "pInactiveReferences.shieldRight", "ShieldPropRotate(rotSpeed=2; rotTarget=270)" },
+		{ "pInactiveReferences.shieldLeftWall", "ShieldWallMove(xSpeed=1; targetX=1)" },
+		{ "pInactiveReferences.shieldRightWall", "ShieldWallMove(xSpeed=-1; targetX=-1)" },
+		{ "pInactiveReferences.tornado", " | pfx_tornado: eTornado" }, { "pInactiveReferences.zombieHelper", "ZombieHelper" },
+		{ "pInactiveReferences.dozerGlow", "DozerGlow" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
 	};
 
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)
 	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
 	{
-		{ "eRotateReel.reelObjects", 5 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 }, { "pEasterRefs.prizeAmount", 6 }, { "pEasterRefs.prizes", 6 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
-		{ "pInactiveReferences.prizeOne", 3 }, { "pInactiveReferences.prizeTwo", 3 }, { "pInactiveReferences.prizeThree", 3 }, { "pInactiveReferences.prizeFour", 3 }, { "pInactiveReferences.prizeFive", 3 }, { "pInactiveReferences.prizeSix", 3 }, { "pInactiveReferences.prizeSeven", 3 }, { "pInactiveReferences.prizeEight", 3 }, { "pInactiveReferences.prizeNine", 3 }, { "pInactiveReferences.prizeTen", 3 },
+		{ "eRotateReel.reelObjects", 5 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 },
+		{ "pEasterRefs.prizeAmount", 6 }, { "pEasterRefs.prizes", 6 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
 	};
 	const int defaultCount = 10;
+
+	static Scenes()
+	{
+		// the toy prizes: prizeOne0 .. prizeTen2, one prefab a toy and colour
+		string[] toys = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten" };
+		for (int id = 1; id <= toys.Length; id++)
+		{
+			counts["pInactiveReferences.prize" + toys[id - 1]] = 3;
+			for (int color = 0; color < 3; color++)
+				prefabs["prize" + toys[id - 1] + color] = "prize: pOriginalPrizeState(id=" + id + "; color=" + color + "), !PrizeFloatAway";
+		}
+	}
 
 	public static readonly string[] currencies = { "Coins", "Dollars", "GoldBars", "SpinTokens", "Diamonds", "InstantKarmaCount", "Level", "XP" };
 

@@ -20,13 +20,10 @@ internal class KTParams
 	public static KTParams Parse(string param)
 	{
 		KTParams p = new KTParams();
-		if (string.IsNullOrEmpty(param))
-			return p;
 		foreach (string pair in param.Split('&'))
 		{
 			int i = pair.IndexOf('=');
-			if (i > 0)
-				p.values[pair.Substring(0, i).Trim()] = pair.Substring(i + 1);
+			p.values[pair.Substring(0, i)] = pair.Substring(i + 1);
 		}
 		return p;
 	}
@@ -82,8 +79,7 @@ internal class KTParams
 
 	public bool Bool(string key)
 	{
-		string v = Get(key);
-		return v == "1" || v.ToLower() == "true";
+		return Get(key) == "True";
 	}
 
 	public object Enum(string key, Type enumType)
@@ -96,7 +92,7 @@ internal class KTParams
 
 	public KTError PlayError()
 	{
-		if (!Has("code") && !Has("description"))
+		if (!Has("code"))
 			return null;
 		KTError error = new KTError();
 		error.code = (int)Long("code");

@@ -30,9 +30,8 @@ public class KTPlay
 			{
 				KTPlayRewardsItem item = new KTPlayRewardsItem();
 				item.name = f[0];
-				item.typeId = f.Length > 1 ? f[1] : "";
-				if (f.Length > 2)
-					long.TryParse(f[2], out item.value);
+				item.typeId = f[1];
+				long.TryParse(f[2], out item.value);
 				rewards.Add(item);
 			}
 			hasNewActivity = p.Bool("hasNewActivity");
@@ -171,20 +170,15 @@ public class KTPlay
 		Debug.Log("KTPlay notifications " + enabled);
 	}
 
-	// A notice at a named point appears and is closed by the player; without a point there is none.
+	// A notice at the point appears and is closed by the player.
 	public static void ShowInterstitialNotification(MonoBehaviour obj, Callback callback, string identifier)
 	{
-		if (string.IsNullOrEmpty(identifier))
-		{
-			KTParams.Error(104, "no interstitial notification").SendTo(obj, callback);
-			return;
-		}
 		Debug.Log("KTPlay interstitial notification " + identifier);
 		new KTParams("OnInterstitialShow").Set("interstitialState", "OnInterstitialNotificationWillAppear").SendTo(obj, callback);
 		new KTParams("OnInterstitialShow").Set("interstitialState", "OnInterstitialNotificationDidFinish").SendTo(obj, callback);
 	}
 
-	// Tests only: forget every user, friend, score, callback and switch.
+	// Tests only: forget every user, friend, score and callback.
 	public static void TestReset()
 	{
 		showing = false;

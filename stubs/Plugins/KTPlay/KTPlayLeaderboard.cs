@@ -10,12 +10,12 @@ public class KTPlayLeaderboard
 
 	public class KTLeaderboardPaginator
 	{
-		public ArrayList items = new ArrayList();
+		public ArrayList items;
 		public int total;
-		public string nextCursor = "";
+		public string nextCursor;
 		public long myRank;
-		public string myScore = "";
-		public string myScoreTag = "";
+		public string myScore;
+		public string myScoreTag;
 		public long myOriginScore;
 	}
 

@@ -32,22 +32,17 @@ public class KTUser
 	internal static KTUser FromFields(string[] f)
 	{
 		KTUser user = new KTUser();
-		user.userId = Field(f, 0);
-		user.headerUrl = Field(f, 1);
-		user.nickname = Field(f, 2);
-		int.TryParse(Field(f, 3), out user.gender);
-		user.score = Field(f, 4);
-		int.TryParse(Field(f, 5), out user.rank);
-		user.snsUserId = Field(f, 6);
-		user.loginType = Field(f, 7);
-		user.gameUserId = Field(f, 8);
-		user.scoreTag = Field(f, 9);
-		long.TryParse(Field(f, 10), out user.originScore);
+		user.userId = f[0];
+		user.headerUrl = f[1];
+		user.nickname = f[2];
+		int.TryParse(f[3], out user.gender);
+		user.score = f[4];
+		int.TryParse(f[5], out user.rank);
+		user.snsUserId = f[6];
+		user.loginType = f[7];
+		user.gameUserId = f[8];
+		user.scoreTag = f[9];
+		long.TryParse(f[10], out user.originScore);
 		return user;
-	}
-
-	static string Field(string[] f, int i)
-	{
-		return i < f.Length ? f[i] : "";
 	}
 }

@@ -69,40 +69,40 @@ public class mmPlatformManager
 		return !switches.ContainsKey(name) || switches[name];
 	}
 
-	public bool miAdsSwitchOn { get { return this["miAds"]; } set { this["miAds"] = value; } }
-	public bool vivoAdsSwitchOn { get { return this["vivoAds"]; } set { this["vivoAds"] = value; } }
-	public bool oppoAdsSwitchOn { get { return this["oppoAds"]; } set { this["oppoAds"] = value; } }
-	public bool sogouAdsSwitchOn { get { return this["sogouAds"]; } set { this["sogouAds"] = value; } }
-	public bool huaweiAdsSwitchOn { get { return this["huaweiAds"]; } set { this["huaweiAds"] = value; } }
-	public bool zyAdsSwitchOn { get { return this["zyAds"]; } set { this["zyAds"] = value; } }
-	public bool sisanjiujiuAdsSwitchOn { get { return this["sisanjiujiuAds"]; } set { this["sisanjiujiuAds"] = value; } }
-	public bool unicomAdsSwitchOn { get { return this["unicomAds"]; } set { this["unicomAds"] = value; } }
-	public bool miguAdsSwitchOn { get { return this["miguAds"]; } set { this["miguAds"] = value; } }
-	public bool yingyongbaoAdsSwitchOn { get { return this["yingyongbaoAds"]; } set { this["yingyongbaoAds"] = value; } }
-	public bool DangLeAdsSwitchOn { get { return this["DangLeAds"]; } set { this["DangLeAds"] = value; } }
-	public bool NDuoAdsSwitchOn { get { return this["NDuoAds"]; } set { this["NDuoAds"] = value; } }
-	public bool JiFengAdsSwitchOn { get { return this["JiFengAds"]; } set { this["JiFengAds"] = value; } }
-	public bool LenovoAdsSwitchOn { get { return this["LenovoAds"]; } set { this["LenovoAds"] = value; } }
-	public bool MeiZuAdsSwitchOn { get { return this["MeiZuAds"]; } set { this["MeiZuAds"] = value; } }
-	public bool WanDouJiaAdsSwitchOn { get { return this["WanDouJiaAds"]; } set { this["WanDouJiaAds"] = value; } }
-	public bool YingYongHuiAdsSwitchOn { get { return this["YingYongHuiAds"]; } set { this["YingYongHuiAds"] = value; } }
-	public bool JinLiAdsSwitchOn { get { return this["JinLiAds"]; } set { this["JinLiAds"] = value; } }
-	public bool baiduAdsSwitchOn { get { return this["baiduAds"]; } set { this["baiduAds"] = value; } }
-	public bool ucAdsSwitchOn { get { return this["ucAds"]; } set { this["ucAds"] = value; } }
-	public bool anzhiAdsSwitchOn { get { return this["anzhiAds"]; } set { this["anzhiAds"] = value; } }
-	public bool qihu360AdsSwitchOn { get { return this["qihu360Ads"]; } set { this["qihu360Ads"] = value; } }
-	public bool iapppayAdsSwitchOn { get { return this["iapppayAds"]; } set { this["iapppayAds"] = value; } }
-	public bool iapppay_ueAdsSwitchOn { get { return this["iapppay_ueAds"]; } set { this["iapppay_ueAds"] = value; } }
-	public bool mumayiAdsSwitchOn { get { return this["mumayiAds"]; } set { this["mumayiAds"] = value; } }
-	public bool kupaiAdsSwitchOn { get { return this["kupaiAds"]; } set { this["kupaiAds"] = value; } }
-	public bool htcAdsSwitchOn { get { return this["htcAds"]; } set { this["htcAds"] = value; } }
-	public bool youkuAdsSwitchOn { get { return this["youkuAds"]; } set { this["youkuAds"] = value; } }
-	public bool leshiAdsSwitchOn { get { return this["leshiAds"]; } set { this["leshiAds"] = value; } }
+	public bool miAdsSwitchOn { set { this["miAds"] = value; } }
+	public bool vivoAdsSwitchOn { set { this["vivoAds"] = value; } }
+	public bool oppoAdsSwitchOn { set { this["oppoAds"] = value; } }
+	public bool sogouAdsSwitchOn { set { this["sogouAds"] = value; } }
+	public bool huaweiAdsSwitchOn { set { this["huaweiAds"] = value; } }
+	public bool zyAdsSwitchOn { set { this["zyAds"] = value; } }
+	public bool sisanjiujiuAdsSwitchOn { set { this["sisanjiujiuAds"] = value; } }
+	public bool unicomAdsSwitchOn { set { this["unicomAds"] = value; } }
+	public bool miguAdsSwitchOn { set { this["miguAds"] = value; } }
+	public bool yingyongbaoAdsSwitchOn { set { this["yingyongbaoAds"] = value; } }
+	public bool DangLeAdsSwitchOn { set { this["DangLeAds"] = value; } }
+	public bool NDuoAdsSwitchOn { set { this["NDuoAds"] = value; } }
+	public bool JiFengAdsSwitchOn { set { this["JiFengAds"] = value; } }
+	public bool LenovoAdsSwitchOn { set { this["LenovoAds"] = value; } }
+	public bool MeiZuAdsSwitchOn { set { this["MeiZuAds"] = value; } }
+	public bool WanDouJiaAdsSwitchOn { set { this["WanDouJiaAds"] = value; } }
+	public bool YingYongHuiAdsSwitchOn { set { this["YingYongHuiAds"] = value; } }
+	public bool JinLiAdsSwitchOn { set { this["JinLiAds"] = value; } }
+	public bool baiduAdsSwitchOn { set { this["baiduAds"] = value; } }
+	public bool ucAdsSwitchOn { set { this["ucAds"] = value; } }
+	public bool anzhiAdsSwitchOn { set { this["anzhiAds"] = value; } }
+	public bool qihu360AdsSwitchOn { set { this["qihu360Ads"] = value; } }
+	public bool iapppayAdsSwitchOn { set { this["iapppayAds"] = value; } }
+	public bool iapppay_ueAdsSwitchOn { set { this["iapppay_ueAds"] = value; } }
+	public bool mumayiAdsSwitchOn { set { this["mumayiAds"] = value; } }
+	public bool kupaiAdsSwitchOn { set { this["kupaiAds"] = value; } }
+	public bool htcAdsSwitchOn { set { this["htcAds"] = value; } }
+	public bool youkuAdsSwitchOn { set { this["youkuAds"] = value; } }
+	public bool leshiAdsSwitchOn { set { this["leshiAds"] = value; } }
 
-	public bool baiduSlotMachineSwitchOn { get { return this["baiduSlotMachine"]; } set { this["baiduSlotMachine"] = value; } }
-	public bool vivoSlotMachineSwitchOn { get { return this["vivoSlotMachine"]; } set { this["vivoSlotMachine"] = value; } }
-	public bool oppoSlotMachineSwitchOn { get { return this["oppoSlotMachine"]; } set { this["oppoSlotMachine"] = value; } }
-	public bool huaweiSlotMachineSwitchOn { get { return this["huaweiSlotMachine"]; } set { this["huaweiSlotMachine"] = value; } }
+	public bool baiduSlotMachineSwitchOn { set { this["baiduSlotMachine"] = value; } }
+	public bool vivoSlotMachineSwitchOn { set { this["vivoSlotMachine"] = value; } }
+	public bool oppoSlotMachineSwitchOn { set { this["oppoSlotMachine"] = value; } }
+	public bool huaweiSlotMachineSwitchOn { set { this["huaweiSlotMachine"] = value; } }
 
-	public bool sisanjiujiuKTPlayCommunitySwitchOn { get { return this["sisanjiujiuKTPlayCommunity"]; } set { this["sisanjiujiuKTPlayCommunity"] = value; } }
+	public bool sisanjiujiuKTPlayCommunitySwitchOn { set { this["sisanjiujiuKTPlayCommunity"] = value; } }
 }

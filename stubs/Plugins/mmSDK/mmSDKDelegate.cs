@@ -12,7 +12,6 @@ public class mmSDKDelegate
 
 	PurchaseListener completeListeners;
 	PurchaseListener failedListeners;
-	PurchaseListener cancelListeners;
 	string store;
 	bool smsPurchase;
 	bool exitSupported;
@@ -53,11 +52,8 @@ public class mmSDKDelegate
 		remove { failedListeners -= value; }
 	}
 
-	public event PurchaseListener purchaseCancelListener
-	{
-		add { cancelListeners -= value; cancelListeners += value; }
-		remove { cancelListeners -= value; }
-	}
+	// No purchase is cancelled here.
+	public event PurchaseListener purchaseCancelListener;
 
 	public bool isSupportSMSPurchase()
 	{
@@ -117,8 +113,7 @@ public class mmSDKDelegate
 			Debug.Log("mmSDK: ktplay is disabled");
 			return;
 		}
-		if (!KTPlay.IsShowing())
-			KTPlay.Show();
+		KTPlay.Show();
 	}
 
 	public void ShowExchangeView()
