@@ -54,7 +54,7 @@ public static class Scenes
 			"GoldBars1: eBuyShopItem(itemType=GoldBars1)", "GoldBars2: eBuyShopItem(itemType=GoldBars2)",
 			"GoldBars3: eBuyShopItem(itemType=GoldBars3)" } },
 		{ "SlotMachine", new string[] { "SlotHelper: eSlotSceneHelper", "SlotMachineReferences: pSlotMachineReferences",
-			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "Reel1#Reel1: eRotateReel", "Reel2#Reel2: eRotateReel", "Reel3#Reel3: eRotateReel",
+			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "reels0#Reel1: eRotateReel", "reels1#Reel2: eRotateReel", "reels2#Reel3: eRotateReel",
 			"SpinBtn: eSpinSlotMachineClick(type=btn)", "Handle: eSpinSlotMachineClick(type=handle)" } },
 		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
 			"StarsTrailWheel: eStarsTrailWheel" } },
@@ -127,6 +127,7 @@ public static class Scenes
 
 	static readonly Assembly[] assemblies = { typeof(DebugUtility.Debug).Assembly, typeof(UILabel).Assembly, typeof(GameObject).Assembly };
 	static List<Component> placed = new List<Component>();
+	static Dictionary<string, GameObject> built = new Dictionary<string, GameObject>();
 
 	public static Type Script(string name)
 	{
@@ -157,7 +158,7 @@ public static class Scenes
 			return;
 		}
 		List<Component> added = new List<Component>();
-		Dictionary<string, GameObject> built = new Dictionary<string, GameObject>();
+		built.Clear();
 		foreach (string entry in objects)
 		{
 			string[] parts = entry.Split(':');
@@ -309,7 +310,11 @@ public static class Scenes
 			asset.name = name;
 			return asset;
 		}
-		GameObject go = new GameObject(name);
+		// a scene object of that name is what the field refers to
+		GameObject go;
+		if (built.TryGetValue(name, out go))
+			return type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : go.GetComponent(type);
+		go = new GameObject(name);
 		string prefab;
 		if (prefabs.TryGetValue(name, out prefab))
 		{

@@ -8,36 +8,24 @@ namespace UnityEngine
 {
 	public enum RuntimePlatform
 	{
-		OSXEditor = 0,
-		OSXPlayer = 1,
 		WindowsPlayer = 2,
-		WindowsEditor = 7,
 		IPhonePlayer = 8,
-		Android = 11,
-		LinuxPlayer = 13
+		Android = 11
 	}
 
 	public enum NetworkReachability
 	{
-		NotReachable,
-		ReachableViaCarrierDataNetwork,
-		ReachableViaLocalAreaNetwork
+		NotReachable
 	}
 
 	public enum ScreenOrientation
 	{
-		Unknown = 0,
-		Portrait = 1,
-		PortraitUpsideDown = 2,
-		LandscapeLeft = 3,
-		LandscapeRight = 4,
 		AutoRotation = 5
 	}
 
 	public enum LogType
 	{
 		Error = 0,
-		Assert = 1,
 		Warning = 2,
 		Log = 3,
 		Exception = 4
@@ -45,38 +33,29 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
-		Backspace = 8,
-		Tab = 9,
-		Return = 13,
-		Escape = 27,
-		Space = 32,
-		Menu = 319
+		Escape = 27
 	}
 
 	public static class Time
 	{
 		internal static double s_Time;
 		internal static double s_FixedTime;
-		internal static double s_Real;
 		internal static bool s_InFixed;
 		internal static float s_Delta;
 		internal static int s_Frame;
 		public static float fixedDeltaTime = 0.02f;
-		public static float timeScale = 1f;
 
 		public static float time { get { return (float)(s_InFixed ? s_FixedTime : s_Time); } }
 		public static float deltaTime { get { return s_InFixed ? fixedDeltaTime : s_Delta; } }
 		public static float fixedTime { get { return (float)s_FixedTime; } }
 		public static int frameCount { get { return s_Frame; } }
-		public static float realtimeSinceStartup { get { return (float)s_Real; } }
 	}
 
 	public static class Screen
 	{
 		public static int width = 720;
 		public static int height = 1280;
-		public static ScreenOrientation orientation = ScreenOrientation.Portrait;
+		public static ScreenOrientation orientation;
 		public static bool autorotateToPortrait;
 		public static bool autorotateToPortraitUpsideDown;
 		public static bool autorotateToLandscapeLeft;
@@ -119,19 +98,11 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			Debug.Log("Application.Quit");
-			Host.QuitRequested = true;
 		}
 
 		public static void LoadLevel(string name)
 		{
 			Host.s_NextLevel = name;
-			Host.s_Additive = false;
-		}
-
-		public static void LoadLevelAdditive(string name)
-		{
-			Host.s_NextLevel = name;
-			Host.s_Additive = true;
 		}
 
 		public static void RegisterLogCallback(LogCallback handler)
@@ -180,32 +151,11 @@ namespace UnityEngine
 						{
 							int tab = line.LastIndexOf('\t');
 							if (tab > 0)
-								s_Values[Unescape(line.Substring(0, tab))] = int.Parse(line.Substring(tab + 1));
+								s_Values[line.Substring(0, tab)] = int.Parse(line.Substring(tab + 1));
 						}
 				}
 				return s_Values;
 			}
-		}
-
-		static string Escape(string s)
-		{
-			return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
-		}
-
-		static string Unescape(string s)
-		{
-			StringBuilder sb = new StringBuilder();
-			for (int i = 0; i < s.Length; i++)
-			{
-				if (s[i] == '\\' && i + 1 < s.Length)
-				{
-					char c = s[++i];
-					sb.Append(c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c);
-				}
-				else
-					sb.Append(s[i]);
-			}
-			return sb.ToString();
 		}
 
 		public static int GetInt(string key)
@@ -225,17 +175,6 @@ namespace UnityEngine
 			Save();
 		}
 
-		public static bool HasKey(string key)
-		{
-			return Values.ContainsKey(key);
-		}
-
-		public static void DeleteKey(string key)
-		{
-			if (Values.Remove(key))
-				Save();
-		}
-
 		public static void DeleteAll()
 		{
 			Values.Clear();
@@ -246,7 +185,7 @@ namespace UnityEngine
 		{
 			StringBuilder sb = new StringBuilder();
 			foreach (KeyValuePair<string, int> kv in Values)
-				sb.Append(Escape(kv.Key)).Append('\t').Append(kv.Value).Append('\n');
+				sb.Append(kv.Key).Append('\t').Append(kv.Value).Append('\n');
 			File.WriteAllText(FilePath, sb.ToString());
 		}
 	}
@@ -314,32 +253,26 @@ namespace UnityEngine
 		}
 
 		public string text { get { return Encoding.UTF8.GetString(m_Bytes); } }
-		public byte[] bytes { get { return m_Bytes; } }
 	}
 
 	public static class Resources
 	{
-		static readonly string[] s_TextExt = { ".csv", ".txt", ".json", ".bytes", ".xml" };
-		static readonly string[] s_ImageExt = { ".png", ".jpg", ".jpeg" };
-
 		public static Object Load(string path)
 		{
 			string basePath = Path.Combine(AppContext.BaseDirectory, "Resources", path);
 			string name = Path.GetFileName(path);
-			foreach (string ext in s_TextExt)
-				if (File.Exists(basePath + ext))
-				{
-					TextAsset t = new TextAsset(File.ReadAllBytes(basePath + ext));
-					t.name = name;
-					return t;
-				}
-			foreach (string ext in s_ImageExt)
-				if (File.Exists(basePath + ext))
-				{
-					Texture2D tex = new Texture2D(2, 2);
-					tex.name = name;
-					return tex;
-				}
+			if (File.Exists(basePath + ".csv"))
+			{
+				TextAsset t = new TextAsset(File.ReadAllBytes(basePath + ".csv"));
+				t.name = name;
+				return t;
+			}
+			if (File.Exists(basePath + ".png"))
+			{
+				Texture2D tex = new Texture2D(2, 2);
+				tex.name = name;
+				return tex;
+			}
 			return null;
 		}
 

@@ -19,9 +19,7 @@ namespace UnityEngine
 		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
 		public static Action<string> SceneBuilder;
-		public static bool QuitRequested;
 		internal static string s_NextLevel;
-		internal static bool s_Additive;
 
 		internal static List<GameObject> s_Objects = new List<GameObject>();
 		static List<MonoBehaviour> s_Behaviours = new List<MonoBehaviour>();
@@ -49,14 +47,12 @@ namespace UnityEngine
 			{
 				Input.s_Down = Input.s_Pressed;
 				Input.s_Pressed = new List<KeyCode>();
-				Time.s_Real += seconds;
-				float dt = seconds * Time.timeScale;
-				Time.s_Time += dt;
-				Time.s_Delta = dt;
+				Time.s_Time += seconds;
+				Time.s_Delta = seconds;
 				Time.s_Frame++;
 				FlushPending();
 				StartPass();
-				while (Time.fixedDeltaTime > 0f && Time.s_FixedTime + Time.fixedDeltaTime <= Time.s_Time + 1e-5)
+				while (Time.s_FixedTime + Time.fixedDeltaTime <= Time.s_Time + 1e-5)
 				{
 					Time.s_FixedTime += Time.fixedDeltaTime;
 					Time.s_InFixed = true;
@@ -73,7 +69,6 @@ namespace UnityEngine
 				Pass("Update");
 				RoutinePass();
 				InvokePass();
-				Pass("LateUpdate");
 				GUI.s_Pressed = GUI.s_PressNext;
 				GUI.s_Typed = GUI.s_TypeNext;
 				GUI.s_PressNext = null;
@@ -118,15 +113,11 @@ namespace UnityEngine
 			s_NextLevel = null;
 			s_Depth = 0;
 			s_Loading = false;
-			QuitRequested = false;
 			Time.s_Time = 0;
 			Time.s_FixedTime = 0;
-			Time.s_Real = 0;
 			Time.s_Delta = 0f;
 			Time.s_Frame = 0;
 			Time.s_InFixed = false;
-			Time.timeScale = 1f;
-			Time.fixedDeltaTime = 0.02f;
 			Application.s_Level = "";
 			Application.s_LogCallback = null;
 			Input.s_Pressed = new List<KeyCode>();
@@ -218,8 +209,6 @@ namespace UnityEngine
 				type = typeof(BoxCollider);
 			else if (type == typeof(Renderer))
 				type = typeof(MeshRenderer);
-			if (type.IsAbstract || type == typeof(Component) || type == typeof(Behaviour) || type == typeof(MonoBehaviour))
-				return null;
 			return AddPart(go, type);
 		}
 
@@ -240,8 +229,6 @@ namespace UnityEngine
 
 		internal static Component AddPart(GameObject go, Type type)
 		{
-			if (type == typeof(Transform))
-				return go.transform;
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.m_GameObject = go;
 			go.m_Components.Add(c);
@@ -418,14 +405,6 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void SendAll(GameObject go, string name, object arg, bool hasArg)
-		{
-			List<GameObject> all = new List<GameObject>();
-			Collect(go, all, true);
-			foreach (GameObject g in all)
-				Send(g, name, arg, hasArg);
-		}
-
 		static void Pass(string name)
 		{
 			foreach (MonoBehaviour mb in s_Behaviours.ToArray())
@@ -560,8 +539,6 @@ namespace UnityEngine
 
 		internal static Object Clone(Object original, bool place, Vector3 position, Quaternion rotation)
 		{
-			if (original == null)
-				throw new ArgumentException("The Object you want to instantiate is null.");
 			Component part = original as Component;
 			GameObject src = original as GameObject;
 			if ((object)part != null)
@@ -618,7 +595,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		// scripts (game and plug-in) copy what Unity serializes: public or [SerializeField] fields; engine parts their public fields
+		// scripts (game and plug-in) copy what Unity serializes: public fields; engine parts their public fields
 		static void CopyFields(Component src, Component dst, Dictionary<Object, Object> map)
 		{
 			if (src is Behaviour)
@@ -639,7 +616,7 @@ namespace UnityEngine
 
 		static bool Serialized(FieldInfo f)
 		{
-			if (f.IsDefined(typeof(NonSerializedAttribute), false) || (!f.IsPublic && f.GetCustomAttribute(typeof(SerializeField)) == null))
+			if (!f.IsPublic || f.IsDefined(typeof(NonSerializedAttribute), false))
 				return false;
 			Type ft = f.FieldType;
 			if (typeof(Delegate).IsAssignableFrom(ft))
@@ -769,10 +746,9 @@ namespace UnityEngine
 		{
 			string level = s_NextLevel;
 			s_NextLevel = null;
-			if (!s_Additive)
-				foreach (GameObject go in s_Objects.ToArray())
-					if (!go.m_Destroyed && (object)go.transform.m_Parent == null && !go.m_DontDestroy)
-						DestroyNow(go);
+			foreach (GameObject go in s_Objects.ToArray())
+				if (!go.m_Destroyed && (object)go.transform.m_Parent == null && !go.m_DontDestroy)
+					DestroyNow(go);
 			Application.s_Level = level;
 			s_Loading = true;
 			try

@@ -3,11 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float m_Seconds;
 
@@ -17,7 +13,7 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour m_Owner;
 		internal System.Collections.IEnumerator m_Routine;
@@ -137,7 +133,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class AndroidJavaObject : IDisposable
+	public class AndroidJavaObject
 	{
 		// Only tests set this: WeChat is then there (isWxShareEnable) and a share succeeds.
 		public static bool TestWeChatShare;
@@ -175,10 +171,6 @@ namespace UnityEngine
 			return Blank<ReturnType>();
 		}
 
-		public void CallStatic(string methodName, params object[] args)
-		{
-		}
-
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)
 		{
 			return Blank<ReturnType>();
@@ -191,10 +183,6 @@ namespace UnityEngine
 			if (typeof(AndroidJavaObject).IsAssignableFrom(typeof(ReturnType)))
 				return (ReturnType)(object)new AndroidJavaObject();
 			return default(ReturnType);
-		}
-
-		public void Dispose()
-		{
 		}
 	}
 

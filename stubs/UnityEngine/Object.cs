@@ -7,7 +7,6 @@ namespace UnityEngine
 {
 	public enum SendMessageOptions
 	{
-		RequireReceiver,
 		DontRequireReceiver
 	}
 
@@ -44,11 +43,6 @@ namespace UnityEngine
 		public override bool Equals(object other)
 		{
 			return this == (other as Object);
-		}
-
-		public override int GetHashCode()
-		{
-			return base.GetHashCode();
 		}
 
 		public override string ToString()
@@ -215,16 +209,6 @@ namespace UnityEngine
 			Host.Send(this, methodName, value, true);
 		}
 
-		public void BroadcastMessage(string methodName)
-		{
-			Host.SendAll(this, methodName, null, false);
-		}
-
-		public void BroadcastMessage(string methodName, object value)
-		{
-			Host.SendAll(this, methodName, value, true);
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in Host.s_Objects)
@@ -250,7 +234,6 @@ namespace UnityEngine
 		public string tag
 		{
 			get { return m_GameObject.tag; }
-			set { m_GameObject.tag = value; }
 		}
 
 		public T GetComponent<T>() where T : Component
@@ -258,10 +241,6 @@ namespace UnityEngine
 			return m_GameObject.GetComponent<T>();
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return m_GameObject.GetComponent(type);
-		}
 	}
 
 	public class Behaviour : Component

@@ -8,19 +8,11 @@ namespace UnityEngine
 	{
 	}
 
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class SerializeField : Attribute
-	{
-	}
-
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute
 	{
-		public Type m_Type0;
-
 		public RequireComponent(Type requiredComponent)
 		{
-			m_Type0 = requiredComponent;
 		}
 	}
 
@@ -29,12 +21,10 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public bool isKinematic;
 		public bool useGravity = true;
-		public Vector3 force;
 
 		public Vector3 position
 		{
 			get { return transform.position; }
-			set { transform.position = value; }
 		}
 
 		public void MovePosition(Vector3 position)
@@ -44,12 +34,10 @@ namespace UnityEngine
 
 		public void AddForce(Vector3 force)
 		{
-			this.force = this.force + force;
 		}
 
 		public void AddForceAtPosition(Vector3 force, Vector3 position)
 		{
-			this.force = this.force + force;
 		}
 	}
 
@@ -98,43 +86,30 @@ namespace UnityEngine
 	public struct ContactPoint
 	{
 		public Vector3 point;
-		public Vector3 normal;
 	}
 
 	public class Collision
 	{
 		public GameObject gameObject;
-		public Collider collider;
-		public Rigidbody rigidbody;
-		public Vector3 relativeVelocity;
 		public ContactPoint[] contacts;
 
 		internal Collision(GameObject other, Vector3 point)
 		{
 			gameObject = other;
-			collider = other.GetComponent<Collider>();
-			rigidbody = other.GetComponent<Rigidbody>();
 			ContactPoint c = new ContactPoint();
 			c.point = point;
-			c.normal = Vector3.up;
 			contacts = new ContactPoint[] { c };
 		}
-
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public class Texture : Object
 	{
-		public int width;
-		public int height;
 	}
 
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height)
 		{
-			this.width = width;
-			this.height = height;
 		}
 
 		public byte[] EncodeToJPG()
@@ -148,11 +123,9 @@ namespace UnityEngine
 		public Texture mainTexture;
 		public Color color = Color.white;
 		public Vector2 mainTextureOffset;
-		internal System.Collections.Generic.Dictionary<string, float> m_Floats = new System.Collections.Generic.Dictionary<string, float>();
 
 		public void SetFloat(string propertyName, float value)
 		{
-			m_Floats[propertyName] = value;
 		}
 	}
 
@@ -201,40 +174,23 @@ namespace UnityEngine
 			m_PlayUntil = Time.time + clipLength;
 			return true;
 		}
-
-		public void Stop()
-		{
-			m_PlayUntil = -1f;
-		}
 	}
 
 	public class Animator : Behaviour
 	{
-		public string lastTrigger;
-
 		public void SetTrigger(string name)
 		{
-			lastTrigger = name;
 		}
 	}
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying;
-
 		public void Play()
 		{
-			isPlaying = true;
 		}
 
 		public void Stop(bool withChildren)
 		{
-			isPlaying = false;
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
 		}
 	}
 
@@ -244,8 +200,6 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
-		public float volume = 1f;
 		public bool isPlaying;
 		public AudioClip lastOneShot;
 

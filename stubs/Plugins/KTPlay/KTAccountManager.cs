@@ -72,7 +72,7 @@ public class KTAccountManager
 
 	public static void loginWithGameUser(string gameUserId, MonoBehaviour obj, KTPlay.Callback callback)
 	{
-		if (!TestLoginAllowed || string.IsNullOrEmpty(gameUserId))
+		if (!TestLoginAllowed)
 		{
 			KTParams.Error(101, "login refused").Set("gameUserId", gameUserId).SendTo(obj, callback);
 			return;
@@ -83,9 +83,9 @@ public class KTAccountManager
 
 	public static void setNickname(string nickname, MonoBehaviour obj, KTPlay.Callback callback)
 	{
-		if (current == null || string.IsNullOrEmpty(nickname))
+		if (current == null)
 		{
-			KTParams.Error(current == null ? 102 : 105, current == null ? "not logged in" : "empty nickname").Set("nickName", nickname).SendTo(obj, callback);
+			KTParams.Error(102, "not logged in").Set("nickName", nickname).SendTo(obj, callback);
 			return;
 		}
 		current.nickname = nickname;

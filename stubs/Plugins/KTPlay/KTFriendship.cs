@@ -35,9 +35,8 @@ public class KTFriendship
 			return;
 		}
 		int count = 0;
-		foreach (string part in (userIds ?? "").Split(','))
+		foreach (string id in (userIds ?? "").Split(','))
 		{
-			string id = part.Trim();
 			if (id == me.userId || !KTAccountManager.users.ContainsKey(id) || Of(me.userId).Contains(id))
 				continue;
 			Of(me.userId).Add(id);

@@ -85,7 +85,7 @@ internal class KTParams
 	public object Enum(string key, Type enumType)
 	{
 		string name = Get(key);
-		if (name != "" && System.Enum.IsDefined(enumType, name))
+		if (System.Enum.IsDefined(enumType, name))
 			return System.Enum.Parse(enumType, name);
 		return System.Enum.GetValues(enumType).GetValue(0);
 	}

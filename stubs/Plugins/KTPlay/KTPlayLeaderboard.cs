@@ -154,7 +154,7 @@ public class KTPlayLeaderboard
 	{
 		if (needsLogin && KTAccountManager.current == null)
 			return KTParams.Error(102, "not logged in").Set("leaderboardId", leaderboardId);
-		if (string.IsNullOrEmpty(leaderboardId))
+		if (leaderboardId == null)
 			return KTParams.Error(106, "no leaderboard id").Set("leaderboardId", leaderboardId);
 		return null;
 	}

@@ -10,6 +10,6 @@ public static class NGUITools
 
 	public static void SetActiveSelf (GameObject go, bool state)
 	{
-		if (go != null && go.activeSelf != state) go.SetActive(state);
+		if (go != null) go.SetActive(state);
 	}
 }

@@ -34,7 +34,7 @@ public class SpringPosition : MonoBehaviour
 		sp.target = pos;
 		sp.strength = strength;
 		sp.mThreshold = 0f;
-		if (!sp.enabled) sp.enabled = true;
+		sp.enabled = true;
 		return sp;
 	}
 }

@@ -5,11 +5,9 @@ public class TweenAlpha : UITweener
 {
 	public float from = 1f;
 	public float to = 1f;
-	UIWidget mWidget;
 
-	protected override void OnUpdate (float factor, bool isFinished)
+	protected override void OnUpdate (float factor)
 	{
-		if (mWidget == null) mWidget = GetComponent<UIWidget>();
-		if (mWidget != null) mWidget.alpha = Mathf.Lerp(from, to, factor);
+		GetComponent<UIWidget>().alpha = Mathf.Lerp(from, to, factor);
 	}
 }

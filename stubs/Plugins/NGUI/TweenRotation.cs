@@ -6,7 +6,7 @@ public class TweenRotation : UITweener
 	public Vector3 from;
 	public Vector3 to;
 
-	protected override void OnUpdate (float factor, bool isFinished)
+	protected override void OnUpdate (float factor)
 	{
 		transform.localRotation = Quaternion.Euler(new Vector3(
 			Mathf.Lerp(from.x, to.x, factor),

@@ -6,7 +6,7 @@ public class TweenScale : UITweener
 	public Vector3 from = Vector3.one;
 	public Vector3 to = Vector3.one;
 
-	protected override void OnUpdate (float factor, bool isFinished)
+	protected override void OnUpdate (float factor)
 	{
 		transform.localScale = from * (1f - factor) + to * factor;
 	}

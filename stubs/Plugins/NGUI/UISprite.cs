@@ -4,11 +4,5 @@ using UnityEngine;
 public class UISprite : UIWidget
 {
 	public string spriteName = "";
-	float mFillAmount = 1f;
-
-	public float fillAmount
-	{
-		get { return mFillAmount; }
-		set { mFillAmount = Mathf.Clamp01(value); }
-	}
+	public float fillAmount = 1f;
 }

@@ -14,7 +14,7 @@ public class UISpriteAnimation : MonoBehaviour
 
 	void Update ()
 	{
-		if (!mActive || framesPerSecond <= 0) return;
+		if (!mActive) return;
 		mDelta += Time.deltaTime;
 		float rate = 1f / framesPerSecond;
 

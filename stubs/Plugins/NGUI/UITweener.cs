@@ -7,8 +7,6 @@ public abstract class UITweener : MonoBehaviour
 	public enum Style
 	{
 		Once,
-		Loop,
-		PingPong,
 	}
 
 	static UITweener current;
@@ -60,29 +58,10 @@ public abstract class UITweener : MonoBehaviour
 
 		mFactor += amountPerDelta * delta;
 
-		if (style == Style.Loop)
-		{
-			if (mFactor > 1f) mFactor -= Mathf.Floor(mFactor);
-		}
-		else if (style == Style.PingPong)
-		{
-			if (mFactor > 1f)
-			{
-				mFactor = 1f - (mFactor - Mathf.Floor(mFactor));
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-			else if (mFactor < 0f)
-			{
-				mFactor = -mFactor;
-				mFactor -= Mathf.Floor(mFactor);
-				mAmountPerDelta = -mAmountPerDelta;
-			}
-		}
-
-		if (style == Style.Once && (duration == 0f || mFactor > 1f || mFactor < 0f))
+		if (duration == 0f || mFactor > 1f || mFactor < 0f)
 		{
 			mFactor = Mathf.Clamp01(mFactor);
-			Sample(mFactor, true);
+			OnUpdate(mFactor);
 			enabled = false;
 
 			if (current == null)
@@ -94,10 +73,7 @@ public abstract class UITweener : MonoBehaviour
 				onFinished = new List<EventDelegate>();
 				EventDelegate.Execute(mTemp);
 				for (int i = 0; i < mTemp.Count; ++i)
-				{
-					EventDelegate ed = mTemp[i];
-					if (ed != null) EventDelegate.Add(onFinished, ed);
-				}
+					EventDelegate.Add(onFinished, mTemp[i]);
 				mTemp = null;
 
 				if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
@@ -106,7 +82,7 @@ public abstract class UITweener : MonoBehaviour
 				current = null;
 			}
 		}
-		else Sample(mFactor, false);
+		else OnUpdate(mFactor);
 	}
 
 	public void AddOnFinished (EventDelegate.Callback del)
@@ -116,13 +92,8 @@ public abstract class UITweener : MonoBehaviour
 
 	public void RemoveOnFinished (EventDelegate del)
 	{
-		if (onFinished != null) onFinished.Remove(del);
+		onFinished.Remove(del);
 		if (mTemp != null) mTemp.Remove(del);
-	}
-
-	public void Sample (float factor, bool isFinished)
-	{
-		OnUpdate(Mathf.Clamp01(factor), isFinished);
 	}
 
 	public void Play ()
@@ -142,8 +113,8 @@ public abstract class UITweener : MonoBehaviour
 	{
 		mStarted = false;
 		mFactor = (amountPerDelta < 0f) ? 1f : 0f;
-		Sample(mFactor, false);
+		OnUpdate(mFactor);
 	}
 
-	protected abstract void OnUpdate (float factor, bool isFinished);
+	protected abstract void OnUpdate (float factor);
 }

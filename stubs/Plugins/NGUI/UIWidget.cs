@@ -1,11 +1,9 @@
-// Stand-in for NGUI: UIWidget, the base of labels, sprites and textures; it holds colour, alpha, and size.
+// Stand-in for NGUI: UIWidget, the base of labels, sprites and textures; it holds colour and alpha.
 using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
 	public Color color = Color.white;
-	public int width = 100;
-	public int height = 100;
 
 	public float alpha
 	{
@@ -15,9 +13,7 @@ public class UIWidget : MonoBehaviour
 
 	public void SetDimensions (int w, int h)
 	{
-		width = w;
-		height = h;
 	}
 
-	public virtual void MakePixelPerfect () { }
+	public void MakePixelPerfect () { }
 }

@@ -1,4 +1,4 @@
-// Stand-in for iTween: MoveTo along "path" or to "position" (world space, linear), FadeTo as a timed no-op, Hash, StopByName.
+// Stand-in for iTween: MoveTo along "path" (world space, linear), FadeTo as a timed no-op, Hash, StopByName.
 using UnityEngine;
 using System;
 using System.Collections;
@@ -14,7 +14,6 @@ public class iTween : MonoBehaviour
 	public enum LoopType
 	{
 		none,
-		loop,
 		pingPong,
 	}
 
@@ -40,13 +39,7 @@ public class iTween : MonoBehaviour
 	public static void MoveTo (GameObject target, Hashtable args)
 	{
 		args = CleanArgs(args);
-		Vector3[] path;
-		if (args.Contains("path"))
-			path = (Vector3[])args["path"];
-		else if (args.Contains("position"))
-			path = new Vector3[] { (Vector3)args["position"] };
-		else
-			path = new Vector3[0];
+		Vector3[] path = (Vector3[])args["path"];
 
 		// like iTween's "movetopath": the way starts where the object is
 		Vector3[] pts = new Vector3[path.Length + 1];

@@ -34,7 +34,6 @@ public class mmSDKDelegate
 			instance.customLinkDisabled = mmPlatformManager.Setting("DisableCustomLink", "0") == "1";
 			instance.IsKTPlayEnabled = mmPlatformManager.Setting("IsKTPlayEnabled", "0") == "1";
 			instance.IsExchangeCodeEnable = mmPlatformManager.Setting("IsExchangeCodeEnable", "0") == "1";
-			instance.IsRatingUsEnable = mmPlatformManager.Setting("IsRatingUsEnable", "0") == "1";
 		}
 		return instance;
 	}

@@ -5,40 +5,30 @@ using UnityEngine;
 /// </summary>
 public static class cCrashController
 {
-	static AppstateHelper appState;
 	static string report;
 
 	public static void HandleLog(string condition, string stackTrace, LogType type)
 	{
-		if(type != LogType.Exception || report != null)
+		if(type != LogType.Exception)
 		{
 			return;
 		}
 		report = condition + "\n" + stackTrace;
 		AppstateHelper.gameCrshed = true;
 
-		AppstateHelper helper = GetAppState();
+		AppstateHelper helper = cUI.appState;
 		if(helper == null)
 		{
 			return;
 		}
-		if(helper.crashLabel != null)
-		{
-			helper.crashLabel.text = condition;
-		}
-		if(helper.crashDialogue != null)
-		{
-			helper.crashDialogue.SetActive(true);
-		}
+		helper.crashLabel.text = condition;
+		helper.crashDialogue.SetActive(true);
 	}
 
 	public static void HandleSubmitClick()
 	{
 		// no crash report address is known: the report goes to the log
-		if(report != null)
-		{
-			Debug.Log("Crash report: " + report);
-		}
+		Debug.Log("Crash report: " + report);
 		CloseDialog();
 	}
 
@@ -52,19 +42,10 @@ public static class cCrashController
 		report = null;
 		// the dialog held the ticks; the game goes on
 		AppstateHelper.gameCrshed = false;
-		AppstateHelper helper = GetAppState();
-		if(helper != null && helper.crashDialogue != null)
+		AppstateHelper helper = cUI.appState;
+		if(helper != null)
 		{
 			helper.crashDialogue.SetActive(false);
 		}
-	}
-
-	static AppstateHelper GetAppState()
-	{
-		if(appState == null)
-		{
-			appState = Object.FindObjectOfType<AppstateHelper>();
-		}
-		return appState;
 	}
 }

@@ -5,20 +5,12 @@ public static class cNotifications
 {
 	public static void ProcessNotifications()
 	{
-		UmengDelegate umeng = UmengDelegate.getInstnace();
-		if(umeng != null)
-		{
-			umeng.LocalPushClear();
-		}
+		UmengDelegate.getInstnace().LocalPushClear();
 	}
 
 	public static void CreateNotifications()
 	{
 		UmengDelegate umeng = UmengDelegate.getInstnace();
-		if(umeng == null)
-		{
-			return;
-		}
 		// pause and quit may both come: schedule once
 		umeng.LocalPushClear();
 

@@ -175,10 +175,9 @@ public static class cData
 		// coins regenerated while away, up to the regeneration limit
 		int coins = cMasterPrefs.Instance.Coins;
 		int regenMax = GetRegenMax();
-		int rate = GetOfflineRegenRate();
-		if(coins < regenMax && rate > 0 && now > lastSeen)
+		if(coins < regenMax)
 		{
-			cMasterPrefs.Instance.Coins = Mathf.Min(regenMax, coins + (now - lastSeen) / rate);
+			cMasterPrefs.Instance.Coins = Mathf.Min(regenMax, coins + (now - lastSeen) / GetOfflineRegenRate());
 		}
 
 		// spin tokens once a day

@@ -82,22 +82,13 @@ public class cMasterPrefs
 		get
 		{
 			int xp = XP;
-			int level = 0;
-			int lowest = 0;
+			int level = 1;
 			foreach(int key in gEconomy.levels.Keys)
 			{
-				if(lowest == 0 || key < lowest)
-				{
-					lowest = key;
-				}
 				if(gEconomy.levels[key].exp <= xp && key > level)
 				{
 					level = key;
 				}
-			}
-			if(level == 0)
-			{
-				level = lowest == 0 ? 1 : lowest;
 			}
 			return level;
 		}

@@ -5,11 +5,11 @@ public static class cEventsManager
 {
 	// Events run in weekly rounds from Monday 00:00, Concert and Science in turn.
 	// The event sale runs in the last saleDays of each round.
-	public static int eventDays = 7;
-	public static int saleDays = 3;
+	const int eventDays = 7;
+	const int saleDays = 3;
 
 	// Game clock: the launch date moved on by game time
-	public static DateTime clockStart = DateTime.Now;
+	static DateTime clockStart = DateTime.Now;
 
 	static DateTime firstMonday = new DateTime(2001, 1, 1);
 
@@ -56,7 +56,7 @@ public static class cEventsManager
 		}
 	}
 
-	public static TimeSpan EventTimeLeft()
+	static TimeSpan EventTimeLeft()
 	{
 		return EventEnd - Now;
 	}

@@ -47,7 +47,6 @@ public static class cCoinLab
 
 	static void ShowSet(List<GameObject> set, bool show)
 	{
-		if (set == null) return;
 		for (int i = 0; i < set.Count; i++)
 		{
 			NGUITools.SetActive(set[i], show);
@@ -120,7 +119,7 @@ public static class cCoinLab
 		int[] recipe = GetRecipe(currentTab, id, level);
 		if (!HasPrizes(recipe))
 		{
-			ShowDialog(refs == null ? null : refs.dlgNeedRecipeRegular, refs == null ? null : refs.dlgNeedRecipeTweenables);
+			ShowDialog(refs.dlgNeedRecipeRegular, refs.dlgNeedRecipeTweenables);
 			return;
 		}
 		for (int i = 0; i < 9; i += 3)
@@ -199,7 +198,7 @@ public static class cCoinLab
 	{
 		if (cMasterPrefs.Instance.Dollars < dollars)
 		{
-			ShowDialog(refs == null ? null : refs.dlgNeedDollarsRegular, refs == null ? null : refs.dlgNeedDollarsTweenables);
+			ShowDialog(refs.dlgNeedDollarsRegular, refs.dlgNeedDollarsTweenables);
 			return false;
 		}
 		cData.AddDollars(-dollars);
@@ -214,7 +213,6 @@ public static class cCoinLab
 
 	static void SetActive(GameObject[] list, bool state)
 	{
-		if (list == null) return;
 		for (int i = 0; i < list.Length; i++)
 		{
 			NGUITools.SetActive(list[i], state);

@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Collections.Generic;
 
 /// <summary>
@@ -7,9 +6,8 @@ using System.Collections.Generic;
 /// </summary>
 public static class cLocalization
 {
-	// the ids a language button may carry: the code or the name
+	// the ids of the language buttons
 	static readonly string[] codes = { "en", "zh" };
-	static readonly string[] names = { "English", "Chinese" };
 
 	// key -> the text in each language, in the order above
 	static readonly Dictionary<string, string[]> texts = new Dictionary<string, string[]>
@@ -22,31 +20,16 @@ public static class cLocalization
 
 	public static void SetNewLanguage(string id)
 	{
-		for (int i = 0; i < codes.Length; i++)
+		int index = System.Array.IndexOf(codes, id);
+		if (index >= 0)
 		{
-			if (string.Equals(id, codes[i], System.StringComparison.OrdinalIgnoreCase)
-				|| string.Equals(id, names[i], System.StringComparison.OrdinalIgnoreCase))
-			{
-				cMasterPrefs.Instance.Language = i;
-				DebugUtility.Debug.Log("language: " + names[i]);
-				cOptions.UpdateLabels();
-				return;
-			}
+			cMasterPrefs.Instance.Language = index;
+			cOptions.UpdateLabels();
 		}
-		Debug.LogWarning("unknown language id " + id);
 	}
 
 	public static string Get(string key)
 	{
-		string[] text;
-		if (!texts.TryGetValue(key, out text))
-			return key;
-		return text[LanguageIndex()];
-	}
-
-	static int LanguageIndex()
-	{
-		int index = cMasterPrefs.Instance.Language;
-		return index >= 0 && index < codes.Length ? index : 0;
+		return texts[key][cMasterPrefs.Instance.Language];
 	}
 }

@@ -8,8 +8,6 @@ public static class cOptions
 {
 	// the build's version, as in the economy bundle's name (gEEconomyUpdate)
 	const string version = "4.1.5";
-	// the feedback mail goes to this address; empty lets the player fill it in the mail view
-	const string feedbackAddress = "";
 
 	static pUIOptionReferences refs = null;
 
@@ -101,11 +99,10 @@ public static class cOptions
 	// each pair shows the button that switches to the other state; the red strip crosses out vibration when it is off
 	static void UpdateButtons()
 	{
-		cMasterPrefs prefs = cMasterPrefs.Instance;
-		DebugUtility.Debug.Log("options: sound " + OnOff(prefs.AfxSoundOn) + ", music " + OnOff(prefs.MusicOn)
-			+ ", notifications " + OnOff(prefs.NotificationsOn) + ", vibration " + OnOff(prefs.VibrationOn));
 		if (refs == null)
 			return;
+
+		cMasterPrefs prefs = cMasterPrefs.Instance;
 
 		NGUITools.SetActive(refs.btnSoundOn, !prefs.AfxSoundOn);
 		NGUITools.SetActive(refs.btnSoundOff, prefs.AfxSoundOn);
@@ -116,51 +113,43 @@ public static class cOptions
 		NGUITools.SetActive(refs.vibrationRedStrip, !prefs.VibrationOn);
 	}
 
-	static string OnOff(bool on)
-	{
-		return on ? "on" : "off";
-	}
-
 	#endregion
 
 	#region Dialogs
 
 	public static void ShowSelectLanguageDialog()
 	{
-		ShowDialog(refs == null ? null : refs.selectLanguageDialogueGroup, true);
+		ShowDialog(refs.selectLanguageDialogueGroup, true);
 	}
 
 	public static void CloseLanguageSelect()
 	{
-		ShowDialog(refs == null ? null : refs.selectLanguageDialogueGroup, false);
+		ShowDialog(refs.selectLanguageDialogueGroup, false);
 	}
 
 	public static void ShowWhatsNewDialog()
 	{
-		ShowDialog(refs == null ? null : refs.whatsNewDialogGroup, true);
+		ShowDialog(refs.whatsNewDialogGroup, true);
 	}
 
 	public static void CloseWhatsNewDialog()
 	{
-		ShowDialog(refs == null ? null : refs.whatsNewDialogGroup, false);
+		ShowDialog(refs.whatsNewDialogGroup, false);
 	}
 
 	public static void ShowStatsDialog(mWelcomeBackDialogInfo info)
 	{
-		if (refs == null)
-			return;
-
-		SetText(refs.level, info.level.ToString());
-		SetText(refs.currentCoins, info.currentCoins.ToString());
-		SetText(refs.xpToNextLevel, info.xpToNextLevel.ToString());
-		SetText(refs.regenLimit, info.regenLimit.ToString());
+		refs.level.text = info.level.ToString();
+		refs.currentCoins.text = info.currentCoins.ToString();
+		refs.xpToNextLevel.text = info.xpToNextLevel.ToString();
+		refs.regenLimit.text = info.regenLimit.ToString();
 
 		// offline regeneration: seconds per coin, shown as minutes and seconds
 		int minutes = info.offlineRegenTime / 60;
 		int seconds = info.offlineRegenTime % 60;
-		SetText(refs.OfflineRegenLabel, cLocalization.Get("offlineRegen"));
-		SetText(refs.OfflineRegenMin, minutes + " " + cLocalization.Get("min"));
-		SetText(refs.OfflineRegenSec, seconds + " " + cLocalization.Get("sec"));
+		refs.OfflineRegenLabel.text = cLocalization.Get("offlineRegen");
+		refs.OfflineRegenMin.text = minutes + " " + cLocalization.Get("min");
+		refs.OfflineRegenSec.text = seconds + " " + cLocalization.Get("sec");
 		NGUITools.SetActive(refs.SecLabelGrp, seconds > 0);
 
 		ShowDialog(refs.dialogGroup, true);
@@ -168,9 +157,6 @@ public static class cOptions
 
 	static void ShowDialog(GameObject group, bool show)
 	{
-		if (refs == null)
-			return;
-
 		NGUITools.SetActive(refs.dialogBlocker, show);
 		NGUITools.SetActive(group, show);
 	}
@@ -183,7 +169,7 @@ public static class cOptions
 	{
 		string subject = "Coin Party " + version + " feedback";
 		string body = "Level " + cMasterPrefs.Instance.Level + ", store " + mmSDKDelegate.getInstance().storeId();
-		Application.OpenURL("mailto:" + feedbackAddress + "?subject=" + System.Uri.EscapeDataString(subject)
+		Application.OpenURL("mailto:?subject=" + System.Uri.EscapeDataString(subject)
 			+ "&body=" + System.Uri.EscapeDataString(body));
 	}
 
@@ -201,15 +187,7 @@ public static class cOptions
 		if (refs == null)
 			return;
 
-		SetText(refs.lblVersion, string.Format(cLocalization.Get("version"), version));
-		SetText(refs.currentVersion, version);
-	}
-
-	static void SetText(UILabel label, string text)
-	{
-		if (label != null)
-		{
-			label.text = text;
-		}
+		refs.lblVersion.text = string.Format(cLocalization.Get("version"), version);
+		refs.currentVersion.text = version;
 	}
 }

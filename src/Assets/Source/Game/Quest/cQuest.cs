@@ -29,7 +29,7 @@ public static class cQuest
 		cQuestCard.OnClose();
 	}
 
-	public static int IslandOf(int cardId)
+	static int IslandOf(int cardId)
 	{
 		return (cardId - 1) / 10;
 	}
@@ -54,7 +54,6 @@ public static class cQuest
 	public static void OpenCard(int cardId)
 	{
 		cQuestCard.UpdateProgress();
-		if (refs == null) OnOpen();
 		if (refs == null) return;
 
 		NGUITools.SetActive(refs.questUI, false);

@@ -3,10 +3,8 @@ using UnityEngine;
 public static class cFreeShop
 {
 	// Reward for one watched video
-	public static int videoRewardCoins = 25;
-	public static int videoRewardBucks = 1;
-
-	static AppstateHelper appState = null;
+	const int videoRewardCoins = 25;
+	const int videoRewardBucks = 1;
 
 	public static void OnOpen()
 	{
@@ -23,7 +21,8 @@ public static class cFreeShop
 		}
 		else
 		{
-			ShowAdsNotAvailable();
+			NGUITools.SetActive(cUI.appState.freeShopDlgBlocker, true);
+			NGUITools.SetActive(cUI.appState.FreeShopAdsNotAvailableDlgGrp, true);
 		}
 	}
 
@@ -39,19 +38,5 @@ public static class cFreeShop
 			cLabNotification.showOfferNotification(videoRewardCoins, cLabNotification.OfferType.coins);
 		}
 		cShop.RefreshLabels();
-	}
-
-	static void ShowAdsNotAvailable()
-	{
-		if (appState == null)
-		{
-			appState = UnityEngine.Object.FindObjectOfType<AppstateHelper>();
-		}
-		if (appState == null)
-		{
-			return;
-		}
-		NGUITools.SetActive(appState.freeShopDlgBlocker, true);
-		NGUITools.SetActive(appState.FreeShopAdsNotAvailableDlgGrp, true);
 	}
 }

@@ -194,11 +194,7 @@ public static class cSlot
 		eRotateReel[] rotators = new eRotateReel[3];
 		for (int i = 0; i < 3; i++)
 		{
-			GameObject reel = refs.reels != null && i < refs.reels.Length ? refs.reels[i] : null;
-			if (reel == null || reel.GetComponent<eRotateReel>() == null)
-				reel = GameObject.Find("Reel" + (i + 1));
-			if (reel == null) return null;
-			rotators[i] = reel.GetComponent<eRotateReel>();
+			rotators[i] = refs.reels[i].GetComponent<eRotateReel>();
 			if (rotators[i] == null) return null;
 		}
 		return rotators;
@@ -232,7 +228,7 @@ public static class cSlot
 		return -1;
 	}
 
-	public static int GetPayout(int[] symbols, int bet, out PrizeType type)
+	static int GetPayout(int[] symbols, int bet, out PrizeType type)
 	{
 		type = PrizeType.coins;
 		int s0 = symbols[0], s1 = symbols[1], s2 = symbols[2];

@@ -11,22 +11,16 @@ public static class cLeaderboards
 	// hall of fame login: KTPlay's login view, then the coin score goes up
 	public static void Authenticate()
 	{
-		KTPlayDelegate ktPlay = KTPlayDelegate.getInstance();
-		if (ktPlay == null)
-		{
-			return;
-		}
-		KTAccountManager.ShowLoginView(true, ktPlay, onLogin);
+		KTAccountManager.ShowLoginView(true, KTPlayDelegate.getInstance(), onLogin);
 	}
 
 	public static void ReportCoinScore()
 	{
-		KTPlayDelegate ktPlay = KTPlayDelegate.getInstance();
-		if (ktPlay == null || !KTAccountManager.IsLoggedIn())
+		if (!KTAccountManager.IsLoggedIn())
 		{
 			return;
 		}
-		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, ktPlay, onReportScore);
+		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, KTPlayDelegate.getInstance(), onReportScore);
 	}
 
 	// the leaderboard dialog where the HUD holds it, KTPlay's own view elsewhere

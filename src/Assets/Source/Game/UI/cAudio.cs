@@ -67,16 +67,7 @@ public static class cAudio
 		if (audioRefs == null)
 			return;
 
-		AudioClip clip = GetClip(audioRefs, sound);
-		if (clip == null)
-			return;
-
-		AudioSource source = audioRefs.GetComponent<AudioSource>();
-		if (source == null)
-		{
-			source = audioRefs.gameObject.AddComponent<AudioSource>();
-		}
-		source.PlayOneShot(clip);
+		audioRefs.GetComponent<AudioSource>().PlayOneShot(GetClip(audioRefs, sound));
 	}
 
 	// plays the table's music (or the quest music on the quest screens), and stops the rest
@@ -100,7 +91,7 @@ public static class cAudio
 		AudioSource[] sources = { audioRefs.BGMusicOcean, audioRefs.BGMusicJungle, audioRefs.BGMusicQuest, audioRefs.BGMusicQuest_2 };
 		foreach (AudioSource source in sources)
 		{
-			if (source != null && source != music && source.isPlaying)
+			if (source != music && source.isPlaying)
 			{
 				source.Stop();
 			}

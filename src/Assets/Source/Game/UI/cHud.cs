@@ -25,12 +25,9 @@ public static class cHud
 
 		if (refs != null)
 		{
-			if (refs.defaultDeactivationList != null)
+			foreach (GameObject obj in refs.defaultDeactivationList)
 			{
-				foreach (GameObject obj in refs.defaultDeactivationList)
-				{
-					NGUITools.SetActive(obj, false);
-				}
+				NGUITools.SetActive(obj, false);
 			}
 
 			SetCoinText(cMasterPrefs.Instance.Coins.ToString());
@@ -75,7 +72,7 @@ public static class cHud
 
 	public static void SetCoinText(string text)
 	{
-		if (refs == null || refs.coinText == null)
+		if (refs == null)
 			return;
 
 		refs.coinText.text = text;
@@ -84,23 +81,16 @@ public static class cHud
 	static void UpdateLevel()
 	{
 		int level = cMasterPrefs.Instance.Level;
-		if (refs.levelText != null)
-		{
-			refs.levelText.text = level.ToString();
-		}
+		refs.levelText.text = level.ToString();
 
-		if (refs.xpFill != null)
+		float fill = 1f;
+		mLevel next;
+		if (gEconomy.levels.TryGetValue(level + 1, out next))
 		{
-			float fill = 1f;
-			mLevel current;
-			mLevel next;
-			if (gEconomy.levels.TryGetValue(level, out current) && gEconomy.levels.TryGetValue(level + 1, out next)
-				&& next.exp > current.exp)
-			{
-				fill = Mathf.Clamp01((float)(cMasterPrefs.Instance.XP - current.exp) / (next.exp - current.exp));
-			}
-			refs.xpFill.fillAmount = fill;
+			mLevel current = gEconomy.levels[level];
+			fill = Mathf.Clamp01((float)(cMasterPrefs.Instance.XP - current.exp) / (next.exp - current.exp));
 		}
+		refs.xpFill.fillAmount = fill;
 	}
 
 	public static void UpdatePotionCount()
@@ -109,25 +99,18 @@ public static class cHud
 			return;
 
 		int count = cMasterPrefs.Instance.InstantKarmaCount;
-		if (refs.karmaPotionCount != null)
-		{
-			refs.karmaPotionCount.text = count.ToString();
-		}
+		refs.karmaPotionCount.text = count.ToString();
 		NGUITools.SetActive(refs.karmaPotionBtnCount, count > 0);
 	}
 
 	public static void UpdateSpinTokenOnHud()
 	{
-		if (refs == null || refs.SpinTokenCounter == null)
+		if (refs == null)
 			return;
 
 		int tokens = cMasterPrefs.Instance.SpinTokens;
 		NGUITools.SetActive(refs.SpinTokenCounter, tokens > 0);
-		UILabel label = refs.SpinTokenCounter.GetComponentInChildren<UILabel>();
-		if (label != null)
-		{
-			label.text = tokens.ToString();
-		}
+		refs.SpinTokenCounter.GetComponentInChildren<UILabel>().text = tokens.ToString();
 	}
 
 	// quest progress is not kept anywhere yet, so the counter stays hidden
@@ -172,7 +155,7 @@ public static class cHud
 		NGUITools.SetActive(refs.KarmaUsageTutorialArrow,
 			tier == 3 && !cTutorialData.isKarmaUseStepCompleted && !cTutorial.isTutorialMode);
 
-		if (animate && tier == 3 && refs.karmaBlink != null)
+		if (animate && tier == 3)
 		{
 			refs.karmaBlink.StartAlpha();
 		}
@@ -186,15 +169,7 @@ public static class cHud
 
 	static void UpdatePrizeBar()
 	{
-		if (refs.prizeDropperFill == null)
-			return;
-
-		float fill = 0f;
-		mLevel level;
-		if (gEconomy.levels.TryGetValue(cMasterPrefs.Instance.Level, out level) && level.PrizeDropRate > 0)
-		{
-			fill = Mathf.Clamp01((float)cMasterPrefs.Instance.PrizeDropperCoins / level.PrizeDropRate);
-		}
+		float fill = Mathf.Clamp01((float)cMasterPrefs.Instance.PrizeDropperCoins / gEconomy.levels[cMasterPrefs.Instance.Level].PrizeDropRate);
 		refs.prizeDropperFill.fillAmount = fill;
 		NGUITools.SetActive(refs.prizeBarGlow, fill >= 1f);
 	}
@@ -204,19 +179,13 @@ public static class cHud
 		if (refs == null)
 			return;
 
-		if (refs.prizeDropperFill != null)
-		{
-			refs.prizeDropperFill.fillAmount = 0f;
-		}
+		refs.prizeDropperFill.fillAmount = 0f;
 		NGUITools.SetActive(refs.prizeBarGlow, false);
 	}
 
 	// the event prize's particles are scene objects on InactiveReferences; they go when the prize is banked
 	public static void HideEventParticlesInScene()
 	{
-		if (cTable.refs == null)
-			return;
-
 		NGUITools.SetActive(cTable.refs.scienceEventParticals, false);
 		NGUITools.SetActive(cTable.refs.concertEventParticals, false);
 	}

@@ -38,10 +38,7 @@ public static class cHudDialogs
 			{
 				NGUITools.SetActive(group, false);
 			}
-			if (refs.MenuRefs != null)
-			{
-				NGUITools.SetActive(refs.MenuRefs.userProfile, false);
-			}
+			NGUITools.SetActive(refs.MenuRefs.userProfile, false);
 			HideDialogs();
 		}
 
@@ -342,18 +339,12 @@ public static class cHudDialogs
 	// the close buttons fold their dialog to (1,0,1) before it hides; unfold it for the next time
 	static void Unfold(GameObject group)
 	{
-		if (group != null)
-		{
-			group.transform.localScale = Vector3.one;
-		}
+		group.transform.localScale = Vector3.one;
 	}
 
 	static void SetText(UILabel label, int value)
 	{
-		if (label != null)
-		{
-			label.text = value.ToString();
-		}
+		label.text = value.ToString();
 	}
 
 	#endregion

@@ -89,8 +89,7 @@ public static class cMainMenu
 		if (menu == null)
 			return;
 
-		UmengDelegate umeng = UmengDelegate.getInstnace();
-		bool share = umeng != null && umeng.IsShareEnable();
+		bool share = UmengDelegate.getInstnace().IsShareEnable();
 
 		NGUITools.SetActive(menu.likeOnFbBanner, share);
 		NGUITools.SetActive(menu.defaultBannerCoins, !share);
@@ -98,9 +97,6 @@ public static class cMainMenu
 
 	static void SetText(UILabel label, int value)
 	{
-		if (label != null)
-		{
-			label.text = value.ToString();
-		}
+		label.text = value.ToString();
 	}
 }

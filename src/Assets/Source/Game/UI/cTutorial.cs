@@ -41,15 +41,7 @@ public static class cTutorial
 	{
 		if (refs == null)
 		{
-			AppstateHelper app = cUI.appState;
-			if (app != null && app.UITutorialPanel != null)
-			{
-				refs = app.UITutorialPanel.GetComponent<pTutorial>();
-			}
-			if (refs == null)
-			{
-				refs = Object.FindObjectOfType<pTutorial>();
-			}
+			refs = Object.FindObjectOfType<pTutorial>();
 		}
 		return refs;
 	}

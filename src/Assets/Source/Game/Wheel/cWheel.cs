@@ -12,8 +12,7 @@ public static class cWheel
 		goldBars,
 		spinTokens,
 		potions,
-		prize,
-		diamonds
+		diamonds = 6
 	}
 
 	public static bool spinOn = false;
@@ -30,8 +29,6 @@ public static class cWheel
 		refs = go.GetComponent<pUIGrandWheelReferences>();
 		if (refs == null) return;
 		settings = go.GetComponent<pWheelSettings>();
-		if (settings == null)
-			settings = go.AddComponent<pWheelSettings>();
 
 		spinOn = false;
 		dialogOn = false;
@@ -40,29 +37,21 @@ public static class cWheel
 		NGUITools.SetActive(refs.diamondDialog, false);
 		RefreshLabels();
 
-		if (refs.cloudSprites != null)
+		for (int i = 0; i < refs.cloudSprites.Length; i++)
 		{
-			for (int i = 0; i < refs.cloudSprites.Length; i++)
-			{
-				refs.runCloud(refs.cloudSprites[i].gameObject, true);
-			}
+			refs.runCloud(refs.cloudSprites[i].gameObject, true);
 		}
 	}
 
 	public static void DoSpin()
 	{
-		if (refs == null) OnOpen();
-		if (refs == null || spinOn || dialogOn) return;
-
 		if (cMasterPrefs.Instance.SpinTokens < 1)
 		{
 			ShowTokensDialog();
 			return;
 		}
 
-		int slotId = PickSlot(gEconomy.standardWheelSlots);
-		if (slotId < 0) return;
-		mWheelSlot slot = gEconomy.standardWheelSlots[slotId];
+		mWheelSlot slot = gEconomy.standardWheelSlots[PickSlot(gEconomy.standardWheelSlots)];
 
 		cData.AddSpinTokens(-1);
 		RefreshLabels();
@@ -72,8 +61,8 @@ public static class cWheel
 		refs.StartCoroutine(Spin(target, slot));
 	}
 
-	// a slot id, chosen by the slots' probabilities; -1 when there is none
-	public static int PickSlot(Dictionary<int, mWheelSlot> slots)
+	// a slot id, chosen by the slots' probabilities
+	static int PickSlot(Dictionary<int, mWheelSlot> slots)
 	{
 		float total = 0f;
 		foreach (mWheelSlot slot in slots.Values)
@@ -160,10 +149,6 @@ public static class cWheel
 		case RewardType.goldBars: cData.AddGoldbars(amount); break;
 		case RewardType.spinTokens: cData.AddSpinTokens(amount); break;
 		case RewardType.potions: cData.AddPotions(amount); break;
-		case RewardType.prize:
-			int color = slot.winningColor >= '0' && slot.winningColor <= '9' ? slot.winningColor - '0' : 0;
-			cMasterPrefs.Instance.SetPrizeCount(slot.winningId, color, cMasterPrefs.Instance.GetPrizeCount(slot.winningId, color) + amount);
-			break;
 		case RewardType.diamonds: cData.AddDiamonds(amount); break;
 		}
 		RefreshLabels();
@@ -175,10 +160,10 @@ public static class cWheel
 			NGUITools.SetActive(refs.diamondDialog, true);
 			return;
 		}
-		ShowPrizeDialog((RewardType)slot.rewardType, slot);
+		ShowPrizeDialog((RewardType)slot.rewardType, amount);
 	}
 
-	static void ShowPrizeDialog(RewardType type, mWheelSlot slot)
+	static void ShowPrizeDialog(RewardType type, int amount)
 	{
 		HideDialog();
 		NGUITools.SetActive(refs.dialogGroup, true);
@@ -189,8 +174,8 @@ public static class cWheel
 		NGUITools.SetActive(refs.dlg_btn_ok, true);
 		NGUITools.SetActive(refs.dlg_btn_ok_sprite, true);
 
-		string[] names = new string[] { "COINS", "BUCKS", "GOLD BARS", "SPIN TOKENS", "POTIONS", "PRIZE", "DIAMONDS" };
-		refs.dlg_lbl_item_title.GetComponent<UILabel>().text = slot.quantity + " " + ((int)type < names.Length ? names[(int)type] : "");
+		string[] names = new string[] { "COINS", "BUCKS", "GOLD BARS", "SPIN TOKENS", "POTIONS" };
+		refs.dlg_lbl_item_title.GetComponent<UILabel>().text = amount + " " + names[(int)type];
 
 		NGUITools.SetActive(refs.dlg_left_coins, type == RewardType.coins);
 		NGUITools.SetActive(refs.dlg_right_coins, type == RewardType.coins);
@@ -199,14 +184,10 @@ public static class cWheel
 		NGUITools.SetActive(refs.dlg_icon_left_GoldBar, type == RewardType.goldBars);
 		NGUITools.SetActive(refs.dlg_icon_right_GoldBar, type == RewardType.goldBars);
 
-		bool sprite = type == RewardType.spinTokens || type == RewardType.potions || type == RewardType.prize;
+		bool sprite = type == RewardType.spinTokens || type == RewardType.potions;
 		if (sprite)
 		{
-			string icon = "Icon_potion_small";
-			if (type == RewardType.spinTokens)
-				icon = "Icon_spinToken_small";
-			else if (type == RewardType.prize)
-				icon = "prize_" + slot.winningId;
+			string icon = type == RewardType.spinTokens ? "Icon_spinToken_small" : "Icon_potion_small";
 			refs.dlg_left_prize.spriteName = icon;
 			refs.dlg_right_prize.spriteName = icon;
 		}
@@ -260,7 +241,6 @@ public static class cWheel
 	public static void PrizeDialogClosed()
 	{
 		dialogOn = false;
-		if (refs == null) return;
 		HideDialog();
 		RefreshLabels();
 	}
@@ -268,14 +248,12 @@ public static class cWheel
 	public static void MoreTokensDialogClosed()
 	{
 		dialogOn = false;
-		if (refs == null) return;
 		HideDialog();
 	}
 
 	public static void HideDiamondDialog()
 	{
 		dialogOn = false;
-		if (refs == null) return;
 		NGUITools.SetActive(refs.diamondDialog, false);
 		RefreshLabels();
 	}
