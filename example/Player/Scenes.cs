@@ -14,7 +14,7 @@ public static class Scenes
 	{
 		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator", "AppstateHelper: AppstateHelper",
 			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
-			"LabNotifications: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
+			"uiLabNotification: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
 			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad, eSwitchPurchaseMode" } },

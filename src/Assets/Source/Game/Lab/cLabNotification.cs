@@ -14,11 +14,7 @@ public static class cLabNotification
 
 	static pLabNotifications GetRefs()
 	{
-		AppstateHelper app = cUI.appState;
-		pLabNotifications refs = app == null || app.uiLabNotification == null ? null : app.uiLabNotification.GetComponent<pLabNotifications>();
-		if (refs == null)
-			refs = Object.FindObjectOfType<pLabNotifications>();
-		return refs;
+		return cUI.appState.uiLabNotification.GetComponent<pLabNotifications>();
 	}
 
 	public static void showOfferNotification(int amount, OfferType type)

@@ -31,18 +31,6 @@ public static class cSpawner {
 	public static void Initialize () {
 		coinRefData = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
 		eventPrefab = (cEventsManager.eventType == EventTypes.Science) ? coinRefData.scienceEventPrefab : coinRefData.concertEventPrefab;
-
-		// a prize knows its id (1-10) and colour (its index in the list)
-		for (int id = 1; id <= 10; id++) {
-			List<GameObject> list = PrizeList(coinRefData, id);
-			for (int color = 0; color < list.Count; color++) {
-				pOriginalPrizeState state = list[color].GetComponent<pOriginalPrizeState>();
-				if (state != null && state.id == 0) {
-					state.id = id;
-					state.color = color;
-				}
-			}
-		}
 	}
 
 	static bool IsTableLoaded () {
