@@ -30,7 +30,7 @@ public static class Scenes
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
 			"SpecialOfferClose: eSpecialOfferCloseClick",
-			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "BuyBumperBundle: eBuyBumperSaleOffer", "EventTimer: eEventTimer",
+			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "EventTimer: eEventTimer",
 			"HalloweenRefs: pEasterRefs", "EventRefs: pMultiPowerRefs",
 			"Power6: ePowerUpBtnClick(PowerUpId=6)", "Power6/a: ", "Power6/b: ", "Power6/tick: ", "Power7: ePowerUpBtnClick(PowerUpId=7)", "Power7/a: ",
 			"Power7/b: ", "Power7/tick: ", "Power8: ePowerUpBtnClick(PowerUpId=8)", "Power8/a: ", "Power8/b: ", "Power8/tick: ",
@@ -67,7 +67,8 @@ public static class Scenes
 			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences" } },
 		{ "PrizeCabinet", new string[] { "UIPrizeCabinetReferences: pUIPrizeCabinetReferences" } },
 		{ "PlayerEditor", new string[] { "UIPlayerEditorReferences: pUIPlayerEditorReferences" } },
-		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad" } },
+		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad",
+			"Prize3Color1: eSpawnPrize(prizeId=3; colorId=1)" } },
 		{ "KTPlayTest", new string[] { "KTPlayTest: KTPlayTest, KTInfoWindow" } },
 	};
 
@@ -100,7 +101,7 @@ public static class Scenes
 		{ "pInactiveReferences.shieldLeftWall", "ShieldWallMove(xSpeed=1; targetX=1)" },
 		{ "pInactiveReferences.shieldRightWall", "ShieldWallMove(xSpeed=-1; targetX=-1)" },
 		{ "pInactiveReferences.tornado", " | pfx_tornado: eTornado" }, { "pInactiveReferences.zombieHelper", "ZombieHelper" },
-		{ "pInactiveReferences.dozerGlow", "DozerGlow" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
+		{ "pInactiveReferences.dozerGlow", "DozerGlow" }, { "pUIMainHudReferences.nextPrize2D", "ePrizeAnimate" }, { "pSlotMachineReferences.winningBoxes", "eAnimateBoxes" },
 	};
 
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)

@@ -67,7 +67,6 @@ public class eEconomyUpdate : MonoBehaviour {
 
 	void LoadOfflineEconomy() {
 		DebugUtility.Debug.Log ("Loading Economy from resources........");
-		if(gEconomy.levels.Count > 0) return; // the built-in economy is loaded already
 		TextAsset economyData = Resources.Load("Economy") as TextAsset;
 		cSettingsLoader.LoadEconomy(economyData);
 	}

@@ -72,8 +72,9 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "wait 0.5");
+		Game.Run("wait 1", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "click Menu_btns_event", "wait 0.5");
 		Assert.Contains("scene: Main\nscreen: mainMenu", Game.Show());
+		Assert.False(Game.Find<pUIHudDialogReferences>().LeaderBoardDlgGroup.activeSelf);
 	}
 
 	[Fact]
@@ -179,8 +180,8 @@ public class HudTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1", "click eMoreCoinsRedirect", "wait 0.5");
+		Assert.Contains("Analytics: BankOpen outOfCoins", Game.Log());
 		Assert.Contains("scene: Shop", Game.Show());
-		Assert.Equal(cUI.UI.outOfCoins, cUI.sender);
 	}
 
 	[Fact]
@@ -206,7 +207,7 @@ public class HudTests
 		cHudDialogs.currentDialogId = mHudDialogs.DialogId.updateAvailable;
 		Game.Log();
 		Game.Run("click eHudDialogOk");
-		Assert.Contains("OpenURL: ", Game.Log());
+		Assert.Contains("OpenURL: market://details?id=", Game.Log());
 		Assert.Equal(mHudDialogs.DialogId.none, cHudDialogs.currentDialogId);
 	}
 
@@ -291,5 +292,9 @@ public class HudTests
 		Game.Run("click ePlusOneUpdate FloatUp", "click LoadingAnimator", "wait 5");
 		Assert.True(Game.Find<ePlusOneUpdate>().transform.localPosition.y > 100);
 		Assert.NotEqual(0f, Game.Find<LoadingAnimator>().transform.localRotation.z);
+		PlayerPrefs.SetInt("PrizeDropperCoins", 49);
+		Game.Run("trigger eObjectCollected coinSmall", "wait 0.3");
+		Assert.True(Game.Find<ePrizeAnimate>().transform.localPosition.y > 0);
+		Assert.Contains(Host.Objects(), o => o.name.StartsWith("PrizeBox"));
 	}
 }

@@ -41,6 +41,8 @@ public class LabTests
 		Assert.Equal(1, cMasterPrefs.Instance.ResearchId);
 		Assert.Equal(0, cMasterPrefs.Instance.GetPrizeCount(1, 0));
 		Assert.InRange(cMasterPrefs.Instance.ResearchTimeLeft, 290, 299);
+		Game.Run("click eLabCloseClick", "wait 1");
+		Assert.True(Game.Find<pUIMainHudReferences>().upgradeInprogressAnim.activeSelf);
 	}
 
 	[Fact]
@@ -94,6 +96,7 @@ public class LabTests
 		string shown = Game.Show();
 		Assert.Contains("scene: Main", shown);
 		Assert.Contains("screen: mainMenu", shown);
+		Assert.False(Game.Find<pUIMainHudReferences>().upgradeInprogressAnim.activeSelf);
 	}
 
 	[Fact]
@@ -116,9 +119,12 @@ public class LabTests
 		Assert.False(refs.cannonLock.activeSelf);
 		Assert.True(refs.shieldLock.activeSelf);
 
-		Game.Start("wait 2", "click eLabClick", "wait 1", "click eCompleteQuestBtnClicked", "wait 1");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eLabClick", "wait 1", "click eCompleteQuestBtnClicked", "wait 1");
 		Assert.Contains("scene: Quest", Game.Show());
-		Assert.Equal(cUI.UI.coinLab, cUI.redirectOnCloseUI);
+		Game.Run("back", "wait 1");
+		Assert.Contains("scene: CoinLab", Game.Show());
 	}
 
 	[Fact]

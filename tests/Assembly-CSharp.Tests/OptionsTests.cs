@@ -130,7 +130,7 @@ public class OptionsTests
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
 		Game.Run("click eHelpTapped");
-		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl, Game.Log());
+		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl + "\n", Game.Log());
 	}
 
 	[Fact]
@@ -139,7 +139,7 @@ public class OptionsTests
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
 		Game.Run("click eOptionButtons TutorialClick");
-		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl, Game.Log());
+		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl + "\n", Game.Log());
 	}
 
 	[Fact]

@@ -28,7 +28,9 @@ public class ShopTests
 	[Fact]
 	public void SH3_PaymentModeCancelsOrPaysBySms()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eSwitchPurchaseMode");
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		eSwitchPurchaseMode.SetActive(true);
+		Game.Run("click eSwitchPurchaseMode");
 		eSwitchPurchaseMode mode = Game.Find<eSwitchPurchaseMode>();
 		Assert.False(mode.refs.activeSelf);
 		Assert.Contains("BankIAPCancel", Game.Log());
@@ -66,9 +68,11 @@ public class ShopTests
 	[Fact]
 	public void SH6_TabClickSpringsTheDragCamera()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eTopItemClicked@TabGold");
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		cShop.refs.tabTitles[3].transform.position = new Vector3(0, 5, 0);
+		Game.Run("click eTopItemClicked@TabGold");
 		SpringPosition spring = cShop.refs.dragComp.GetComponent<SpringPosition>();
-		Assert.Equal(cShop.refs.tabTitles[3].transform.position.y - 0.6f, spring.target.y, 3);
+		Assert.Equal(4.4f, spring.target.y, 3);
 	}
 
 	[Fact]
@@ -156,6 +160,7 @@ public class ShopTests
 		Assert.False(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
 		Game.Run("load Main", "wait 2");
 		Assert.Equal(2, PlayerPrefs.GetInt("EnterGameAmount"));
+		Assert.True(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
 		cTutorialData.isTutorialMode = false;
 		Game.Run("click eBumperSaleOffer@BumperSaleBtn");
 		Assert.True(Game.Find<pUIHudDialogReferences>().bumperSaleOffer.activeSelf);
@@ -172,7 +177,11 @@ public class ShopTests
 	[Fact]
 	public void E1_TwoEggsCrackForRewards()
 	{
-		Game.Start("wait 2", "click eEggClicked@Egg0", "click eEggClicked@Egg1", "click eEggClicked@Egg2", "wait 1");
+		Game.Start("wait 2");
+		cMasterPrefs p = cMasterPrefs.Instance;
+		int before = p.Coins + p.Dollars + p.GoldBars + p.SpinTokens + p.InstantKarmaCount;
+		Game.Run("click eEggClicked@Egg0", "click eEggClicked@Egg1", "click eEggClicked@Egg2", "wait 1");
+		Assert.True(p.Coins + p.Dollars + p.GoldBars + p.SpinTokens + p.InstantKarmaCount > before);
 		pEasterRefs refs = Game.Find<pEasterRefs>();
 		Assert.True(refs.brokenEggs[0].activeSelf && refs.brokenEggs[1].activeSelf && refs.OkBtn.activeSelf);
 		Assert.Contains(refs.prizeSprites[0].spriteName, CEventDialogs.prizesSprites);
@@ -207,9 +216,10 @@ public class ShopTests
 	public void E4_CloseHidesEventDialog()
 	{
 		Game.Start("wait 2");
-		cHudDialogs.ShowEventRewardsCollectDialog();
-		Game.Run("click eCloseEventDialogues");
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name);
 		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
+		Game.Run("click eCloseEventDialogues");
 		Assert.False(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
 	}
 

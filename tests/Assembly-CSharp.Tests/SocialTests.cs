@@ -1,11 +1,8 @@
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
 public class SocialTests
 {
-	static readonly FieldInfo info = typeof(KTInfoWindow).GetField("s_info", BindingFlags.NonPublic | BindingFlags.Static);
-
 	[Fact]
 	public void L1_LeaderboardListsReportedPlayers()
 	{
@@ -69,8 +66,10 @@ public class SocialTests
 		cMasterPrefs.Instance.CoinScore = 77;
 		cHudDialogs.currentDialogId = mHudDialogs.DialogId.hallofFameLogin;
 		Game.Run("click eHudDialogOk", "click eHallOfFamePick");
+		Assert.Contains("ktplay is disabled", Game.Log());
+		Game.Run("click Menu_btns_event");
 		Assert.Contains("label CoinCount: 77", Game.Show());
-		Game.Run("click eMainMenu LeaderBoardBtnClicked");
+		Game.Run("click eLeaderBoardClose", "click eMainMenu LeaderBoardBtnClicked");
 		Assert.Contains("ktplay is disabled", Game.Log());
 		Game.Find<eHallOfFamePick>().clickType = eHallOfFamePick.ClickType.Achievements;
 		Game.Run("click eHallOfFamePick");
@@ -99,7 +98,6 @@ public class SocialTests
 	[Fact]
 	public void D15_SharedPictureGives25Coins()
 	{
-		AndroidJavaObject.TestWeChatShare = false;
 		AndroidJavaObject.TestWeChatShare = true;
 		Game.Start("wait 2", "click eLikeFb");
 		Assert.Contains("Coins: 125", Game.Show());
@@ -166,9 +164,10 @@ public class SocialTests
 	[Fact]
 	public void SDK7_KTPlayRewardsRaiseTheCurrencies()
 	{
-		Game.Start("wait 2", "click KTPlayDelegate onKTPlay event=OnDispatchRewards&rewards=a|com.raldetro.tang.guo.coin|50,b|com.raldetro.tang.guo.gold|1,c|com.raldetro.tang.guo.buck|3,d|com.raldetro.tang.guo.token|4");
+		Game.Start("wait 2", "click KTPlayDelegate onKTPlay event=OnDispatchRewards&rewards=a|com.raldetro.tang.guo.coin|50,b|com.raldetro.tang.guo.gold|1,c|com.raldetro.tang.guo.buck|3,d|com.raldetro.tang.guo.token|4,e|com.raldetro.tang.guo.potion|2");
 		string shown = Game.Show();
-		Assert.Contains("Coins: 150", shown);
+		Assert.Contains("label coinText: 150", shown);
+		Assert.Contains("label karmaPotionCount: 2", shown);
 		Assert.Contains("GoldBars: 1", shown);
 		Assert.Contains("Dollars: 8", shown);
 		Assert.Contains("SpinTokens: 4", shown);
@@ -181,14 +180,14 @@ public class SocialTests
 		KTInfoWindow.Info("first");
 		KTInfoWindow.Info("second");
 		Game.Run("wait 0.1");
-		Assert.StartsWith("second\nfirst\n", (string)info.GetValue(null));
+		Assert.Contains("text: second\nfirst\n", Game.Show());
 	}
 
 	[Fact]
 	public void KT1_KT16_DemoStartAndCallbacksWriteInfoLines()
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "click KTPlayTest onKTPlay event=OnDeepLink&linkScheme=kt://x", "click KTPlayTest onKTPlay event=OnDispatchRewards&rewards=gift|coin|5");
-		string text = (string)info.GetValue(null);
+		string text = Game.Show();
 		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:103", text);
 		Assert.Contains("FriendShip KTPlayParams.OnKTPlayError::::   code:102", text);
 		Assert.Contains("DeepLink = kt://x", text);
@@ -205,12 +204,12 @@ public class SocialTests
 		Game.Run("gui ShowLoginView");
 		KTAccountManager.TestLoginAllowed = true;
 		Game.Run("gui ShowLoginView", "gui currentUser", "gui ShareVideoToKT", "gui Return", "gui DataAPI");
-		string text = (string)info.GetValue(null);
+		Assert.Contains("video_share.mp4", Game.Log());
+		string text = Game.Show();
 		Assert.Contains("status = DidDisappear", text);
 		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:101", text);
 		Assert.Contains("KTPlayAccountEventLoginViewLogin:::   currentUser:10000001", text);
 		Assert.Contains("[------Unity------]currentUser:10000001", text);
-		Assert.Contains("video_share.mp4", Game.Log());
 		Assert.True(KTPlay.IsShowing());
 		KTPlay.Dismiss();
 		Game.Run("gui Return", "gui KTPlay", "gui ShowRedemptionView");
@@ -229,7 +228,8 @@ public class SocialTests
 			"gui Return", "gui [FriendShip]Add Friend", "type 10000001", "gui Commit AddFriend",
 			"gui Return", "gui [FriendShip]FriendList", "gui Commit FriendList",
 			"gui Return", "gui SetNotificationEnabled", "type 1", "gui Commit SetNotificationEnabled");
-		string text = (string)info.GetValue(null);
+		Assert.Contains("KTPlay notifications True", Game.Log());
+		string text = Game.Show();
 		Assert.Contains("code:101    description:login refused  gameUserId:bob", text);
 		Assert.Contains("KTPlayAccountEventLoginWhithGameUser:::   currentUser:10000001", text);
 		Assert.Contains("KTPlayAccountEventSetNickName:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
@@ -238,7 +238,6 @@ public class SocialTests
 		Assert.Contains("Globaleaderboard:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
 		Assert.Contains("LastGlobalLeaderboard::::  total:0", text);
 		Assert.Contains("friendRequestCount::::0", text);
-		Assert.Contains("KTPlay notifications True", Game.Log());
 	}
 
 	[Fact]
@@ -246,13 +245,13 @@ public class SocialTests
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui Specifical", "gui KTIsEnable", "gui IsLoggedIn", "gui IsKTPlayViewShowing", "wait 4",
 			"gui Return", "gui Interstital Notice", "type start", "gui Interstitial Notice", "gui Return", "gui Group Chat", "type g7", "gui GroupChat");
-		string text = (string)info.GetValue(null);
+		Assert.Contains("KTPlay group chat g7", Game.Log());
+		string text = Game.Show();
 		Assert.Contains("KTIsEnable:True", text);
 		Assert.Contains("isLogin:False", text);
 		Assert.Contains("KT_IsKTPlayViewShowing:True", text);
 		Assert.Contains("KT_IsKTPlayViewShowing:False", text);
 		Assert.Contains("InterstitialState = OnInterstitialNotificationDidFinish", text);
-		Assert.Contains("KTPlay group chat g7", Game.Log());
 		Assert.True(KTPlay.IsShowing());
 	}
 
@@ -261,7 +260,7 @@ public class SocialTests
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui KTTagging", "gui OnChargeRequest", "type o1|CNY|6|p1|1|wx", "gui Commit ChargeRequest",
 			"gui Return", "gui OnStagePass", "type -1|30", "gui Commit StagePass", "gui Return", "gui OnNumericalEvent", "type k|5", "gui Commit Event");
-		string text = (string)info.GetValue(null);
+		string text = Game.Show();
 		Assert.Contains("onMenuChargeRequest is TRUE", text);
 		Assert.Contains("onMenuStagePass is FALSE", text);
 		Assert.Contains("OnNumericalEvent is TRUE", text);

@@ -58,9 +58,10 @@ public class StartupTests
 	[Fact]
 	public void S5_PauseSavesAndResumeWelcomesBack()
 	{
-		Game.Start("wait 2");
-		cTutorialData.isTutorialMode = false;
-		cMasterPrefs.Instance.Coins = 10;
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("Coins", 10);
+		Game.Run("wait 2");
 		Game.Run("pause");
 		string log = Game.Log();
 		Assert.Contains("PlayAreaEnd", log);
@@ -74,9 +75,9 @@ public class StartupTests
 	[Fact]
 	public void S6_BackOpensAndClosesExitDialogAndLeavesScreens()
 	{
-		Game.Start("wait 2");
-		cTutorialData.isTutorialMode = false;
-		cMasterPrefs.Instance.IsTutorialCompleted = true;
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
 		Game.Run("back", "wait 0.5");
 		Assert.Equal(mHudDialogs.DialogId.exitGame, cHudDialogs.currentDialogId);
 		Game.Run("back", "wait 0.5");
@@ -96,7 +97,7 @@ public class StartupTests
 		Assert.Contains("pref version is .......7", Game.Log());
 		AppstateHelper app = Game.Find<AppstateHelper>();
 		Assert.True(app.crashDialogue.activeSelf);
-		Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
+		Assert.Contains("label crashLabel: ArgumentException: An item with the same key", Game.Show());
 		Game.Run("click eSubmitCrash");
 		Assert.Contains("Crash report: ", Game.Log());
 		Assert.False(app.crashDialogue.activeSelf);

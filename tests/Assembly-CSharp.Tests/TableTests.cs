@@ -127,8 +127,9 @@ public class TableTests
 	[Fact]
 	public void T8_KarmaFiresMegaDozerInTheTutorial()
 	{
-		Game.Start("wait 1", "click eTutorial", "click eTutorial", "click eTutorial", "click eKarmaClicked");
+		Game.Start("wait 1", "click eTutorial", "click eTutorial", "click eTutorial", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked");
 		Assert.True(cTable.megaDozerOn);
+		Assert.Equal(0, cTableCurrentKarmas.GetKarmaFillForCurrentTable());
 		Assert.NotEqual(cTutorial.TutorialSteps.SelectPowerUp, cTutorial.tutorialStep);
 		Game.Run("wait 1");
 		Assert.True(Game.Find<AnimateFOV>().GetComponent<Camera>().fov < 60);
@@ -284,13 +285,12 @@ public class TableTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2");
-		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click SpawnPenguin", "click SpawnDROP");
+		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click eSpawnPrize", "click SpawnDROP");
 		Assert.Contains("scene: Spawner", Game.Show());
-		Assert.Equal("prize", cDevSpawner.nextSpawn.tag);
-		Game.Run("click eSpawnPrize", "click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
+		Game.Run("click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "xpCoin").Count);
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "blitzCoin").Count);
-		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize").Count);
+		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize" && o.name == "prizeThree1(Clone)").Count);
 		Assert.Equal(2, gSimulation.tableSpecialCoinCount);
 	}
 

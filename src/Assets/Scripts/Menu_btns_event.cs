@@ -9,6 +9,8 @@ public class Menu_btns_event : MonoBehaviour {
     void OnClick()
     {
         ClickAudio();
+        if (cHud.isPowerUpActive())
+            return;
         switch (itemType)
         {
             case ItemTypes.MailBox:

@@ -165,6 +165,8 @@ public static class cCoinLab
 		prefs.ResearchTimeLeft = 0;
 		cAudio.PlaySound(cAudio.Sound.upgradeComplete);
 		cLabNotification.ShowResearchNotification(type, id, level, true);
+		if (cHud.refs != null)
+			NGUITools.SetActive(cHud.refs.upgradeInprogressAnim, false);
 		RefreshRows();
 	}
 

@@ -37,6 +37,5 @@ public static class cFreeShop
 		{
 			cLabNotification.showOfferNotification(videoRewardCoins, cLabNotification.OfferType.coins);
 		}
-		cShop.RefreshLabels();
 	}
 }

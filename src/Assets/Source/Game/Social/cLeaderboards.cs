@@ -23,17 +23,10 @@ public static class cLeaderboards
 		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, KTPlayDelegate.getInstance(), onReportScore);
 	}
 
-	// the leaderboard dialog where the HUD holds it, KTPlay's own view elsewhere
+	// the platform's own leaderboard view
 	public static void ShowLeaderboard()
 	{
-		if (GameObject.Find("UIHudDialogReferences") != null)
-		{
-			eHudDlgLeaderBoard.LeaderBoardInit();
-		}
-		else
-		{
-			mmSDKDelegate.getInstance().LeaderBoard();
-		}
+		mmSDKDelegate.getInstance().LeaderBoard();
 	}
 
 	// KTPlay has no achievements

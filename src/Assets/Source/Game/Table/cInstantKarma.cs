@@ -25,7 +25,7 @@ public static class cInstantKarma {
 	}
 
 	public static void GetInstantKarma (int karmaType) {
-		if (karmaType < 1 || karmaType > 10 || eKarmaClicked.isPowerUpActive(karmaType)) {
+		if (eKarmaClicked.isPowerUpActive(karmaType)) {
 			return;
 		}
 

@@ -100,7 +100,7 @@ public static class cSpawner {
 					&& cMasterPrefs.Instance.PrizeDropperCoins >= gEconomy.levels[level].PrizeDropRate) {
 				cMasterPrefs.Instance.PrizeDropperCoins = 0;
 				SpawnPrize();
-				cHud.ResetPrizeBar();
+				cHud.AnimatePrizeBar();
 			}
 		}
 

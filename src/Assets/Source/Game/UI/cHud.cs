@@ -38,6 +38,7 @@ public static class cHud
 			UpdateBottomRightBtns();
 			UpdateKarmaFill(false);
 			UpdatePrizeBar();
+			NGUITools.SetActive(refs.upgradeInprogressAnim, cMasterPrefs.Instance.ResearchId != 0);
 			CheckDevelopmentBuild(gSimulation.isDevelopmentBuild);
 		}
 
@@ -172,6 +173,16 @@ public static class cHud
 		float fill = Mathf.Clamp01((float)cMasterPrefs.Instance.PrizeDropperCoins / gEconomy.levels[cMasterPrefs.Instance.Level].PrizeDropRate);
 		refs.prizeDropperFill.fillAmount = fill;
 		NGUITools.SetActive(refs.prizeBarGlow, fill >= 1f);
+	}
+
+	// the prize-bar toy floats away, then the bar empties
+	public static void AnimatePrizeBar()
+	{
+		if (refs == null)
+			return;
+
+		ePrizeAnimate toy = refs.nextPrize2D.GetComponent<ePrizeAnimate>();
+		toy.StartCoroutine(toy.AnimatePrizeBar());
 	}
 
 	public static void ResetPrizeBar()

@@ -18,8 +18,8 @@ public class eEventDialog : MonoBehaviour
 
     public void InitMultiPowerDialog()
     {
-        if (GameObject.Find("EventRefs") != null) CEventDialogs.initializeDialogs();
-        if (GameObject.Find("HalloweenRefs") != null) CEventDialogs.initializeHalloweenDialogs();
+        CEventDialogs.initializeDialogs();
+        CEventDialogs.initializeHalloweenDialogs();
     }
 
     public void InitGrantAWishDialog()

@@ -1,9 +1,0 @@
-using UnityEngine;
-
-public class eBuyBumperSaleOffer : MonoBehaviour
-{
-	void OnClick()
-	{
-		cShop.BuyIBundle();
-	}
-}
