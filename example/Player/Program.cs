@@ -92,10 +92,16 @@ public static class Player
 	{
 		string[] parts = script.Split('@');
 		Type type = Scenes.Script(parts[0]);
+		GameObject hidden = null;
 		foreach (GameObject go in Host.Objects())
-			if (go.activeInHierarchy && Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
-				return go;
-		return Scenes.Place(parts[parts.Length - 1], parts[0]);
+			if (Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
+			{
+				if (go.activeInHierarchy)
+					return go;
+				hidden = go;
+			}
+		// a hidden button can't be tapped: nothing receives the tap
+		return hidden != null ? new GameObject("nothing") : Scenes.Place(parts[parts.Length - 1], parts[0]);
 	}
 
 	static void Show()

@@ -26,7 +26,7 @@ public static class Scenes
 			"Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
 			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences",
 			"UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
-			"karmaBlink: eKarmaBlink", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
+			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
 			"SpecialOfferClose: eSpecialOfferCloseClick",

@@ -72,7 +72,7 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "click Menu_btns_event", "wait 0.5");
+		Game.Run("wait 1", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "click Menu_btns_event", "wait 0.5");
 		Assert.Contains("scene: Main\nscreen: mainMenu", Game.Show());
 		Assert.False(Game.Find<pUIHudDialogReferences>().LeaderBoardDlgGroup.activeSelf);
 	}

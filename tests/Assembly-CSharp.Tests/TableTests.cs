@@ -127,7 +127,7 @@ public class TableTests
 	[Fact]
 	public void T8_KarmaFiresMegaDozerInTheTutorial()
 	{
-		Game.Start("wait 1", "click eTutorial", "click eTutorial", "click eTutorial", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked");
+		Game.Start("wait 1", "click eTutorial", "click eTutorial", "click eTutorial", "click eKarmaClicked");
 		Assert.True(cTable.megaDozerOn);
 		Assert.Equal(0, cTableCurrentKarmas.GetKarmaFillForCurrentTable());
 		Assert.NotEqual(cTutorial.TutorialSteps.SelectPowerUp, cTutorial.tutorialStep);
@@ -148,6 +148,8 @@ public class TableTests
 			PlayerPrefs.SetInt("TutorialStarted", 1);
 			PlayerPrefs.SetInt("KarmaType0", type);
 			Game.Run("wait 2", "click eKarmaClicked", "wait 0.5");
+			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "empty bar " + type);
+			Game.Run("trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 0.5");
 			Assert.True(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
 			Game.Run("wait 60");
 			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
@@ -344,7 +346,7 @@ public class TableTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		PlayerPrefs.SetInt("KarmaType0", 9);
-		Game.Run("wait 2", "click eKarmaClicked", "wait 2");
+		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 2");
 		Assert.True(Game.Find<FenceMoveUpDown>().transform.position.y >= 1);
 		Assert.True(Game.Find<FenceMoveUpDown>().transform.localScale.x < 1);
 		Game.Run("wait 60");
@@ -352,7 +354,7 @@ public class TableTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		PlayerPrefs.SetInt("KarmaType0", 1);
-		Game.Run("wait 2", "click eKarmaClicked", "wait 3");
+		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 3");
 		pInactiveReferences refs = Game.Find<pInactiveReferences>();
 		Assert.True(refs.shieldLeftWall.transform.position.x >= 1);
 		Assert.True(refs.shieldLeft1.transform.eulerAngles.y > 45);

@@ -151,6 +151,7 @@ public static class cHud
 		NGUITools.SetActive(refs.karmaFill3Obj, tier == 3);
 		NGUITools.SetActive(refs.karmaFill3BG, tier == 3);
 		NGUITools.SetActive(refs.karmaNeon, tier == 3);
+		NGUITools.SetActive(refs.karmaBtn, tier > 0);
 
 		// until the karma power has been used once, point at the full bar
 		NGUITools.SetActive(refs.KarmaUsageTutorialArrow,

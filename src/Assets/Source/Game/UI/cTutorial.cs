@@ -156,6 +156,9 @@ public static class cTutorial
 				bubble = tutorial.letsStartBubble;
 				break;
 			case TutorialSteps.SelectPowerUp:
+				// the first power is on the house: the karma bar is filled to fire it
+				cData.AddKarma(gEconomy.generalSettings.maxKarma);
+				cHud.UpdateKarmaFill(true);
 				bubble = tutorial.powerUpBubble;
 				if (hud != null) arrow = hud.newTutorialKarmaArrow;
 				break;
