@@ -29,6 +29,16 @@ public static class Game
 		Run(commands);
 	}
 
+	// Quits and starts the game again on the same device: saved progress stays.
+	public static void Restart(params string[] commands)
+	{
+		Player.Command("quit");
+		ResetStatics();
+		Host.Reset();
+		Player.Start();
+		Run(commands);
+	}
+
 	public static void Run(params string[] commands)
 	{
 		foreach (string command in commands)

@@ -129,4 +129,14 @@ public class StartupTests
 		Game.Run("wait 30");
 		Assert.Equal(50, cMasterPrefs.Instance.Coins);
 	}
+
+	[Fact]
+	public void S4_S5_ASecondStartResumesCoinsAndTheTable()
+	{
+		Game.Start("wait 2", "click eTableTap", "wait 2");
+		int coins = Host.Objects().FindAll(o => o.tag == "smallCoin").Count;
+		Game.Restart("wait 2");
+		Assert.Contains("Coins: 99", Game.Show());
+		Assert.Equal(coins, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
+	}
 }

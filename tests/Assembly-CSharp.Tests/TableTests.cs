@@ -157,6 +157,21 @@ public class TableTests
 	}
 
 	[Fact]
+	public void T8_RevealedCard51OpensThePortalWithTheMegaDozer()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked");
+		Assert.True(cTable.megaDozerOn);
+		Assert.False(gSimulation.collectPortalCoins);
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("CurrentQuestCard", 52);
+		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked");
+		Assert.True(gSimulation.collectPortalCoins);
+	}
+
+	[Fact]
 	public void T9_T11_InstantKarmaDialogOpensAndFolds()
 	{
 		Game.Start();
