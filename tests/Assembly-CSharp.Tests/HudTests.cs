@@ -15,6 +15,12 @@ public class HudTests
 		Game.Run("click eTutorial", "click eTutorial");
 		Assert.Equal(cTutorial.TutorialSteps.SelectPowerUp, cTutorial.tutorialStep);
 		Assert.True(tutorial.powerUpBubble.activeSelf);
+		Game.Run("click eKarmaClicked", "wait 20", "click eTutorial", "click eMenuClick", "click eTutorial", "click eTutorial");
+		Assert.Equal(cTutorial.TutorialSteps.SpinQuestDialogClose, cTutorial.tutorialStep);
+		cMasterPrefs.Instance.CurrentQuestCard = 2;
+		Game.Run("load Main", "wait 1", "click eTutorial", "click eTutorial", "click eSpinClick", "wait 1", "click eTutorial");
+		Assert.False(cTutorial.isTutorialMode);
+		Assert.True(cMasterPrefs.Instance.IsTutorialCompleted);
 	}
 
 	[Fact]

@@ -128,6 +128,25 @@ public class LabTests
 	}
 
 	[Fact]
+	public void M10_BoughtKeyOpensACardThatClosesBackToTheMap()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eProfileQuestClick", "wait 1");
+		mmSDKDelegate.TestNextPurchasePaid = true;
+		cShop.BuyBronzeKey();
+		Game.Run("wait 0.5");
+		pQuestReferences refs = Game.Find<pQuestReferences>();
+		Assert.Contains("screen: questCard", Game.Show());
+		Assert.True(refs.questCardUI.activeSelf);
+		Game.Run("back", "wait 0.5");
+		Assert.Contains("screen: quest\n", Game.Show());
+		Assert.True(refs.questUI.activeSelf);
+		Game.Run("back", "wait 1");
+		Assert.Contains("scene: Main", Game.Show());
+	}
+
+	[Fact]
 	public void AUTO7_EagleTurnsAndUnlockRelayRefreshesIslands()
 	{
 		Game.Start("wait 2", "click eProfileQuestClick", "wait 1", "click pQuestReferences SendEagleToTopLeft");
