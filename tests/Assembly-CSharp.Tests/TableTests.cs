@@ -57,6 +57,10 @@ public class TableTests
 		PrizeFloatAway dummy = Game.Find<PrizeFloatAway>();
 		Assert.True(dummy.enabled);
 		Assert.Equal("prizeThree1(Clone)", dummy.name);
+		Assert.False(Game.Find<pUIMainHudReferences>().questCounterParent.activeSelf);
+		cMasterPrefs.Instance.CoinScore = 50;
+		Game.Run("trigger eObjectCollected prizeOne0");
+		Assert.Contains("label questCounterLabel: 2", Game.Show());
 	}
 
 	[Fact]

@@ -54,16 +54,31 @@ public static class cQuestCard
 		isCellPurchased = false;
 	}
 
-	static bool TakeCellGoal(mQuestCell cell)
+	// how many cells of the current card, in order, have their goal met
+	public static int ReadyCells()
+	{
+		mQuestCard card;
+		if (!gEconomy.questCardsList.TryGetValue(cMasterPrefs.Instance.CurrentQuestCard, out card)) return 0;
+		int ready = 0;
+		for (int i = cMasterPrefs.Instance.CurrentQuestCell; i < card.questCells && GoalMet(card.cellsList[i]); i++)
+			ready++;
+		return ready;
+	}
+
+	static bool GoalMet(mQuestCell cell)
 	{
 		if (cell.type == cellCoins)
 			return cMasterPrefs.Instance.CoinScore >= cell.quantity;
-		if (cell.type == cellPrize && cMasterPrefs.Instance.GetPrizeCount(cell.prizeId, cell.prizeColor) >= cell.quantity)
-		{
+		return cell.type == cellPrize && cMasterPrefs.Instance.GetPrizeCount(cell.prizeId, cell.prizeColor) >= cell.quantity;
+	}
+
+	static bool TakeCellGoal(mQuestCell cell)
+	{
+		if (!GoalMet(cell))
+			return false;
+		if (cell.type == cellPrize)
 			cMasterPrefs.Instance.SetPrizeCount(cell.prizeId, cell.prizeColor, cMasterPrefs.Instance.GetPrizeCount(cell.prizeId, cell.prizeColor) - cell.quantity);
-			return true;
-		}
-		return false;
+		return true;
 	}
 
 	static int NextCardId(int id)

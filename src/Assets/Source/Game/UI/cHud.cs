@@ -114,13 +114,15 @@ public static class cHud
 		refs.SpinTokenCounter.GetComponentInChildren<UILabel>().text = tokens.ToString();
 	}
 
-	// quest progress is not kept anywhere yet, so the counter stays hidden
+	// the quest button counts the cells of the current card that are ready to complete
 	public static void UpdateQuestBtnCounter()
 	{
 		if (refs == null)
 			return;
 
-		NGUITools.SetActive(refs.questCounterParent, false);
+		int ready = cQuestCard.ReadyCells();
+		NGUITools.SetActive(refs.questCounterParent, ready > 0);
+		refs.questCounterLabel.text = ready.ToString();
 	}
 
 	public static void UpdateBottomRightBtns()
