@@ -37,7 +37,9 @@ public static class Player
 		{
 		case "click":
 			GameObject target = Holder(words[1]);
-			if (words.Length > 3)
+			if (target == null)
+				Console.WriteLine(words[1] + " is hidden: no tap");
+			else if (words.Length > 3)
 				target.SendMessage(words[2], words[3], SendMessageOptions.DontRequireReceiver);
 			else
 				target.SendMessage(words.Length > 2 ? words[2] : "OnClick", SendMessageOptions.DontRequireReceiver);
@@ -48,6 +50,8 @@ public static class Player
 		case "trigger":
 		case "collide":
 			GameObject receiver = Holder(words[1]);
+			if (receiver == null)
+				break;
 			GameObject other = Scenes.Named(words[2], receiver.transform.position);
 			if (words[0] == "trigger")
 				receiver.SendMessage("OnTriggerEnter", other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
@@ -101,7 +105,7 @@ public static class Player
 				hidden = go;
 			}
 		// a hidden button can't be tapped: nothing receives the tap
-		return hidden != null ? new GameObject("nothing") : Scenes.Place(parts[parts.Length - 1], parts[0]);
+		return hidden != null ? null : Scenes.Place(parts[parts.Length - 1], parts[0]);
 	}
 
 	static void Show()
