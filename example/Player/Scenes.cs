@@ -181,10 +181,7 @@ public static class Scenes
 	public static GameObject Place(string name, string script)
 	{
 		GameObject go = new GameObject(name);
-		List<Component> added = new List<Component>();
-		AddScripts(go, script, added, true);
-		foreach (Component c in added)
-			Fill(c);
+		Compose(go, script, true);
 		return go;
 	}
 

@@ -1,19 +1,8 @@
 /// <summary>
-///  One level of a chip (coin) upgrade. prizeN, prizeNColor and prizeNCount are the research recipe.
+///  One level of a chip (coin) upgrade.
 /// </summary>
-public class mUpgradeChip
+public class mUpgradeChip : mUpgrade
 {
 	public float spawnRate;
 	public int quality;
-	public int prize1;
-	public char prize1Color;
-	public int prize2;
-	public char prize2Color;
-	public int prize3;
-	public char prize3Color;
-	public float value1;
-	public float value2;
-	public int prize1Count;
-	public int prize2Count;
-	public int prize3Count;
 }

@@ -1,17 +1,6 @@
 /// <summary>
 ///  One level of a special upgrade.
 /// </summary>
-public class mUpgradeSpecial
+public class mUpgradeSpecial : mUpgrade
 {
-	public int prize1;
-	public char prize1Color;
-	public int prize2;
-	public char prize2Color;
-	public int prize3;
-	public char prize3Color;
-	public float value1;
-	public float value2;
-	public int prize1Count;
-	public int prize2Count;
-	public int prize3Count;
 }

@@ -63,22 +63,16 @@ public static class cCoinLab
 	// prize id, colour and count for each of the three recipe prizes; null when there is no such level
 	static int[] GetRecipe(UpgradeType type, int id, int level)
 	{
-		string key = id + "_" + level;
-		if (type == UpgradeType.Chip && gEconomy.upgradesChip.ContainsKey(key))
-		{
-			mUpgradeChip u = gEconomy.upgradesChip[key];
-			return new int[] { u.prize1, ColorIndex(u.prize1Color), u.prize1Count, u.prize2, ColorIndex(u.prize2Color), u.prize2Count, u.prize3, ColorIndex(u.prize3Color), u.prize3Count };
-		}
-		if (type == UpgradeType.Karma && gEconomy.upgradesKarma.ContainsKey(key))
-		{
-			mUpgradeKarma u = gEconomy.upgradesKarma[key];
-			return new int[] { u.prize1, ColorIndex(u.prize1Color), u.prize1Count, u.prize2, ColorIndex(u.prize2Color), u.prize2Count, u.prize3, ColorIndex(u.prize3Color), u.prize3Count };
-		}
-		if (type == UpgradeType.Special && gEconomy.upgradesSpecial.ContainsKey(key))
-		{
-			mUpgradeSpecial u = gEconomy.upgradesSpecial[key];
-			return new int[] { u.prize1, ColorIndex(u.prize1Color), u.prize1Count, u.prize2, ColorIndex(u.prize2Color), u.prize2Count, u.prize3, ColorIndex(u.prize3Color), u.prize3Count };
-		}
+		mUpgrade u = GetUpgrade(type, id + "_" + level);
+		if (u == null) return null;
+		return new int[] { u.prize1, ColorIndex(u.prize1Color), u.prize1Count, u.prize2, ColorIndex(u.prize2Color), u.prize2Count, u.prize3, ColorIndex(u.prize3Color), u.prize3Count };
+	}
+
+	static mUpgrade GetUpgrade(UpgradeType type, string key)
+	{
+		if (type == UpgradeType.Chip && gEconomy.upgradesChip.ContainsKey(key)) return gEconomy.upgradesChip[key];
+		if (type == UpgradeType.Karma && gEconomy.upgradesKarma.ContainsKey(key)) return gEconomy.upgradesKarma[key];
+		if (type == UpgradeType.Special && gEconomy.upgradesSpecial.ContainsKey(key)) return gEconomy.upgradesSpecial[key];
 		return null;
 	}
 

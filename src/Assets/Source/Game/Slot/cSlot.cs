@@ -360,7 +360,6 @@ public static class cSlot
 
 	static void HideDialog(GameObject dialog)
 	{
-		if (refs == null) return;
 		NGUITools.SetActive(dialog, false);
 		NGUITools.SetActive(refs.touchBlocker, false);
 	}

@@ -8,7 +8,6 @@ public static class cBanker {
 	const int limiterMax = 5;
 	static int limiterCount = limiterMax;
 	static float limiterStamp = 0f;
-	static pUIMainHudReferences hudRefs = null;
 
 	static float regenStamp = 0f;
 
@@ -171,12 +170,8 @@ public static class cBanker {
 	}
 
 	static void UpdateLimiter () {
-		if (hudRefs == null) {
-			GameObject go = GameObject.Find("UIMainHudReferences");
-			if (go == null) return;
-			hudRefs = go.GetComponent<pUIMainHudReferences>();
-			if (hudRefs == null) return;
-		}
+		pUIMainHudReferences hudRefs = cHud.refs;
+		if (hudRefs == null) return;
 		NGUITools.SetActive(hudRefs.limiter1, limiterCount >= 1);
 		NGUITools.SetActive(hudRefs.limiter2, limiterCount >= 2);
 		NGUITools.SetActive(hudRefs.limiter3, limiterCount >= 3);

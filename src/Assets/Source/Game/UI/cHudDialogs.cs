@@ -86,14 +86,6 @@ public static class cHudDialogs
 		queuedDialogs.Remove(id);
 	}
 
-	static void OpenQuedDlgAfterClose()
-	{
-		if (!cHud.isPowerUpActive())
-		{
-			OpenQuedDlgIfAny();
-		}
-	}
-
 	#endregion
 
 	#region Dialogs with an id
@@ -197,7 +189,7 @@ public static class cHudDialogs
 		currentDialogId = mHudDialogs.DialogId.none;
 		dialogBusy = false;
 
-		OpenQuedDlgAfterClose();
+		cTable.OpenQuedDlgs();
 	}
 
 	static void HideDialogs()
@@ -278,7 +270,7 @@ public static class cHudDialogs
 		}
 		dialogBusy = false;
 
-		OpenQuedDlgAfterClose();
+		cTable.OpenQuedDlgs();
 	}
 
 	public static void ShowEventRewardsCollectDialog()
@@ -302,7 +294,7 @@ public static class cHudDialogs
 		}
 		dialogBusy = false;
 
-		OpenQuedDlgAfterClose();
+		cTable.OpenQuedDlgs();
 	}
 
 	public static void CloseInstantKarmaDialog()
@@ -315,7 +307,7 @@ public static class cHudDialogs
 		}
 		dialogBusy = false;
 
-		OpenQuedDlgAfterClose();
+		cTable.OpenQuedDlgs();
 	}
 
 	public static void UpdateKarmaDlgBuyBtn()

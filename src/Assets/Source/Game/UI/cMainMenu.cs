@@ -57,10 +57,7 @@ public static class cMainMenu
 		gSimulation.isMenuOpened = false;
 		cHudDialogs.dialogBusy = false;
 
-		if (!cHud.isPowerUpActive())
-		{
-			cHudDialogs.OpenQuedDlgIfAny();
-		}
+		cTable.OpenQuedDlgs();
 	}
 
 	public static void ShowUserProfile()

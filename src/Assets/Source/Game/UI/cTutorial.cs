@@ -125,10 +125,7 @@ public static class cTutorial
 		}
 
 		cHud.EnableTapHere();
-		if (!cHud.isPowerUpActive())
-		{
-			cHudDialogs.OpenQuedDlgIfAny();
-		}
+		cTable.OpenQuedDlgs();
 	}
 
 	static void ShowStep()
