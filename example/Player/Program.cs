@@ -37,7 +37,9 @@ public static class Player
 		{
 		case "click":
 			GameObject target = Holder(words[1]);
-			if (target == null)
+			if (Scenes.Script(words[1].Split('@')[0]) == null)
+				Console.WriteLine("no script " + words[1]);
+			else if (target == null)
 				Console.WriteLine(words[1] + " is hidden: no tap");
 			else if (words.Length > 3)
 				target.SendMessage(words[2], words[3], SendMessageOptions.DontRequireReceiver);
@@ -53,6 +55,8 @@ public static class Player
 			if (receiver == null)
 				break;
 			GameObject other = Scenes.Named(words[2], receiver.transform.position);
+			if (!Scenes.Tappable(other))
+				break;
 			if (words[0] == "trigger")
 				receiver.SendMessage("OnTriggerEnter", other.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
 			else
@@ -96,17 +100,20 @@ public static class Player
 	{
 		string[] parts = script.Split('@');
 		Type type = Scenes.Script(parts[0]);
+		if (type == null)
+			return null;
 		GameObject hidden = null;
 		foreach (GameObject go in Host.Objects())
 			if (Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
 			{
-				if (go.activeInHierarchy)
+				if (Scenes.Tappable(go))
 					return go;
 				hidden = go;
 			}
-		// a hidden button can't be tapped: nothing receives the tap
+		// a hidden button, or one whose collider is off, can't be tapped: nothing receives the tap
 		return hidden != null ? null : Scenes.Place(parts[parts.Length - 1], parts[0]);
 	}
+
 
 	static void Show()
 	{

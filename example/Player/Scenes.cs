@@ -9,7 +9,8 @@ public static class Scenes
 {
 	public const string first = "Loading";
 
-	// scene name -> "Parent/ObjectName#tag: Script, Script" per placed object (parent and tag optional)
+	// scene name -> "-Parent/ObjectName#tag: Script, Script" per placed object (parent path, tag and "-", hidden at start, optional);
+	// Script(field=@Object) links a reference field to the scene object of that name
 	static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>
 	{
 		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator", "AppstateHelper: AppstateHelper",
@@ -129,6 +130,7 @@ public static class Scenes
 	static readonly Assembly[] assemblies = { typeof(DebugUtility.Debug).Assembly, typeof(UILabel).Assembly, typeof(GameObject).Assembly };
 	static List<Component> placed = new List<Component>();
 	static Dictionary<string, GameObject> built = new Dictionary<string, GameObject>();
+	static List<object[]> links = new List<object[]>();
 
 	public static Type Script(string name)
 	{
@@ -139,6 +141,15 @@ public static class Scenes
 				return type;
 		}
 		return null;
+	}
+
+	// NGUI and physics reach an active object whose colliders are on
+	public static bool Tappable(GameObject go)
+	{
+		foreach (Collider collider in go.GetComponents<Collider>())
+			if (!collider.enabled)
+				return false;
+		return go.activeInHierarchy;
 	}
 
 	public static bool Has(GameObject go, Type type)
@@ -159,22 +170,32 @@ public static class Scenes
 			return;
 		}
 		List<Component> added = new List<Component>();
+		List<GameObject> hidden = new List<GameObject>();
 		built.Clear();
+		links.Clear();
 		foreach (string entry in objects)
 		{
 			string[] parts = entry.Split(':');
-			string[] tagged = parts[0].Trim().Split('#');
-			string[] path = tagged[0].Split('/');
-			GameObject go = new GameObject(path[path.Length - 1]);
+			string[] tagged = parts[0].Trim().TrimStart('-').Split('#');
+			int slash = tagged[0].LastIndexOf('/');
+			GameObject go = new GameObject(tagged[0].Substring(slash + 1));
 			if (tagged.Length > 1)
 				go.tag = tagged[1];
-			if (path.Length > 1)
-				go.transform.parent = built[path[0]].transform;
+			if (slash > 0)
+				go.transform.parent = built[tagged[0].Substring(0, slash)].transform;
+			if (parts[0].Trim().StartsWith("-"))
+				hidden.Add(go);
 			built[tagged[0]] = go;
+			if (!built.ContainsKey(go.name))
+				built[go.name] = go;
 			AddScripts(go, parts[1], added, true);
 		}
+		foreach (object[] link in links)
+			((FieldInfo)link[1]).SetValue(link[0], Linked(built[(string)link[2]], ((FieldInfo)link[1]).FieldType));
 		foreach (Component c in added)
 			Fill(c);
+		foreach (GameObject go in hidden)
+			go.SetActive(false);
 	}
 
 	// Places an object holding the script, as the scene would, outside any scene entry.
@@ -185,11 +206,11 @@ public static class Scenes
 		return go;
 	}
 
-	// A live object with that name, or a copy of the prefab of that name put at the position.
+	// A live object with that name (of a prefab, one whose collider is on), or a copy of the prefab of that name put at the position.
 	public static GameObject Named(string name, Vector3 position)
 	{
 		foreach (GameObject go in Host.Objects())
-			if (go.activeInHierarchy && (go.name == name || go.name == name + "(Clone)"))
+			if (go.activeInHierarchy && (go.name == name || go.name == name + "(Clone)") && (Tappable(go) || !prefabs.ContainsKey(name)))
 				return go;
 		GameObject prefab = Blank(name, typeof(GameObject), null) as GameObject;
 		return (GameObject)UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
@@ -236,7 +257,10 @@ public static class Scenes
 					string[] kv = pair.Split('=');
 					FieldInfo field = type.GetField(kv[0].Trim());
 					string text = kv[1].Trim();
-					field.SetValue(c, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+					if (text.StartsWith("@"))
+						links.Add(new object[] { c, field, text.Substring(1) });
+					else
+						field.SetValue(c, field.FieldType.IsEnum ? Enum.Parse(field.FieldType, text) : Convert.ChangeType(text, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
 				}
 			added.Add(c);
 			if (live)
@@ -311,7 +335,7 @@ public static class Scenes
 		// a scene object of that name is what the field refers to
 		GameObject go;
 		if (built.TryGetValue(name, out go))
-			return type == typeof(GameObject) ? go : type == typeof(Transform) ? go.transform : go.GetComponent(type);
+			return Linked(go, type);
 		go = new GameObject(name);
 		string prefab;
 		if (prefabs.TryGetValue(name, out prefab))
@@ -329,6 +353,11 @@ public static class Scenes
 			if (fieldScripts.TryGetValue(holder.GetType().Name + "." + name.TrimEnd("0123456789".ToCharArray()), out scripts))
 				Compose(go, scripts, true);
 		}
+		return Linked(go, type);
+	}
+
+	static UnityEngine.Object Linked(GameObject go, Type type)
+	{
 		if (type == typeof(GameObject))
 			return go;
 		if (type == typeof(Transform))
