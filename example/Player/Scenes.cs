@@ -66,8 +66,10 @@ public static class Scenes
 			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
 		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
 			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences" } },
-		{ "PrizeCabinet", new string[] { "UIPrizeCabinetReferences: pUIPrizeCabinetReferences" } },
-		{ "PlayerEditor", new string[] { "UIPlayerEditorReferences: pUIPlayerEditorReferences" } },
+		{ "PrizeCabinet", new string[] { "PrizeCabinet: ePrizeCabinetSceneHelper", "PrizeCabinet/UIPrizeCabinetReferences: pUIPrizeCabinetReferences",
+			"-sellDialog: ", "sellDialog/dlgPrizeName: ", "sellDialog/SellOk: ePrizeSellOkClick", "sellDialog/SellCancel: ePrizeSellCancelClick", "closeBtn: ePrizeCabinetCloseClick" } },
+		{ "PlayerEditor", new string[] { "PlayerEditor: ePlayerEditorSceneHelper", "PlayerEditor/UIPlayerEditorReferences: pUIPlayerEditorReferences",
+			"PlayerEditor/UIPlayerEditorReferences/potion: " } },
 		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad",
 			"Prize3Color1: eSpawnPrize(prizeId=3; colorId=1)" } },
 		{ "KTPlayTest", new string[] { "KTPlayTest: KTPlayTest, KTInfoWindow" } },
@@ -93,7 +95,9 @@ public static class Scenes
 	static readonly Dictionary<string, string> fieldScripts = new Dictionary<string, string>
 	{
 		{ "pUICoinLabReferences.coin_slot_set", "pSlotReferences" }, { "pUICoinLabReferences.karma_slot_set", "pSlotReferences" },
-		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" },
+		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" }, { "pUIPrizeCabinetReferences.slots", "pUIPrizeCabinetSlotReferences" },
+		{ "pUIPrizeCabinetSlotReferences.btnSellYellow", "ePrizeSellClick" }, { "pUIPrizeCabinetSlotReferences.btnSellBlue", "ePrizeSellClick" },
+		{ "pUIPrizeCabinetSlotReferences.btnSellRed", "ePrizeSellClick" },
 		{ "pSlotMachineReferences.winTitle", "SlotMachineWInAnimation" },
 		{ "pInactiveReferences.cam", "AnimateFOV" },
 		{ "pInactiveReferences.fence", "FenceMoveUpDown(ySpeed=2; targetY=1; targetScaleX=0.5; scaleSpeed=1)" },

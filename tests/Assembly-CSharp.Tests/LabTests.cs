@@ -100,12 +100,22 @@ public class LabTests
 	}
 
 	[Fact]
-	public void M8_PrizesButtonOpensTheCabinet()
+	public void M8_CabinetShowsAndSellsThePrizesThenCloses()
 	{
-		Game.Start("wait 2", "click ePrizeCabinetClick", "wait 1");
+		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eMenuClick",
+			"click eMainMenu PrizesBtnClicked", "wait 1", "click ePrizeSellOkClick");
+		Assert.Contains("is hidden: no tap", Game.Log());
 		string shown = Game.Show();
-		Assert.Contains("scene: PrizeCabinet", shown);
 		Assert.Contains("screen: prizeCabinet", shown);
+		Assert.Contains("label countYellow: 2\nlabel countBlue: 0\nlabel countRed: 0\nlabel coinsLabel: 30\nlabel bucksLabel: 1\nlabel prizeNameLbl: Candy", shown);
+		Game.Run("click ePrizeSellClick", "click ePrizeSellOkClick");
+		shown = Game.Show();
+		Assert.Contains("Coins: 160\nDollars: 7", shown);
+		Assert.Contains("label coinsLabel: 160\nlabel bucksLabel: 7", shown);
+		Assert.Contains("label countYellow: 0", shown);
+		Assert.DoesNotContain("label dlgPrizeName", shown);
+		Game.Run("click ePrizeCabinetCloseClick", "wait 1");
+		Assert.Contains("label coinText: 160", Game.Show());
 	}
 
 	[Fact]

@@ -92,6 +92,21 @@ public class OptionsTests
 	}
 
 	[Fact]
+	public void O2_O6_SettingsAreKeptOverASecondStart()
+	{
+		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eSoundOff", "click eMusicOff", "click eNotificationsOff", "click eVibration",
+			"click eLanguageSelectClick", "click eSelectLanguage@LanguageZh");
+		Game.Restart("wait 2", "click eOptionsClick", "wait 0.5");
+		pUIOptionReferences refs = Game.Find<pUIOptionReferences>();
+		Assert.True(refs.btnSoundOn.activeSelf);
+		Assert.True(refs.btnMusicOn.activeSelf);
+		Assert.False(Game.Find<pAudioReferences>().BGMusicOcean.isPlaying);
+		Assert.True(refs.btnNotificationsOn.activeSelf);
+		Assert.True(refs.vibrationRedStrip.activeSelf);
+		Assert.Contains("label lblVersion: 版本 4.1.5", Game.Show());
+	}
+
+	[Fact]
 	public void O7_StatsDialogShowsThePlayerAndOkClosesIt()
 	{
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eStatsTapped");
@@ -125,21 +140,13 @@ public class OptionsTests
 	}
 
 	[Fact]
-	public void O10_HelpOpensTheVideo()
+	public void O10_O11_HelpAndTutorialOpenTheVideo()
 	{
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
-		Game.Run("click eHelpTapped");
-		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl + "\n", Game.Log());
-	}
-
-	[Fact]
-	public void O11_TutorialOpensTheVideo()
-	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
-		Game.Log();
-		Game.Run("click eOptionButtons TutorialClick");
-		Assert.Contains("OpenURL: " + gSimulation.tutorialVideoUrl + "\n", Game.Log());
+		Game.Run("click eHelpTapped", "click eOptionButtons TutorialClick");
+		string url = "OpenURL: " + gSimulation.tutorialVideoUrl + "\n";
+		Assert.Equal(url + url, Game.Log());
 	}
 
 	[Fact]

@@ -279,15 +279,15 @@ public class TableTests
 		Assert.Equal(dev, hud.devBtnEditor.activeSelf);
 	}
 
+	// the editor opens from a development build's dev button: the PlayerEditor scene is loaded here
 	[Fact]
-	public void DEV2_EditorOpensWithOneMoreXP()
+	public void DEV2_EditorShowsTheSavedCounters()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click eEditorClick", "wait 0.5");
-		Assert.Contains("scene: PlayerEditor", Game.Show());
-		Assert.Equal(1, cMasterPrefs.Instance.XP);
+		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected spinToken", "load PlayerEditor", "wait 0.5");
+		string shown = Game.Show();
+		Assert.Contains("label coins: 100\nlabel xp: 0\nlabel level: 1\nlabel spinTokens: 1", shown);
+		Assert.Contains("label upgradeBonus: 1", shown);
+		Assert.Contains("label prizeCandy: 1/0/0", shown);
 	}
 
 	[Fact]

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePlayerEditorSceneHelper : MonoBehaviour
+{
+	void Awake()
+	{
+		cPlayerEditor.OnOpen(gameObject);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePrizeCabinetCloseClick : MonoBehaviour
+{
+	void OnClick()
+	{
+		cUI.SetUI(cUI.UI.mainMenu);
+	}
+}

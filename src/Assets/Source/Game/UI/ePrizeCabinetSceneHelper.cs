@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePrizeCabinetSceneHelper : MonoBehaviour
+{
+	void Awake()
+	{
+		cPrizeCabinet.OnOpen(gameObject);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePrizeSellCancelClick : MonoBehaviour
+{
+	void OnClick()
+	{
+		cPrizeCabinet.CloseSellDialog();
+	}
+}

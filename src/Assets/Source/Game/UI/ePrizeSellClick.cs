@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePrizeSellClick : MonoBehaviour
+{
+	void OnClick()
+	{
+		cPrizeCabinet.ShowSellDialog(gameObject);
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ePrizeSellOkClick : MonoBehaviour
+{
+	void OnClick()
+	{
+		cPrizeCabinet.SellPrizes();
+	}
+}
