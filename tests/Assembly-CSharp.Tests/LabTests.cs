@@ -108,11 +108,13 @@ public class LabTests
 		string shown = Game.Show();
 		Assert.Contains("screen: prizeCabinet", shown);
 		Assert.Contains("label countYellow: 2\nlabel countBlue: 0\nlabel countRed: 0\nlabel coinsLabel: 30\nlabel bucksLabel: 1\nlabel prizeNameLbl: Candy", shown);
-		Game.Run("click ePrizeSellClick", "click ePrizeSellOkClick");
+		Game.Run("click ePrizeSellClick");
+		Assert.Contains("label dlgPrizeName: Candy", Game.Show());
+		Game.Run("click ePrizeSellOkClick");
 		shown = Game.Show();
 		Assert.Contains("Coins: 160\nDollars: 7", shown);
 		Assert.Contains("label coinsLabel: 160\nlabel bucksLabel: 7", shown);
-		Assert.Contains("label countYellow: 0", shown);
+		Assert.Contains("label countYellow: 0\nlabel countBlue: 0\nlabel countRed: 0\nlabel coinsLabel: 30", shown);
 		Assert.DoesNotContain("label dlgPrizeName", shown);
 		Game.Run("click ePrizeCabinetCloseClick", "wait 1");
 		Assert.Contains("label coinText: 160", Game.Show());

@@ -33,15 +33,19 @@ public static class cPrizeCabinet
 		return new GameObject[] { slot.btnSellYellow, slot.btnSellBlue, slot.btnSellRed };
 	}
 
+	// slot i holds prize i + 1
+	static pUIPrizeCabinetSlotReferences Slot(int i)
+	{
+		return refs.slots[i].GetComponent<pUIPrizeCabinetSlotReferences>();
+	}
+
 	static void Refresh()
 	{
-		if (refs == null) return;
 		refs.coinsLabel.text = cMasterPrefs.Instance.Coins.ToString();
 		refs.bucksLabel.text = cMasterPrefs.Instance.Dollars.ToString();
-		for (int i = 0; i < refs.slots.Length && i < prizeNames.Length; i++)
+		for (int i = 0; i < refs.slots.Length; i++)
 		{
-			pUIPrizeCabinetSlotReferences slot = refs.slots[i].GetComponent<pUIPrizeCabinetSlotReferences>();
-			if (slot == null) continue;
+			pUIPrizeCabinetSlotReferences slot = Slot(i);
 			mPrizeValues value = PrizeValues()[(i + 1).ToString()];
 			slot.prizeNameLbl.text = prizeNames[i];
 			slot.coinsLabel.text = value.Coins.ToString();
@@ -59,11 +63,9 @@ public static class cPrizeCabinet
 
 	public static void ShowSellDialog(GameObject button)
 	{
-		if (refs == null) return;
-		for (int i = 0; i < refs.slots.Length && i < prizeNames.Length; i++)
+		for (int i = 0; i < refs.slots.Length; i++)
 		{
-			pUIPrizeCabinetSlotReferences slot = refs.slots[i].GetComponent<pUIPrizeCabinetSlotReferences>();
-			int color = slot == null ? -1 : System.Array.IndexOf(SellButtons(slot), button);
+			int color = System.Array.IndexOf(SellButtons(Slot(i)), button);
 			if (color < 0) continue;
 			sellId = i + 1;
 			sellColor = color;
@@ -88,7 +90,6 @@ public static class cPrizeCabinet
 
 	public static void CloseSellDialog()
 	{
-		if (refs == null) return;
 		NGUITools.SetActive(refs.sellDialog, false);
 		NGUITools.SetActive(refs.dialogBlocker, false);
 	}
