@@ -95,9 +95,9 @@ public static class Scenes
 	static readonly Dictionary<string, string> fieldScripts = new Dictionary<string, string>
 	{
 		{ "pUICoinLabReferences.coin_slot_set", "pSlotReferences" }, { "pUICoinLabReferences.karma_slot_set", "pSlotReferences" },
-		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" }, { "pUIPrizeCabinetReferences.slots", "pUIPrizeCabinetSlotReferences" },
-		{ "pUIPrizeCabinetSlotReferences.btnSellYellow", "ePrizeSellClick" }, { "pUIPrizeCabinetSlotReferences.btnSellBlue", "ePrizeSellClick" },
-		{ "pUIPrizeCabinetSlotReferences.btnSellRed", "ePrizeSellClick" },
+		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" },
+		{ "pUIPrizeCabinetReferences.slots", "pUIPrizeCabinetSlotReferences" }, { "pUIPrizeCabinetSlotReferences.btnSellYellow", "ePrizeSellClick" },
+		{ "pUIPrizeCabinetSlotReferences.btnSellBlue", "ePrizeSellClick" }, { "pUIPrizeCabinetSlotReferences.btnSellRed", "ePrizeSellClick" },
 		{ "pSlotMachineReferences.winTitle", "SlotMachineWInAnimation" },
 		{ "pInactiveReferences.cam", "AnimateFOV" },
 		{ "pInactiveReferences.fence", "FenceMoveUpDown(ySpeed=2; targetY=1; targetScaleX=0.5; scaleSpeed=1)" },
