@@ -51,12 +51,9 @@ public static class cPrizeCabinet
 			slot.coinsLabel.text = value.Coins.ToString();
 			slot.bucksLabel.text = value.Bucks.ToString();
 			UILabel[] counts = new UILabel[] { slot.countYellow, slot.countBlue, slot.countRed };
-			GameObject[] buttons = SellButtons(slot);
 			for (int color = 0; color < 3; color++)
 			{
-				int count = cMasterPrefs.Instance.GetPrizeCount(i + 1, color);
-				counts[color].text = count.ToString();
-				NGUITools.SetActive(buttons[color], count > 0);
+				counts[color].text = cMasterPrefs.Instance.GetPrizeCount(i + 1, color).ToString();
 			}
 		}
 	}
