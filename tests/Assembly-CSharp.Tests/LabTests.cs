@@ -46,6 +46,22 @@ public class LabTests
 	}
 
 	[Fact]
+	public void CL3_SDK3_ResearchPushesWhenLeftAndRunsOnWhileAway()
+	{
+		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1",
+			"click eResearchBtnClicked", "wait 3");
+		Game.Log();
+		Game.Run("pause");
+		Assert.Contains("Android LocalPushUpgradeFinish " + cMasterPrefs.Instance.ResearchTimeLeft, Game.Log());
+		Game.Run("resume");
+		Game.Restart();
+		PlayerPrefs.SetInt("LastSeen", cMasterPrefs.Instance.LastSeen - 300);
+		Game.Run("wait 2");
+		Assert.Contains("label title: UPGRADE COMPLETE", Game.Show());
+		Assert.Equal(2, cMasterPrefs.Instance.GetUpgradeLevel(UpgradeType.Chip, 1));
+	}
+
+	[Fact]
 	public void CL4_SpeedUpPaysAndCompletesTheUpgrade()
 	{
 		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1");

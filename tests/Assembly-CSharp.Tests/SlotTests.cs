@@ -160,12 +160,14 @@ public class SlotTests
 	}
 
 	[Fact]
-	public void W4_BuyingTokensMidSpinLeavesTheWheelUsable()
+	public void W4_BuyingTokensMidSpinStillPaysThePickedPrize()
 	{
 		Game.Start("wait 2", "click eSpinClick", "wait 1");
-		cData.AddSpinTokens(2);
-		Game.Run("click eWheelButtons WheelSpinClick", "wait 1", "click eWheelButtons BuyMoreTokenClick", "wait 0.5", "click eShopCloseClicked", "wait 0.5",
-			"click eWheelButtons WheelSpinClick", "wait 12", "click eDialogOkClick", "click eWheelButtons WheelCloseClick", "wait 0.5");
+		cData.AddSpinTokens(1);
+		Random.InitState(1);
+		Game.Run("click eWheelButtons WheelSpinClick", "wait 1", "click eWheelButtons BuyMoreTokenClick", "wait 0.5");
+		Assert.Contains("Coins: 110", Game.Show());
+		Game.Run("click eShopCloseClicked", "wait 0.5", "click eWheelButtons WheelCloseClick", "wait 0.5");
 		Assert.Contains("scene: Main", Game.Show());
 	}
 

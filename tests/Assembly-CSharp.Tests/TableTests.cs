@@ -161,6 +161,25 @@ public class TableTests
 	}
 
 	[Fact]
+	public void T8_ShieldLastsItsRowsTimeAtLabLevelOneAndTwo()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("KarmaType0", 1);
+		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 9.5");
+		Assert.True(Game.Find<pInactiveReferences>().shieldLeftWall.activeSelf);
+		Game.Run("wait 1");
+		Assert.False(Game.Find<pInactiveReferences>().shieldLeftWall.activeSelf);
+		Game.Run("trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1", "click eKarmaUpgradesClicked",
+			"click eResearchBtnClicked", "click eSpeedUpBtnClicked", "click eLabCloseClick", "wait 2",
+			"trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 14.5");
+		Assert.Equal(2, cMasterPrefs.Instance.GetUpgradeLevel(UpgradeType.Karma, 1));
+		Assert.True(Game.Find<pInactiveReferences>().shieldLeftWall.activeSelf);
+		Game.Run("wait 1");
+		Assert.False(Game.Find<pInactiveReferences>().shieldLeftWall.activeSelf);
+	}
+
+	[Fact]
 	public void T8_RevealedCard51OpensThePortalWithTheMegaDozer()
 	{
 		Game.Start();

@@ -21,5 +21,10 @@ public static class cNotifications
 			// seconds until the coins are full again
 			umeng.LocalPushShowCoinsRegen((regenMax - coins) * cData.GetOfflineRegenRate());
 		}
+		if(cMasterPrefs.Instance.NotificationsOn && cMasterPrefs.Instance.ResearchId != 0)
+		{
+			// seconds until the research is done
+			umeng.LocalPushUpgradeFinish(cMasterPrefs.Instance.ResearchTimeLeft);
+		}
 	}
 }

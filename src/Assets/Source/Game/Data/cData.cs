@@ -180,6 +180,9 @@ public static class cData
 			cMasterPrefs.Instance.Coins = Mathf.Min(regenMax, coins + (now - lastSeen) / GetOfflineRegenRate());
 		}
 
+		// research runs on while away
+		cCoinLab.Tick(now - lastSeen);
+
 		// spin tokens once a day
 		if(now / 86400 != cMasterPrefs.Instance.LastDailyAwardDay)
 		{
@@ -199,5 +202,10 @@ public static class cData
 	// no prize coin limit is kept
 	public static void ResetPrizeCoinLimit()
 	{
+	}
+
+	public static float GetTimeForShield()
+	{
+		return GetKarmaUpgrade((int)cTableCurrentKarmas.KarmaType.Shield).value1;
 	}
 }

@@ -133,11 +133,11 @@ public static class cCoinLab
 			RefreshRows();
 	}
 
-	public static void Tick()
+	public static void Tick(int seconds = 1)
 	{
 		cMasterPrefs prefs = cMasterPrefs.Instance;
 		if (prefs.ResearchId == 0) return;
-		int left = prefs.ResearchTimeLeft - 1;
+		int left = prefs.ResearchTimeLeft - seconds;
 		if (left > 0)
 		{
 			prefs.ResearchTimeLeft = left;

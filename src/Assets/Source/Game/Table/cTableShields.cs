@@ -6,7 +6,7 @@ public static class cTableShields {
 	static bool active = false;
 	static bool launched = false;
 	static float launchStamp = 0f;
-	static float duration = 20f;
+	static float duration = 0f;
 
 	public static void Initialize () {
 		refs = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
@@ -25,6 +25,7 @@ public static class cTableShields {
 	public static void LaunchShields () {
 		active = true;
 		launchStamp = Time.time;
+		duration = cData.GetTimeForShield();
 		foreach (GameObject shield in Shields()) {
 			if (shield == null) continue;
 			shield.SetActive(true);

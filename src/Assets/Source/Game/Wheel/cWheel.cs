@@ -55,6 +55,8 @@ public static class cWheel
 
 		cData.AddSpinTokens(-1);
 		RefreshLabels();
+		// paid now: leaving the wheel mid-spin ends the spin's coroutine
+		PayReward(slot);
 		spinOn = true;
 		NGUITools.SetActive(refs.swipeToSpin.gameObject, false);
 		float target = slot.startAngle + Random.Range(0.1f, 0.9f) * (slot.endAngle - slot.startAngle);
@@ -139,7 +141,7 @@ public static class cWheel
 		GiveReward(slot);
 	}
 
-	static void GiveReward(mWheelSlot slot)
+	static void PayReward(mWheelSlot slot)
 	{
 		int amount = slot.quantity;
 		switch ((RewardType)slot.rewardType)
@@ -151,6 +153,11 @@ public static class cWheel
 		case RewardType.potions: cData.AddPotions(amount); break;
 		case RewardType.diamonds: cData.AddDiamonds(amount); break;
 		}
+	}
+
+	static void GiveReward(mWheelSlot slot)
+	{
+		int amount = slot.quantity;
 		RefreshLabels();
 		dialogOn = true;
 
