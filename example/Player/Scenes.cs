@@ -26,7 +26,7 @@ public static class Scenes
 			"InstantMegaDozer: eDlgInstantKarmaClick(karmaType=3)", "FreeGumBall: eInstantKarmaClick(karmaType=7)", "Pinwheel: eRotate(speed=1)",
 			"Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
 			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences",
-			"UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
+			"UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs", "-rateUsBanner: eRateUs",
 			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",

@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine (part 6: yield instructions, WWW offline, asset bundles, IMGUI, the Android bridge).
+// Stand-in for Unity's engine (part 6: yield instructions, WWW offline, asset bundles, IMGUI, the Android bridge; the online configuration from UmengOnlineConfig.txt).
 using System;
 
 namespace UnityEngine
@@ -168,7 +168,30 @@ namespace UnityEngine
 		{
 			if (methodName == "isWxShareEnable")
 				return (ReturnType)(object)TestWeChatShare;
+			if (methodName == "getOnlineConfigValueForKey")
+				return (ReturnType)(object)OnlineConfig((string)args[0]);
 			return Blank<ReturnType>();
+		}
+
+		static System.Collections.Generic.Dictionary<string, string> s_OnlineConfig;
+
+		// the operator's server config: key=value lines of UmengOnlineConfig.txt beside the program; a key it lacks answers empty
+		static string OnlineConfig(string key)
+		{
+			if (s_OnlineConfig == null)
+			{
+				s_OnlineConfig = new System.Collections.Generic.Dictionary<string, string>();
+				string path = System.IO.Path.Combine(AppContext.BaseDirectory, "UmengOnlineConfig.txt");
+				if (System.IO.File.Exists(path))
+					foreach (string line in System.IO.File.ReadAllLines(path))
+					{
+						int i = line.IndexOf('=');
+						if (i > 0 && !line.StartsWith("#"))
+							s_OnlineConfig[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
+					}
+			}
+			string value;
+			return s_OnlineConfig.TryGetValue(key, out value) ? value : "";
 		}
 
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args)

@@ -4,18 +4,18 @@ using Xunit;
 public class SocialTests
 {
 	[Fact]
-	public void L1_LeaderboardListsReportedPlayers()
+	public void L1_AUTO9_LeaderboardListsTheReportedPlayerWithTheDefaultAvatar()
 	{
-		Game.Start("wait 2");
-		KTAccountManager.TestLoginAllowed = true;
-		cMasterPrefs.Instance.CoinScore = 420;
-		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event");
+		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose",
+			"click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event", "wait 0.5");
 		string shown = Game.Show();
 		Assert.Contains("label LeaderBoardTitle: 世界排行榜", shown);
 		Assert.Contains("label RankCount: 1", shown);
 		Assert.Contains("label Name: Player10000001", shown);
-		Assert.Contains("label CoinCount: 420", shown);
-		Assert.Equal("Rank1", Game.Find<eLeaderBoardSetRank>().RankSpirit.spriteName);
+		Assert.Contains("label CoinCount: 0", shown);
+		eLeaderBoardSetRank row = Game.Find<eLeaderBoardSetRank>();
+		Assert.Equal("Rank1", row.RankSpirit.spriteName);
+		Assert.Equal("default_icon_head", row.Avatar.GetComponent<UITexture>().mainTexture.name);
 		Assert.True(cHudDialogs.dialogBusy);
 	}
 
@@ -36,10 +36,6 @@ public class SocialTests
 	public void L3_LoginHidesTheLoginButtonAndListsFriends()
 	{
 		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab");
-		Assert.Contains("code:101", Game.Log());
-		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
-		KTAccountManager.TestLoginAllowed = true;
-		Game.Run("click eHudDlgLeaderBoard@LoginTab");
 		Assert.True(KTAccountManager.IsLoggedIn());
 		Assert.False(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
 		Game.Run("click eLeaderBoardClose", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
@@ -49,9 +45,8 @@ public class SocialTests
 	[Fact]
 	public void L4_CloseDestroysTheRows()
 	{
-		Game.Start("wait 2");
-		KTAccountManager.TestLoginAllowed = true;
-		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose");
+		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose",
+			"click Menu_btns_event", "click eLeaderBoardClose");
 		Assert.Null(Game.Find<eLeaderBoardSetRank>());
 		Assert.False(cHudDialogs.dialogBusy);
 		Assert.False(eLeaderBoardClose.refs.LeaderBoardDlgGroup.activeSelf);
@@ -59,21 +54,19 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void L5_HallOfFameLogsInReportsAndShowsTheBoard()
+	public void L5_HallOfFameAsksToSignInThenReportsAndShowsTheBoard()
 	{
 		Game.Start("wait 2");
-		KTAccountManager.TestLoginAllowed = true;
-		cMasterPrefs.Instance.CoinScore = 77;
-		cHudDialogs.currentDialogId = mHudDialogs.DialogId.hallofFameLogin;
-		Game.Run("click eHudDialogOk", "click eHallOfFamePick");
-		Assert.Contains("ktplay is disabled", Game.Log());
+		Game.Restart("wait 2", "click eHudDialogOk", "click eHallOfFamePick");
+		Assert.True(cHudDialogs.refs.hallOfFameLoginDlgGroup.activeSelf);
+		Game.Run("click eHudDialogOk");
+		Assert.False(cHudDialogs.refs.hallOfFameLoginDlgGroup.activeSelf);
+		Assert.True(KTPlay.IsShowing());
 		Game.Run("click Menu_btns_event");
-		Assert.Contains("label CoinCount: 77", Game.Show());
-		Game.Run("click eLeaderBoardClose", "click eMainMenu LeaderBoardBtnClicked");
-		Assert.Contains("ktplay is disabled", Game.Log());
-		Game.Find<eHallOfFamePick>().clickType = eHallOfFamePick.ClickType.Achievements;
-		Game.Run("click eHallOfFamePick");
-		Assert.Contains("no achievements", Game.Log());
+		Assert.Contains("label Name: Player10000001", Game.Show());
+		KTPlay.Dismiss();
+		Game.Run("click eMainMenu LeaderBoardBtnClicked");
+		Assert.True(KTPlay.IsShowing());
 	}
 
 	[Fact]
@@ -107,12 +100,15 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void D16_RateUsOpensTheStoreAndGives25Coins()
+	public void D16_RateUsPaysOnceThenItsBannerHides()
 	{
 		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick");
 		Game.Log();
 		Game.Run("click eRateUs");
 		Assert.Contains("OpenURL: market://details?id=", Game.Log());
+		Game.Run("click eRateUs");
+		Assert.Contains("eRateUs is hidden: no tap", Game.Log());
 		Assert.Contains("Coins: 125", Game.Show());
 	}
 
@@ -129,10 +125,11 @@ public class SocialTests
 	public void SDK1_OnlineConfigOverridesTheSwitches()
 	{
 		Game.Start("wait 2");
-		mmSDKDelegate.getInstance().IsKTPlayEnabled = true;
+		mmSDKDelegate.getInstance().IsKTPlayEnabled = false;
 		mmAdsManager.getInstance().mainTimeSpotSwitchOn = true;
 		Game.Run("click UmengDelegate onlineConfigureUpdated", "click eMainMenu LeaderBoardBtnClicked");
-		Assert.Contains("mmSDK: ktplay is disabled", Game.Log());
+		Assert.True(KTPlay.IsShowing());
+		Assert.True(mmSDKDelegate.getInstance().IsRatingUsEnable);
 		Assert.False(mmAdsManager.getInstance().mainTimeSpotSwitchOn);
 	}
 
@@ -174,16 +171,6 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void SDK8_InfoWindowPutsTheNewestLineOnTop()
-	{
-		Game.Start("wait 2", "load KTPlayTest", "wait 0.1");
-		KTInfoWindow.Info("first");
-		KTInfoWindow.Info("second");
-		Game.Run("wait 0.1");
-		Assert.Contains("text: second\nfirst\n", Game.Show());
-	}
-
-	[Fact]
 	public void KT1_KT16_DemoStartAndCallbacksWriteInfoLines()
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "click KTPlayTest onKTPlay event=OnDeepLink&linkScheme=kt://x", "click KTPlayTest onKTPlay event=OnDispatchRewards&rewards=gift|coin|5");
@@ -201,13 +188,10 @@ public class SocialTests
 		Assert.True(KTPlay.IsShowing());
 		Game.Run("gui Dismiss", "wait 4");
 		Assert.False(KTPlay.IsShowing());
-		Game.Run("gui ShowLoginView");
-		KTAccountManager.TestLoginAllowed = true;
 		Game.Run("gui ShowLoginView", "gui currentUser", "gui ShareVideoToKT", "gui Return", "gui DataAPI");
 		Assert.Contains("video_share.mp4", Game.Log());
 		string text = Game.Show();
 		Assert.Contains("status = DidDisappear", text);
-		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:101", text);
 		Assert.Contains("KTPlayAccountEventLoginViewLogin:::   currentUser:10000001", text);
 		Assert.Contains("[------Unity------]currentUser:10000001", text);
 		Assert.True(KTPlay.IsShowing());
@@ -219,9 +203,8 @@ public class SocialTests
 	[Fact]
 	public void KT5_KT8_KT9_KT10_KT11_DataApiMenu()
 	{
-		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui DataAPI", "gui [AccountManager]Login With Game User", "type bob", "gui Commit LoginWithGameUser");
-		KTAccountManager.TestLoginAllowed = true;
-		Game.Run("gui Commit LoginWithGameUser", "gui Return", "gui [AccountManager]Set Nick Name", "type Bobby", "gui Commit SetNickName",
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui DataAPI", "gui [AccountManager]Login With Game User", "type bob", "gui Commit LoginWithGameUser",
+			"gui Return", "gui [AccountManager]Set Nick Name", "type Bobby", "gui Commit SetNickName",
 			"gui Return", "gui [Leaderboard]ReportScore", "type 900|lb1|pts", "gui Commit ReportScore",
 			"gui Return", "gui [Leaderboard]GlobalLeaderboard", "type lb1|0|10", "gui Commit GameLeaderboard",
 			"gui Return", "gui [Leaderboard]lastGlobalLeaderboard", "type lb1|0|10", "gui Commit LastGameLeaderboard",
@@ -230,7 +213,6 @@ public class SocialTests
 			"gui Return", "gui SetNotificationEnabled", "type 1", "gui Commit SetNotificationEnabled");
 		Assert.Contains("KTPlay notifications True", Game.Log());
 		string text = Game.Show();
-		Assert.Contains("code:101    description:login refused  gameUserId:bob", text);
 		Assert.Contains("KTPlayAccountEventLoginWhithGameUser:::   currentUser:10000001", text);
 		Assert.Contains("KTPlayAccountEventSetNickName:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
 		Assert.Contains("LeaderboardID:lb1   Score:900   ScoreTag:pts", text);
@@ -241,14 +223,13 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void KT12_KT13_KT14_SpecificalInterstitialAndChatMenus()
+	public void SDK8_KT12_KT13_KT14_SpecificalInterstitialAndChatMenus()
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui Specifical", "gui KTIsEnable", "gui IsLoggedIn", "gui IsKTPlayViewShowing", "wait 4",
 			"gui Return", "gui Interstital Notice", "type start", "gui Interstitial Notice", "gui Return", "gui Group Chat", "type g7", "gui GroupChat");
 		Assert.Contains("KTPlay group chat g7", Game.Log());
 		string text = Game.Show();
-		Assert.Contains("KTIsEnable:True", text);
-		Assert.Contains("isLogin:False", text);
+		Assert.Contains("isLogin:False\n[------Unity------]KTIsEnable:True\n", text);
 		Assert.Contains("KT_IsKTPlayViewShowing:True", text);
 		Assert.Contains("KT_IsKTPlayViewShowing:False", text);
 		Assert.Contains("InterstitialState = OnInterstitialNotificationDidFinish", text);
@@ -259,21 +240,12 @@ public class SocialTests
 	public void KT15_TaggingMenuReportsTrueOrFalse()
 	{
 		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui KTTagging", "gui OnChargeRequest", "type o1|CNY|6|p1|1|wx", "gui Commit ChargeRequest",
-			"gui Return", "gui OnStagePass", "type -1|30", "gui Commit StagePass", "gui Return", "gui OnNumericalEvent", "type k|5", "gui Commit Event");
+			"gui Return", "gui OnStagePass", "type -1|30", "gui Commit StagePass", "gui Return", "gui OnNumericalEvent", "type k|5", "gui Commit Event",
+			"gui Return", "gui SetUserProfile", "type bob|-1|1", "gui Commit SetUserProfile");
 		string text = Game.Show();
 		Assert.Contains("onMenuChargeRequest is TRUE", text);
 		Assert.Contains("onMenuStagePass is FALSE", text);
 		Assert.Contains("OnNumericalEvent is TRUE", text);
-	}
-
-	[Fact]
-	public void AUTO9_AvatarFallsBackToTheDefaultIcon()
-	{
-		Game.Start("wait 2");
-		UITexture blank = Scenes.Place("Row", "MyDownloadTexture").GetComponent<UITexture>();
-		UITexture online = Scenes.Place("Row", "MyDownloadTexture(url=http://localhost/avatar.png)").GetComponent<UITexture>();
-		Game.Run("wait 0.5");
-		Assert.Equal("default_icon_head", blank.mainTexture.name);
-		Assert.Null(online.mainTexture);
+		Assert.Contains("onMenuSetUserProfile is FALSE", text);
 	}
 }

@@ -5,6 +5,7 @@ public class eRateUs : MonoBehaviour {
     void OnClick()
     {
         cMasterPrefs.Instance.SetReviewDialogAccepted();        
+        cMainMenu.UpdateBottomBanner();
         string storeURL = string.Empty;
         if (gSimulation.platform == gSimulation.Platform.Amazon)
         {

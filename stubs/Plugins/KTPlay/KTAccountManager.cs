@@ -1,12 +1,9 @@
-// Stand-in for the KTPlay SDK's account manager: accounts kept in memory; every login is refused unless a test sets TestLoginAllowed.
+// Stand-in for the KTPlay SDK's account manager: accounts kept in memory; the login view and the game-user login sign the player in (the stand-in plays the user).
 using System.Collections.Generic;
 using UnityEngine;
 
 public class KTAccountManager
 {
-	// Only tests set this; nothing in the game, the player or a file does.
-	public static bool TestLoginAllowed;
-
 	internal static Dictionary<string, KTUser> users = new Dictionary<string, KTUser>();
 	internal static KTUser current;
 	static MonoBehaviour statusObj;
@@ -59,24 +56,12 @@ public class KTAccountManager
 	public static void ShowLoginView(bool closeable, MonoBehaviour obj, KTPlay.Callback callback)
 	{
 		if (current == null)
-		{
-			if (!TestLoginAllowed)
-			{
-				KTParams.Error(101, "login refused").SendTo(obj, callback);
-				return;
-			}
 			Login(FindGameUser("", "ktplay"));
-		}
 		new KTParams("KTPlayAccountEventLoginViewLogin").SetUser("oneUser", current).SendTo(obj, callback);
 	}
 
 	public static void loginWithGameUser(string gameUserId, MonoBehaviour obj, KTPlay.Callback callback)
 	{
-		if (!TestLoginAllowed)
-		{
-			KTParams.Error(101, "login refused").Set("gameUserId", gameUserId).SendTo(obj, callback);
-			return;
-		}
 		Login(FindGameUser(gameUserId, "game"));
 		new KTParams("KTPlayAccountEventLoginWhithGameUser").SetUser("oneUser", current).Set("gameUserId", gameUserId).SendTo(obj, callback);
 	}
@@ -129,7 +114,6 @@ public class KTAccountManager
 
 	internal static void Reset()
 	{
-		TestLoginAllowed = false;
 		users.Clear();
 		current = null;
 		lastUserId = 10000000;

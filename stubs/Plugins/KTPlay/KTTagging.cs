@@ -40,7 +40,7 @@ public class KTTagging
 		return Tag("level", level < 0 ? -1 : score, "level up " + level + " " + score);
 	}
 
-	public static bool SetUserProfile(string name, int gender, int age)
+	public static bool SetUserProfile(string name, int age, int gender)
 	{
 		return Tag(name, age, "user profile");
 	}

@@ -251,6 +251,11 @@ public class cMasterPrefs
 	{
 		SetBool("ReviewDialogAccepted", true);
 	}
+
+	public bool ReviewDialogAccepted
+	{
+		get { return GetBool("ReviewDialogAccepted", false); }
+	}
 	#endregion
 
 	#region Iap totals (amount bought, price paid)

@@ -23,9 +23,14 @@ public static class cLeaderboards
 		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, KTPlayDelegate.getInstance(), onReportScore);
 	}
 
-	// the platform's own leaderboard view
+	// the platform's own leaderboard view; not signed in: the hall of fame login dialog first
 	public static void ShowLeaderboard()
 	{
+		if (!KTAccountManager.IsLoggedIn())
+		{
+			cHudDialogs.ShowDialog(mHudDialogs.DialogId.hallofFameLogin);
+			return;
+		}
 		mmSDKDelegate.getInstance().LeaderBoard();
 	}
 
@@ -59,6 +64,7 @@ public static class cLeaderboards
 		if (callbackParams.accountManagerEventResult == KTAccountManager.KTAccountManagerCallbackParams.KTAccountManagerEvent.KTPlayAccountEventLoginViewLogin && callbackParams.oneUser != null)
 		{
 			ReportCoinScore();
+			ShowLeaderboard();
 		}
 		else if (callbackParams.playError != null)
 		{

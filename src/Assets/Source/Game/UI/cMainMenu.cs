@@ -79,7 +79,8 @@ public static class cMainMenu
 		NGUITools.SetActive(menu.userProfile, false);
 	}
 
-	// the share banner while sharing pays (10 levels after the last share), the default banner otherwise
+	// the share banner while sharing pays (10 levels after the last share), the default banner otherwise,
+	// the rate-us banner while rating is on and not yet done
 	public static void UpdateBottomBanner()
 	{
 		pMenuRefs menu = GetMenuRefs();
@@ -90,6 +91,7 @@ public static class cMainMenu
 
 		NGUITools.SetActive(menu.likeOnFbBanner, share);
 		NGUITools.SetActive(menu.defaultBannerCoins, !share);
+		NGUITools.SetActive(menu.rateUsBanner, mmSDKDelegate.getInstance().IsRatingUsEnable && !cMasterPrefs.Instance.ReviewDialogAccepted);
 	}
 
 	static void SetText(UILabel label, int value)
