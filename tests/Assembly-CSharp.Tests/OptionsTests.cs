@@ -16,8 +16,8 @@ public class OptionsTests
 		Assert.False(refs.btnSoundOn.activeSelf);
 		Assert.False(refs.dialogGroup.activeSelf);
 		eMiddlerWidgets widgets = Game.Find<eMiddlerWidgets>();
-		Assert.Equal(new Vector3(0, 93, 0), widgets.Btn_Feedback.transform.localPosition);
-		Assert.False(widgets.Btn_Package.activeSelf);
+		Assert.True(widgets.Notch_Middle.activeSelf);
+		Assert.True(widgets.Btn_Package.activeSelf);
 		Assert.False(widgets.viewMoreGames.activeSelf);
 	}
 
