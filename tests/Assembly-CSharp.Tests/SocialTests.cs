@@ -6,8 +6,10 @@ public class SocialTests
 	[Fact]
 	public void L1_AUTO9_LeaderboardListsTheReportedPlayerWithTheDefaultAvatar()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose",
-			"click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event", "wait 0.5");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click Menu_btns_event@Leaderboard", "click eHudDlgLeaderBoard@FriendTab",
+			"click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event@Leaderboard", "click eLeaderBoardClose",
+			"click Menu_btns_event@Leaderboard", "wait 0.5");
 		string shown = Game.Show();
 		Assert.Contains("label LeaderBoardTitle: 世界排行榜", shown);
 		Assert.Contains("label RankCount: 1", shown);
@@ -35,18 +37,21 @@ public class SocialTests
 	[Fact]
 	public void L3_LoginHidesTheLoginButtonAndListsFriends()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click Menu_btns_event@Leaderboard", "click eHudDlgLeaderBoard@FriendTab",
+			"click eHudDlgLeaderBoard@LoginTab");
 		Assert.True(KTAccountManager.IsLoggedIn());
 		Assert.False(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
-		Game.Run("click eLeaderBoardClose", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Game.Run("click eLeaderBoardClose", "click Menu_btns_event@Leaderboard", "click eHudDlgLeaderBoard@FriendTab");
 		Assert.Contains("label Name: Player10000001", Game.Show());
 	}
 
 	[Fact]
 	public void L4_CloseDestroysTheRows()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose",
-			"click Menu_btns_event", "click eLeaderBoardClose");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click Menu_btns_event@Leaderboard", "click eHudDlgLeaderBoard@FriendTab",
+			"click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event@Leaderboard", "click eLeaderBoardClose");
 		Assert.Null(Game.Find<eLeaderBoardSetRank>());
 		Assert.False(cHudDialogs.dialogBusy);
 		Assert.False(eLeaderBoardClose.refs.LeaderBoardDlgGroup.activeSelf);
@@ -62,7 +67,7 @@ public class SocialTests
 		Game.Run("click eHudDialogOk");
 		Assert.False(cHudDialogs.refs.hallOfFameLoginDlgGroup.activeSelf);
 		Assert.True(KTPlay.IsShowing());
-		Game.Run("click Menu_btns_event");
+		Game.Run("click eMenuClick", "click Menu_btns_event@Leaderboard");
 		Assert.Contains("label Name: Player10000001", Game.Show());
 		KTPlay.Dismiss();
 		Game.Run("click eMainMenu LeaderBoardBtnClicked");
