@@ -208,8 +208,8 @@ public class SocialTests
 	[Fact]
 	public void KT5_KT8_KT9_KT10_KT11_DataApiMenu()
 	{
-		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui DataAPI", "gui [AccountManager]Login With Game User", "type bob", "gui Commit LoginWithGameUser",
-			"gui Return", "gui [AccountManager]Set Nick Name", "type Bobby", "gui Commit SetNickName",
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "gui DataAPI", "gui [AccountManager]Login With Game User", "type ann", "gui Commit LoginWithGameUser",
+			"type bob", "gui Commit LoginWithGameUser", "gui Return", "gui [AccountManager]Set Nick Name", "type Bobby", "gui Commit SetNickName",
 			"gui Return", "gui [Leaderboard]ReportScore", "type 900|lb1|pts", "gui Commit ReportScore",
 			"gui Return", "gui [Leaderboard]GlobalLeaderboard", "type lb1|0|10", "gui Commit GameLeaderboard",
 			"gui Return", "gui [Leaderboard]lastGlobalLeaderboard", "type lb1|0|10", "gui Commit LastGameLeaderboard",
@@ -218,13 +218,14 @@ public class SocialTests
 			"gui Return", "gui SetNotificationEnabled", "type 1", "gui Commit SetNotificationEnabled");
 		Assert.Contains("KTPlay notifications True", Game.Log());
 		string text = Game.Show();
-		Assert.Contains("KTPlayAccountEventLoginWhithGameUser:::   currentUser:10000001", text);
-		Assert.Contains("KTPlayAccountEventSetNickName:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
+		Assert.Contains("KTPlayAccountEventLoginWhithGameUser:::   currentUser:10000002", text);
+		Assert.Contains("KTPlayAccountEventSetNickName:::   currentUser:10000002  headerUrl:   nickname:Bobby", text);
 		Assert.Contains("LeaderboardID:lb1   Score:900   ScoreTag:pts", text);
 		Assert.Contains("GlobalLeaderboard::::  total:1   nextCursor myRank:1 myScore:900", text);
-		Assert.Contains("Globaleaderboard:::   currentUser:10000001  headerUrl:   nickname:Bobby", text);
+		Assert.Contains("Globaleaderboard:::   currentUser:10000002  headerUrl:   nickname:Bobby", text);
 		Assert.Contains("LastGlobalLeaderboard::::  total:0", text);
-		Assert.Contains("friendRequestCount::::0", text);
+		Assert.Contains("friendRequestCount::::1", text);
+		Assert.Contains("FriendList:::   currentUser:10000001  headerUrl:   nickname:ann", text);
 	}
 
 	[Fact]
