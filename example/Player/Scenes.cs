@@ -31,6 +31,7 @@ public static class Scenes
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
 			"SpecialOfferClose: eSpecialOfferCloseClick",
+			"-rateUsBanner: eRateUs",
 			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "EventTimer: eEventTimer",
 			"HalloweenRefs: pEasterRefs", "EventRefs: pMultiPowerRefs",
 			"Power6: ePowerUpBtnClick(PowerUpId=6)", "Power6/a: ", "Power6/b: ", "Power6/tick: ", "Power7: ePowerUpBtnClick(PowerUpId=7)", "Power7/a: ",
