@@ -393,16 +393,23 @@ namespace UnityEngine
 			Debug.Write(e.GetType().Name + ": " + e.Message, LogType.Exception, e.StackTrace ?? "");
 		}
 
-		internal static void Send(GameObject go, string name, object arg, bool hasArg)
+		// as Unity, a message that no script of the object takes is logged unless DontRequireReceiver is given
+		internal static void Send(GameObject go, string name, object arg, bool hasArg, bool requireReceiver)
 		{
 			if (go.m_Destroyed || !go.activeInHierarchy)
 				return;
+			bool received = false;
 			foreach (Component c in go.m_Components.ToArray())
 			{
 				MonoBehaviour mb = c as MonoBehaviour;
-				if ((object)mb != null && !mb.m_Destroyed)
+				if ((object)mb != null && !mb.m_Destroyed && (object)FindMethod(mb.GetType(), name, hasArg) != null)
+				{
+					received = true;
 					CallNamed(mb, name, arg, hasArg);
+				}
 			}
+			if (!received && requireReceiver)
+				Debug.LogError("SendMessage " + name + " has no receiver!");
 		}
 
 		static void Pass(string name)

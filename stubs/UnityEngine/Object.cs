@@ -191,22 +191,22 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName)
 		{
-			Host.Send(this, methodName, null, false);
+			Host.Send(this, methodName, null, false, true);
 		}
 
 		public void SendMessage(string methodName, object value)
 		{
-			Host.Send(this, methodName, value, true);
+			Host.Send(this, methodName, value, true, true);
 		}
 
 		public void SendMessage(string methodName, SendMessageOptions options)
 		{
-			Host.Send(this, methodName, null, false);
+			Host.Send(this, methodName, null, false, false);
 		}
 
 		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
-			Host.Send(this, methodName, value, true);
+			Host.Send(this, methodName, value, true, false);
 		}
 
 		public static GameObject Find(string name)

@@ -39,5 +39,6 @@ public static class cAppManager
 	static void SaveProgress()
 	{
 		cMasterPrefs.Instance.LastSeen = cData.GetTimeStamp();
+		cSpawner.SaveSpawns();
 	}
 }

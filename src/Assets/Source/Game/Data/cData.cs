@@ -178,6 +178,7 @@ public static class cData
 		if(coins < regenMax)
 		{
 			cMasterPrefs.Instance.Coins = Mathf.Min(regenMax, coins + (now - lastSeen) / GetOfflineRegenRate());
+			cHud.SetCoinText(cMasterPrefs.Instance.Coins.ToString());
 		}
 
 		// spin tokens once a day

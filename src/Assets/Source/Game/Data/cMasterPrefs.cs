@@ -73,7 +73,7 @@ public class cMasterPrefs
 	public int XP
 	{
 		get { return PlayerPrefs.GetInt("XP", 0); }
-		set { PlayerPrefs.SetInt("XP", value); }
+		set { PlayerPrefs.SetInt("XP", value); cHud.UpdateLevel(); }
 	}
 
 	// the highest level whose experience is reached

@@ -23,6 +23,18 @@ public static class cSettingsLoader
 			return;
 		}
 		
+		// each load replaces the economy
+		gEconomy.upgradesChip.Clear();
+		gEconomy.upgradesKarma.Clear();
+		gEconomy.upgradesSpecial.Clear();
+		gEconomy.researchSpeedups.Clear();
+		gEconomy.prizeValuesOcean.Clear();
+		gEconomy.prizeValuesJungle.Clear();
+		gEconomy.standardWheelSlots.Clear();
+		gEconomy.megaWheelSlots.Clear();
+		gEconomy.levels.Clear();
+		gEconomy.questCardsList.Clear();
+
 		string line;
 		while((line = text.ReadLine()) != null)
 		{

@@ -148,6 +148,7 @@ public static class cBanker {
 		if ((Time.time - regenStamp) >= rate) {
 			regenStamp = Time.time;
 			cHud.SetCoinText(cData.AddCoins(1).ToString());
+			cHud.FloatPlusOne();
 		}
 	}
 

@@ -76,6 +76,15 @@ public static class cSpawner {
 		gSimulation.spinTokenCount = tokens;
 	}
 
+	// the app pauses or quits: the table is saved as it stands
+	public static void SaveSpawns () {
+		if (!spawnsLoaded) return;
+		if (IsTableLoaded()) {
+			spawns.RemoveAll(delegate(mSpawn s) { return s.spawned == null; });
+		}
+		SaveToPrefs();
+	}
+
 	public static void TickSpawns () {
 		if (IsTableLoaded()) {
 			for (int i = spawns.Count - 1; i >= 0; i--) {

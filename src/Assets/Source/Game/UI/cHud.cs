@@ -79,8 +79,11 @@ public static class cHud
 		refs.coinText.text = text;
 	}
 
-	static void UpdateLevel()
+	public static void UpdateLevel()
 	{
+		if (refs == null)
+			return;
+
 		int level = cMasterPrefs.Instance.Level;
 		refs.levelText.text = level.ToString();
 
@@ -92,6 +95,16 @@ public static class cHud
 			fill = Mathf.Clamp01((float)(cMasterPrefs.Instance.XP - current.exp) / (next.exp - current.exp));
 		}
 		refs.xpFill.fillAmount = fill;
+	}
+
+	// a regenerated coin floats up as "+1", or as the max sign when it reaches the cap
+	public static void FloatPlusOne()
+	{
+		if (refs == null)
+			return;
+
+		GameObject floater = cMasterPrefs.Instance.Coins >= cData.GetRegenMax() ? refs.plusOneMax : refs.plusOne;
+		floater.GetComponent<ePlusOneUpdate>().FloatUp();
 	}
 
 	public static void UpdatePotionCount()

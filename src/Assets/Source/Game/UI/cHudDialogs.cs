@@ -187,7 +187,8 @@ public static class cHudDialogs
 		HideDialogs();
 
 		currentDialogId = mHudDialogs.DialogId.none;
-		dialogBusy = false;
+		// the instant-karma dialog may still be open behind
+		dialogBusy = refs != null && refs.instantKarmaDialogGroup.activeSelf;
 
 		cTable.OpenQuedDlgs();
 	}

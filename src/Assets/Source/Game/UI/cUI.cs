@@ -69,6 +69,8 @@ public static class cUI
 		}
 
 		activeId = id;
+		// the menu that led here is left with the table
+		gSimulation.isMenuOpened = false;
 
 		cAudio.UpdateMusic();
 
