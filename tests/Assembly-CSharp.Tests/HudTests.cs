@@ -157,8 +157,11 @@ public class HudTests
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1");
 		Game.Log();
-		Game.Run("click eLabBackClick");
-		Assert.DoesNotContain("Exception", Game.Log());
+		Game.Run("click eLabBackClick", "click eRewardsBackClick");
+		Assert.DoesNotContain("has no receiver", Game.Log());
+		eHudPanels hud = Game.Find<eHudPanels>();
+		Assert.True(cHud.refs.hudLeftPanel.gameObject.activeSelf && cHud.refs.hudRightPanel.gameObject.activeSelf);
+		Assert.False(hud.lab.activeSelf || hud.rewards.activeSelf);
 	}
 
 	[Fact]
@@ -191,7 +194,7 @@ public class HudTests
 	}
 
 	[Fact]
-	public void D4_WelcomeBackOkDropsSpinTokens()
+	public void D4_S4_WelcomeBackOkDropsSpinTokensSavedAtQuit()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
@@ -199,9 +202,14 @@ public class HudTests
 		Game.Run("wait 1");
 		Assert.True(Game.Find<pUIHudDialogReferences>().welcomeDialogGroup.activeSelf);
 		Assert.Contains("label spinCountLbl: 1", Game.Show());
-		Game.Run("click eHudDialogOk");
+		Game.Run("click eHudDialogOk", "wait 1");
 		Assert.False(Game.Find<pUIHudDialogReferences>().welcomeDialogGroup.activeSelf);
-		Assert.Contains(Host.Objects(), o => o.name.StartsWith("spinToken"));
+		Assert.Contains(Host.Objects(), o => o.name == "spinToken(Clone)");
+		// collected just before quitting: not on the table at the next start
+		Game.Run("trigger eObjectCollected spinToken");
+		Game.Restart("wait 2");
+		Assert.DoesNotContain(Host.Objects(), o => o.name == "spinToken(Clone)");
+		Assert.Equal(1, cMasterPrefs.Instance.SpinTokens);
 	}
 
 	[Fact]
@@ -295,8 +303,12 @@ public class HudTests
 		}
 		Assert.True(cHud.refs.karmaFill3Obj.activeSelf);
 		Assert.Equal(1f, Game.Find<eKarmaBlink>().GetComponent<TweenAlpha>().to);
-		Game.Run("click ePlusOneUpdate FloatUp", "click LoadingAnimator", "wait 5");
-		Assert.True(Game.Find<ePlusOneUpdate>().transform.localPosition.y > 100);
+		PlayerPrefs.SetInt("Coins", 48);
+		Game.Run("click LoadingAnimator", "wait 12");
+		Assert.True(cHud.refs.plusOne.transform.localPosition.y > 0);
+		Assert.Equal(0f, cHud.refs.plusOneMax.transform.localPosition.y);
+		Game.Run("wait 10");
+		Assert.True(cHud.refs.plusOneMax.transform.localPosition.y > 0);
 		Assert.NotEqual(0f, Game.Find<LoadingAnimator>().transform.localRotation.z);
 		PlayerPrefs.SetInt("PrizeDropperCoins", 49);
 		Game.Run("trigger eObjectCollected coinSmall", "wait 0.3");

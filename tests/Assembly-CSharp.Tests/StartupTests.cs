@@ -19,10 +19,12 @@ public class StartupTests
 	public void S2_OfflineUpdateKeepsTheBuiltInEconomy()
 	{
 		Game.Start("wait 2");
-		Game.Run("click eEconomyUpdate", "wait 1");
 		string log = Game.Log();
 		Assert.Contains("version not found in prefs", log);
 		Assert.Contains("Loading Economy from resources", log);
+		Game.Run("click eEconomyUpdate", "wait 1");
+		Assert.DoesNotContain("Exception", Game.Log());
+		Assert.Equal(10, gEconomy.levels.Count);
 		Assert.Equal(50, gEconomy.levels[1].coinRegenLimit);
 		Assert.Equal(-1, PlayerPrefs.GetInt("kEconomyVersion", -1));
 	}
@@ -67,9 +69,11 @@ public class StartupTests
 		Assert.Contains("PlayAreaEnd", log);
 		Assert.Contains("Android LocalPushShowCoinsRegen 2400", log);
 		Assert.True(cMasterPrefs.Instance.LastSeen > 0);
+		PlayerPrefs.SetInt("LastSeen", cMasterPrefs.Instance.LastSeen - 600);
 		Game.Run("resume", "wait 1");
 		Assert.Contains("PlayAreaStart", Game.Log());
 		Assert.Equal(mHudDialogs.DialogId.welcomeBack, cHudDialogs.currentDialogId);
+		Assert.Contains("label coinText: 20", Game.Show());
 	}
 
 	[Fact]
@@ -82,9 +86,9 @@ public class StartupTests
 		Assert.Equal(mHudDialogs.DialogId.exitGame, cHudDialogs.currentDialogId);
 		Game.Run("back", "wait 0.5");
 		Assert.Equal(mHudDialogs.DialogId.none, cHudDialogs.currentDialogId);
-		Game.Run("click eOptionsClick", "wait 1", "back", "wait 1");
-		Assert.Contains("screen: mainMenu", Game.Show());
-		Game.Run("click eSlotMachineClick", "wait 1", "back", "wait 1");
+		Game.Run("click eMenuClick", "click eMainMenu SettingsBtnClicked", "wait 1", "back", "wait 1");
+		Assert.Contains("scene: Main\nscreen: mainMenu", Game.Show());
+		Game.Run("click eMenuClick", "click eMainMenu SlotBtnClicked", "wait 1", "back", "wait 1");
 		Assert.Contains("scene: Main", Game.Show());
 	}
 
@@ -97,7 +101,7 @@ public class StartupTests
 		Assert.Contains("pref version is .......7", Game.Log());
 		AppstateHelper app = Game.Find<AppstateHelper>();
 		Assert.True(app.crashDialogue.activeSelf);
-		Assert.Contains("label crashLabel: ArgumentException: An item with the same key", Game.Show());
+		Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
 		Game.Run("click eSubmitCrash");
 		Assert.Contains("Crash report: ", Game.Log());
 		Assert.False(app.crashDialogue.activeSelf);

@@ -27,6 +27,8 @@ public class TableTests
 		Assert.Contains("label boCoins25: +25", shown);
 		Assert.Contains("label boBonusCoinCounter: +10", shown);
 		Assert.True(dropped == null);
+		Game.Run("trigger eObjectCollected coin25", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25");
+		Assert.Contains("label levelText: 2", Game.Show());
 	}
 
 	[Fact]
@@ -208,13 +210,17 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T12_ZeroPotionsAsksForPotions()
+	public void T12_D6_ZeroPotionsAsksForPotionsOverTheKarmaDialog()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2");
-		Game.Run("click eZeroPotionClick");
-		Assert.True(Game.Find<pUIHudDialogReferences>().needPotionDlgGroup.activeSelf);
+		Game.Run("click eHudInstantKarmaClick", "click eZeroPotionClick");
+		pUIHudDialogReferences dialogs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(dialogs.needPotionDlgGroup.activeSelf);
+		Game.Run("click eHudDialogOk", "back", "wait 0.5");
+		Assert.True(dialogs.instantKarmaDialogGroup.activeSelf);
+		Assert.False(dialogs.exitGameDlgGroup.activeSelf);
 	}
 
 	[Fact]
