@@ -77,7 +77,7 @@ public abstract class UITweener : MonoBehaviour
 				mTemp = null;
 
 				if (eventReceiver != null && !string.IsNullOrEmpty(callWhenFinished))
-					eventReceiver.SendMessage(callWhenFinished, this);
+					eventReceiver.SendMessage(callWhenFinished, this, SendMessageOptions.DontRequireReceiver);
 
 				current = null;
 			}

@@ -124,7 +124,7 @@ public class iTween : MonoBehaviour
 		if (loopType == LoopType.none)
 		{
 			Stop();
-			if (!string.IsNullOrEmpty(onComplete)) gameObject.SendMessage(onComplete);
+			if (!string.IsNullOrEmpty(onComplete)) gameObject.SendMessage(onComplete, SendMessageOptions.DontRequireReceiver);
 			return;
 		}
 		elapsed = 0f;
