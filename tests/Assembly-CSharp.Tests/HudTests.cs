@@ -60,17 +60,35 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eMenuMoreBtnClick", "wait 0.5");
-		Assert.Equal(-600f, Game.Find<eMenuMoreBtnClick>().tween.transform.localPosition.x, 1);
+		Game.Run("wait 1", "click eMenuMoreBtnClick@More", "click eMenuClick", "click eMenuMoreBtnClick@More", "wait 0.5");
+		Assert.Contains("More is hidden: no tap", Game.Log());
+		Transform page = Game.Find<eMenuMoreBtnClick>().tween.transform;
+		Assert.Equal(-600f, page.localPosition.x, 1);
+		Game.Run("click eMenuMoreBtnClick@Back", "wait 0.5");
+		Assert.Equal(0f, page.localPosition.x, 1);
 	}
 
 	[Fact]
-	public void M4_ShopButtonOpensTheShop()
+	public void M4_M5_M6_M7_M9_ButtonsOpenTheirScreens()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eShopClick", "wait 0.5");
-		Assert.Contains("scene: Shop\nscreen: shop", Game.Show());
+		string[][] paths = {
+			new string[] { "click eShopClick", "scene: Shop\nscreen: shop" },
+			new string[] { "click eSpinClick", "scene: GrandWheel\nscreen: grandWheel" },
+			new string[] { "click eSlotMachineClick", "scene: SlotMachine\nscreen: slotMachine" },
+			new string[] { "click eLabClick@LabBtn", "scene: CoinLab\nscreen: coinLab" },
+			new string[] { "click eMenuClick", "click eLabClick@upgradesReadyBanner", "scene: CoinLab\nscreen: coinLab" },
+			new string[] { "click eMenuClick", "click Menu_btns_event@Upgrades", "scene: CoinLab\nscreen: coinLab" },
+			new string[] { "click eOptionsClick", "scene: Options\nscreen: options" } };
+		foreach (string[] path in paths)
+		{
+			Game.Start();
+			PlayerPrefs.SetInt("TutorialStarted", 1);
+			Game.Run("wait 1");
+			for (int i = 0; i < path.Length - 1; i++)
+				Game.Run(path[i]);
+			Game.Run("wait 0.5");
+			Assert.Contains(path[path.Length - 1], Game.Show());
+		}
 	}
 
 	[Fact]
@@ -78,45 +96,9 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "click Menu_btns_event", "wait 0.5");
+		Game.Run("wait 1", "click eMenuClick", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "click eShopClick", "click eMainMenu SlotBtnClicked", "click Menu_btns_event@Leaderboard", "wait 0.5");
 		Assert.Contains("scene: Main\nscreen: mainMenu", Game.Show());
 		Assert.False(Game.Find<pUIHudDialogReferences>().LeaderBoardDlgGroup.activeSelf);
-	}
-
-	[Fact]
-	public void M5_SpinButtonOpensTheWheel()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eSpinClick", "wait 0.5");
-		Assert.Contains("scene: GrandWheel\nscreen: grandWheel", Game.Show());
-	}
-
-	[Fact]
-	public void M6_SlotButtonOpensTheSlotMachine()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eSlotMachineClick", "wait 0.5");
-		Assert.Contains("scene: SlotMachine\nscreen: slotMachine", Game.Show());
-	}
-
-	[Fact]
-	public void M7_LabButtonOpensTheCoinLab()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eLabClick", "wait 0.5");
-		Assert.Contains("scene: CoinLab\nscreen: coinLab", Game.Show());
-	}
-
-	[Fact]
-	public void M9_OptionsButtonOpensTheOptions()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eOptionsClick", "wait 0.5");
-		Assert.Contains("scene: Options\nscreen: options", Game.Show());
 	}
 
 	[Fact]
@@ -131,14 +113,17 @@ public class HudTests
 	}
 
 	[Fact]
-	public void M12_MoreGamesOpensTheSdkView()
+	public void M12_MenuOpensTheSdkViews()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1");
-		Game.Log();
-		Game.Run("click eMainMenu viewMoreGamesBtnClicked");
-		Assert.Contains("mmSDK more games", Game.Log());
+		Game.Run("wait 1", "click Menu_btns_event@MoreGames", "click eMenuClick");
+		Assert.Contains("MoreGames is hidden: no tap", Game.Log());
+		Game.Run("click Menu_btns_event@MoreGames", "click Menu_btns_event@KTPlayCommunity", "click Menu_btns_event@Exchange", "click Menu_btns_event@MailBox");
+		string log = Game.Log();
+		Assert.Contains("mmSDK more games", log);
+		Assert.Contains("mmSDK: ktplay is disabled", log);
+		Assert.Contains("KTPlay view shown", log);
 	}
 
 	[Fact]
@@ -146,8 +131,9 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eDisableSlotMachine");
+		Game.Run("wait 1");
 		Assert.True(Game.Find<eDisableSlotMachine>().SlotMachine.activeSelf);
+		Assert.NotNull(Game.Find<eDisableSlotMachine>().SlotMachine.GetComponent<eSlotMachineClick>());
 	}
 
 	[Fact]
@@ -166,7 +152,8 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eGetMoreCoins");
+		Game.Run("wait 1", "click eNeedCoinDialog VisitSlot", "click eGetMoreCoins");
+		Assert.Contains("eNeedCoinDialog is hidden: no tap", Game.Log());
 		Assert.True(Game.Find<pUIHudDialogReferences>().dlgNeedCoinsGroup.activeSelf);
 	}
 
@@ -205,16 +192,20 @@ public class HudTests
 	}
 
 	[Fact]
-	public void D5_UpdateOkOpensTheStore()
+	public void D5_D10_UpdateAndFbRetrieveOkHandlers_NothingOpensThem()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1");
-		cHudDialogs.currentDialogId = mHudDialogs.DialogId.updateAvailable;
+		cHudDialogs.ShowDialog(mHudDialogs.DialogId.updateAvailable);
 		Game.Log();
 		Game.Run("click eHudDialogOk");
 		Assert.Contains("OpenURL: market://details?id=", Game.Log());
-		Assert.Equal(mHudDialogs.DialogId.none, cHudDialogs.currentDialogId);
+		Assert.False(Game.Find<pUIHudDialogReferences>().updateDialogGroup.activeSelf);
+		cHudDialogs.ShowDialog(mHudDialogs.DialogId.fbRetrieve);
+		Game.Run("click eHudDialogOk");
+		Assert.Contains("retrieving state...", Game.Log());
+		Assert.False(Game.Find<pUIHudDialogReferences>().fbRetriveDlgGroup.activeSelf);
 	}
 
 	[Fact]
@@ -262,12 +253,19 @@ public class HudTests
 	}
 
 	[Fact]
-	public void D9_PowerLockedClosesOnlyItsDialog()
+	public void D9_PowerLockedHandlers_NothingOpensIt()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eClosepowerUplockDialoge");
-		Assert.False(Game.Find<eClosepowerUplockDialoge>().obj.activeSelf);
+		Game.Run("wait 1", "trigger eObjectCollected potion", "click eHudInstantKarmaClick");
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		cHudDialogs.ShowDialog(mHudDialogs.DialogId.karmaPowerLocked);
+		Game.Run("click eHudDialogOk");
+		Assert.False(refs.instantKarmaPowerLockedDialogGroup.activeSelf);
+		cHudDialogs.ShowDialog(mHudDialogs.DialogId.karmaPowerLocked);
+		Game.Run("click eClosepowerUplockDialoge");
+		Assert.False(refs.instantKarmaPowerLockedDialogGroup.activeSelf);
+		Assert.True(refs.instantKarmaDialogGroup.activeSelf);
 	}
 
 	[Fact]
@@ -280,6 +278,9 @@ public class HudTests
 		Game.Run("click eHudDialogCancel");
 		Assert.False(Game.Find<pUIHudDialogReferences>().dlgZombieGroup.activeSelf);
 		Assert.False(cHudDialogs.dialogBusy);
+		Game.Log();
+		Game.Run("click eHudDialogCancel");
+		Assert.Contains("eHudDialogCancel is hidden: no tap", Game.Log());
 	}
 
 	[Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -174,14 +176,31 @@ public class ShopTests
 		Assert.True(Game.Find<pUIHudDialogReferences>().EventSaleOffer.activeSelf);
 	}
 
-	[Fact]
-	public void E1_TwoEggsCrackForRewards()
+	// the device's date: the science event runs in the week of 7 December 2026, the concert event in the next
+	static void EventWeek(int day)
 	{
-		Game.Start("wait 2");
+		typeof(cEventsManager).GetField("clockStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DateTime(2026, 12, day));
+	}
+
+	static int Wealth()
+	{
 		cMasterPrefs p = cMasterPrefs.Instance;
-		int before = p.Coins + p.Dollars + p.GoldBars + p.SpinTokens + p.InstantKarmaCount;
-		Game.Run("click eEggClicked@Egg0", "click eEggClicked@Egg1", "click eEggClicked@Egg2", "wait 1");
-		Assert.True(p.Coins + p.Dollars + p.GoldBars + p.SpinTokens + p.InstantKarmaCount > before);
+		return p.Coins + p.Dollars + p.GoldBars + p.SpinTokens + p.InstantKarmaCount;
+	}
+
+	[Fact]
+	public void E1_TwoEggsCrackForRewardsEachOnce()
+	{
+		Game.Start();
+		EventWeek(7);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name, "click eEggClicked@eggs0");
+		int once = Wealth();
+		Game.Log();
+		Game.Run("click eEggClicked@eggs0");
+		Assert.Contains("eggs0 is hidden: no tap", Game.Log());
+		Assert.Equal(once, Wealth());
+		Game.Run("click eEggClicked@eggs1", "click eEggClicked@eggs2", "wait 1");
 		pEasterRefs refs = Game.Find<pEasterRefs>();
 		Assert.True(refs.brokenEggs[0].activeSelf && refs.brokenEggs[1].activeSelf && refs.OkBtn.activeSelf);
 		Assert.Contains(refs.prizeSprites[0].spriteName, CEventDialogs.prizesSprites);
@@ -190,37 +209,47 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void E2_MultiPowerBoxPicksPowersThatFire()
+	public void E2_MultiPowerBoxPicksPowersThatFireOnce()
 	{
-		Game.Start("wait 2", "click eMultiPowerBoxClick@Box(Clone)");
+		Game.Start();
+		EventWeek(7);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name, "click eMultiPowerBoxClick@Box(Clone)");
 		int powers = CEventDialogs.numberOfPower;
 		Assert.Contains(new string[] { "Two Powers", "Three Powers", "Four Powers" }[powers - 2], Game.Show());
 		Game.Run("wait 2");
 		Assert.Null(GameObject.Find("Box(Clone)"));
-		Game.Run("click ePowerUpBtnClick@Power9");
+		Game.Run("click ePowerUpBtnClick@multiPowerBtns3", "click ePowerUpBtnClick@multiPowerBtns3");
+		Assert.Equal(1, CEventDialogs.multiPowersIds.Count);
 		Assert.False(cTable.jungleFence);
-		Assert.True(GameObject.Find("Power9").transform.GetChild(2).gameObject.activeSelf);
+		Assert.True(GameObject.Find("multiPowerBtns3").transform.GetChild(2).gameObject.activeSelf);
 		for (int i = 1; i < powers; i++)
-			Game.Run("click ePowerUpBtnClick@Power" + (5 + i));
+			Game.Run("click ePowerUpBtnClick@multiPowerBtns" + (i - 1));
 		Assert.True(cTable.jungleFence);
+		Assert.False(Game.Find<pUIHudDialogReferences>().scienceEventRewardDialog.activeSelf);
 	}
 
 	[Fact]
 	public void E3_WishRestoresKarma()
 	{
-		Game.Start("wait 2", "click eGrantAWishBtnClicks@WishKarma");
+		Game.Start();
+		EventWeek(14);
+		Game.Run("wait 2");
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name, "click eGrantAWishBtnClicks@WishKarma");
 		Assert.Equal(gEconomy.generalSettings.maxKarma, (int)cTableCurrentKarmas.GetKarmaFillForTable(0));
 	}
 
 	[Fact]
 	public void E4_CloseHidesEventDialog()
 	{
-		Game.Start("wait 2");
+		Game.Start();
+		EventWeek(14);
+		Game.Run("wait 2");
 		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name);
 		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
-		Assert.True(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
+		Assert.True(refs.concertEventRewardDialog.activeSelf);
 		Game.Run("click eCloseEventDialogues");
-		Assert.False(refs.concertEventRewardDialog.activeSelf || refs.scienceEventRewardDialog.activeSelf);
+		Assert.False(refs.concertEventRewardDialog.activeSelf);
 	}
 
 	[Fact]

@@ -6,10 +6,11 @@ public class SocialTests
 	[Fact]
 	public void L1_LeaderboardListsReportedPlayers()
 	{
-		Game.Start("wait 2");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
 		KTAccountManager.TestLoginAllowed = true;
 		cMasterPrefs.Instance.CoinScore = 420;
-		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event");
+		Game.Run("wait 2", "click eMenuClick", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose", "click Menu_btns_event");
 		string shown = Game.Show();
 		Assert.Contains("label LeaderBoardTitle: 世界排行榜", shown);
 		Assert.Contains("label RankCount: 1", shown);
@@ -22,7 +23,10 @@ public class SocialTests
 	[Fact]
 	public void L2_TabsSwitchListsAndAskForLogin()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eHudDlgLeaderBoard@FriendTab", "click eMenuClick", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("FriendTab is hidden: no tap", Game.Log());
 		Assert.Contains("label LeaderBoardTitle: 好友排行榜", Game.Show());
 		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
 		Assert.True(eHudDlgLeaderBoard.refs.LeaderBoardFriendRankList.activeSelf);
@@ -35,7 +39,9 @@ public class SocialTests
 	[Fact]
 	public void L3_LoginHidesTheLoginButtonAndListsFriends()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eMenuClick", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab");
 		Assert.Contains("code:101", Game.Log());
 		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
 		KTAccountManager.TestLoginAllowed = true;
@@ -49,9 +55,12 @@ public class SocialTests
 	[Fact]
 	public void L4_CloseDestroysTheRows()
 	{
-		Game.Start("wait 2");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
 		KTAccountManager.TestLoginAllowed = true;
-		Game.Run("click Menu_btns_event", "click eHudDlgLeaderBoard@LoginTab", "click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose");
+		Game.Run("wait 2", "click eMenuClick", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab", "click eHudDlgLeaderBoard@LoginTab",
+			"click eLeaderBoardClose", "click Menu_btns_event", "click eLeaderBoardClose", "click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("FriendTab is hidden: no tap", Game.Log());
 		Assert.Null(Game.Find<eLeaderBoardSetRank>());
 		Assert.False(cHudDialogs.dialogBusy);
 		Assert.False(eLeaderBoardClose.refs.LeaderBoardDlgGroup.activeSelf);
@@ -61,13 +70,15 @@ public class SocialTests
 	[Fact]
 	public void L5_HallOfFameLogsInReportsAndShowsTheBoard()
 	{
-		Game.Start("wait 2");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
 		KTAccountManager.TestLoginAllowed = true;
 		cMasterPrefs.Instance.CoinScore = 77;
-		cHudDialogs.currentDialogId = mHudDialogs.DialogId.hallofFameLogin;
+		Game.Run("wait 2");
+		cHudDialogs.ShowDialog(mHudDialogs.DialogId.hallofFameLogin);
 		Game.Run("click eHudDialogOk", "click eHallOfFamePick");
 		Assert.Contains("ktplay is disabled", Game.Log());
-		Game.Run("click Menu_btns_event");
+		Game.Run("click eMenuClick", "click Menu_btns_event");
 		Assert.Contains("label CoinCount: 77", Game.Show());
 		Game.Run("click eLeaderBoardClose", "click eMainMenu LeaderBoardBtnClicked");
 		Assert.Contains("ktplay is disabled", Game.Log());
@@ -80,18 +91,21 @@ public class SocialTests
 	public void D14_PostcardShareGivesSpinTokens()
 	{
 		AndroidJavaObject.TestWeChatShare = false;
-		Game.Start("wait 2");
-		eHudWXShare.wxSharePrizeInit();
-		Assert.Equal(1, PlayerPrefs.GetInt("MeshPostCardCount"));
-		Game.Run("wait 0.1", "trigger eObjectCollected wxSharePrize", "click eHudWXShare");
-		Assert.True(eObjectCollected.HudDialogRefs.dlgWXShareGroup.activeSelf);
-		Game.Find<eHudWXShare>().Type = eHudWXShare.Mode.WXShare;
+		Game.Start("wait 2", "click eHudWXShare@WXShareBtn", "trigger eObjectCollected wxSharePrize");
+		Assert.Contains("WXShareBtn is hidden: no tap", Game.Log());
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.Equal("postCard_1", refs.dlgWxSharePostCardTexture.mainTexture.name);
+		Assert.Contains("label WXShareLabel: 分享+3", Game.Show());
+		Game.Run("click eHudWXShare@WXShareClose");
+		Assert.False(refs.dlgWXShareGroup.activeSelf);
+		Assert.False(cHudDialogs.dialogBusy);
 		AndroidJavaObject.TestWeChatShare = true;
-		Game.Run("click eHudWXShare");
+		Game.Restart("wait 2", "trigger eObjectCollected wxSharePrize", "click eHudWXShare@WXShareBtn");
+		refs = Game.Find<pUIHudDialogReferences>();
+		Assert.Equal("postCard_2", refs.dlgWxSharePostCardTexture.mainTexture.name);
 		Assert.Contains("SpinTokens: 3", Game.Show());
+		Assert.False(refs.dlgWXShareGroup.activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("WxShareFirst"));
-		Game.Run("click eHudWXShare");
-		Assert.Contains("SpinTokens: 4", Game.Show());
 		AndroidJavaObject.TestWeChatShare = false;
 	}
 
@@ -99,7 +113,10 @@ public class SocialTests
 	public void D15_SharedPictureGives25Coins()
 	{
 		AndroidJavaObject.TestWeChatShare = true;
-		Game.Start("wait 2", "click eLikeFb");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eLikeFb", "click eMenuClick", "click eLikeFb", "click eLikeFb");
+		Assert.Contains("eLikeFb is hidden: no tap", Game.Log());
 		Assert.Contains("Coins: 125", Game.Show());
 		Assert.Equal(1, PlayerPrefs.GetInt("WX_SHARE_AT_LEVEL"));
 		Assert.False(UmengDelegate.getInstnace().IsShareEnable());
@@ -139,8 +156,12 @@ public class SocialTests
 	[Fact]
 	public void SDK2_FailedShareDropsTheRewardAndCountsNothing()
 	{
+		AndroidJavaObject.TestWeChatShare = true;
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eMenuClick");
 		AndroidJavaObject.TestWeChatShare = false;
-		Game.Start("wait 2", "click eLikeFb", "click UmengDelegate shareSuccess x");
+		Game.Run("click eLikeFb", "click UmengDelegate shareSuccess x");
 		Assert.Contains("wx share failed", Game.Log());
 		Assert.Contains("Coins: 100", Game.Show());
 		AndroidJavaObject.TestWeChatShare = true;

@@ -144,23 +144,6 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T8_EachTablePowerRunsAndEnds()
-	{
-		foreach (int type in new int[] { 1, 2, 4, 5, 6, 7, 8, 9, 10 })
-		{
-			Game.Start();
-			PlayerPrefs.SetInt("TutorialStarted", 1);
-			PlayerPrefs.SetInt("KarmaType0", type);
-			Game.Run("wait 2", "click eKarmaClicked", "wait 0.5");
-			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "empty bar " + type);
-			Game.Run("trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 0.5");
-			Assert.True(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
-			Game.Run("wait 60");
-			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, "type " + type);
-		}
-	}
-
-	[Fact]
 	public void T8_RevealedCard51OpensThePortalWithTheMegaDozer()
 	{
 		Game.Start();
@@ -190,20 +173,27 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T10_FreeTryThenPotionFirePowers()
+	public void T8_T10_InstantKarmaDialogFiresEveryPower()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("trigger eObjectCollected potion", "click eInstantKarmaClick@FreeGumBall");
-		Assert.True(cMasterPrefs.Instance.InstantKarmaFreeTryGumBall);
-		Assert.True(PigmeUmbrella.islaunched);
-		Assert.Equal(1, cMasterPrefs.Instance.InstantKarmaCount);
-		Game.Run("click eDlgInstantKarmaClick@InstantMegaDozer");
-		Assert.True(cTable.megaDozerOn);
+		Game.Run("wait 2", "click eInstantKarmaClick@FreeGumBall");
+		Assert.False(PigmeUmbrella.islaunched);
+		string[] buttons = { "eInstantKarmaClick@FreeGumBall", "eInstantKarmaClick@FreeMegaDozer", "eInstantKarmaClick@FreeCandyWalls",
+			"eInstantKarmaClick@FreeCocaWind", "eDlgInstantKarmaClick@instantKarmaShieldBtn", "eDlgInstantKarmaClick@instantCoinQuakeBtn",
+			"eDlgInstantKarmaClick@instantKarmaDozerBtn", "eDlgInstantKarmaClick@instantKarmaCannonBtn", "eDlgInstantKarmaClick@instantTornadoBtn" };
+		foreach (string button in buttons)
+		{
+			if (button.StartsWith("eDlg"))
+				Game.Run("trigger eObjectCollected potion");
+			Game.Run("click eHudInstantKarmaClick", "click " + button, "wait 0.5");
+			Assert.True(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, button);
+			Game.Run("wait 60");
+			Assert.False(cHud.isPowerUpActive() || PigmeUmbrella.umbrellaRemaining > 0, button);
+		}
+		Assert.True(cMasterPrefs.Instance.InstantKarmaFreeTryCocaWind);
 		Assert.Equal(0, cMasterPrefs.Instance.InstantKarmaCount);
-		Game.Run("wait 20", "click eDlgInstantKarmaClick@InstantMegaDozer");
-		Assert.False(cTable.megaDozerOn);
+		Game.Run("click eHudInstantKarmaClick", "click eInstantKarmaClick@FreeGumBall");
 		Assert.True(Game.Find<pUIHudDialogReferences>().needPotionDlgGroup.activeSelf);
 	}
 
@@ -218,7 +208,7 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T13_ZombiesEatCoinsThenWarn()
+	public void T13_ZombifyHandler_NothingCallsIt_AndTheWarningOpensTheDialog()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
@@ -257,8 +247,9 @@ public class TableTests
 		Game.Run("click SpawnEventAward");
 		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
 		Assert.True(hud.freeCupidBtn.activeSelf);
-		Game.Run("click eSpawnEventReward");
+		Game.Run("click eSpawnEventReward", "click eSpawnEventReward");
 		Assert.False(hud.freeCupidBtn.activeSelf);
+		Assert.Contains("eSpawnEventReward is hidden: no tap", Game.Log());
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == cEventsManager.eventPrefabTag).Count);
 		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name);
 		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
@@ -364,16 +355,14 @@ public class TableTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		PlayerPrefs.SetInt("KarmaType0", 9);
-		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 2");
+		Game.Run("wait 2", "click eHudInstantKarmaClick", "click eInstantKarmaClick@FreeCandyWalls", "wait 2");
 		Assert.True(Game.Find<FenceMoveUpDown>().transform.position.y >= 1);
 		Assert.True(Game.Find<FenceMoveUpDown>().transform.localScale.x < 1);
 		Game.Run("wait 60");
 		Assert.True(Game.Find<FenceMoveUpDown>().transform.position.y < 0.1f);
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		PlayerPrefs.SetInt("KarmaType0", 1);
-		Game.Run("wait 2", "trigger eObjectCollected coinTypeKarma", "trigger eObjectCollected coinTypeKarma", "click eKarmaClicked", "wait 3");
+		Game.Run("wait 2", "trigger eObjectCollected potion", "click eHudInstantKarmaClick", "click eDlgInstantKarmaClick@instantKarmaShieldBtn", "wait 3");
 		pInactiveReferences refs = Game.Find<pInactiveReferences>();
 		Assert.True(refs.shieldLeftWall.transform.position.x >= 1);
 		Assert.True(refs.shieldLeft1.transform.eulerAngles.y > 45);
