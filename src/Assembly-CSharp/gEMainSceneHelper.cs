@@ -45,6 +45,7 @@ public class eMainSceneHelper : MonoBehaviour
 			//NOTIFICATIONS
 			cNotifications.ProcessNotifications();
 			cData.SetWelcomeBackDialogInfo();
+			eHudWXShare.wxSharePrizeInit();
 		}
 
 		gSimulation.initComplete = true;

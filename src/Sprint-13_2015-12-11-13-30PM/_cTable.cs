@@ -101,7 +101,6 @@ public static class cTable {
         camOriginalPos = refs.cam.transform.position;
         dozerMidPointZ = (gSimulation.dozerMinPos + (
                 gSimulation.dozerMaxPos - gSimulation.dozerMinPos) / 2);
-        eHudWXShare.wxSharePrizeInit();
     }
 
     public static void Tick() {

@@ -50,6 +50,7 @@ public class HudTests
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1", "click eMenuClick", "click eMenuCloseClick");
 		Assert.False(Game.Find<pUIHudDialogReferences>().menuDlgGroup.activeSelf);
+		Assert.DoesNotContain("label bucks", Game.Show());
 		Assert.False(cHudDialogs.dialogBusy);
 		Game.Run("click eMenuClick", "click eMainMenu BackBtnClicked");
 		Assert.False(Game.Find<pUIHudDialogReferences>().menuDlgGroup.activeSelf);
@@ -188,6 +189,7 @@ public class HudTests
 		Assert.Contains("label spinCountLbl: 1", Game.Show());
 		Game.Run("click eHudDialogOk");
 		Assert.False(Game.Find<pUIHudDialogReferences>().welcomeDialogGroup.activeSelf);
+		Assert.DoesNotContain("label spinCountLbl", Game.Show());
 		Assert.Contains(Host.Objects(), o => o.name.StartsWith("spinToken"));
 	}
 
