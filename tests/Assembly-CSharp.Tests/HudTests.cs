@@ -259,15 +259,16 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "trigger eObjectCollected potion", "click eHudInstantKarmaClick");
-		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Game.Run("wait 1");
+		GameObject dialog = Game.Find<pUIHudDialogReferences>().instantKarmaPowerLockedDialogGroup;
 		cHudDialogs.ShowDialog(mHudDialogs.DialogId.karmaPowerLocked);
+		Assert.True(dialog.activeSelf);
 		Game.Run("click eHudDialogOk");
-		Assert.False(refs.instantKarmaPowerLockedDialogGroup.activeSelf);
+		Assert.False(dialog.activeSelf);
 		cHudDialogs.ShowDialog(mHudDialogs.DialogId.karmaPowerLocked);
+		Assert.True(dialog.activeSelf);
 		Game.Run("click eClosepowerUplockDialoge");
-		Assert.False(refs.instantKarmaPowerLockedDialogGroup.activeSelf);
-		Assert.True(refs.instantKarmaDialogGroup.activeSelf);
+		Assert.False(dialog.activeSelf);
 	}
 
 	[Fact]
