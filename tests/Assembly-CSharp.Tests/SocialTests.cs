@@ -24,7 +24,10 @@ public class SocialTests
 	[Fact]
 	public void L2_TabsSwitchListsAndAskForLogin()
 	{
-		Game.Start("wait 2", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eHudDlgLeaderBoard@FriendTab", "click eMenuClick", "click Menu_btns_event", "click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("FriendTab is hidden: no tap", Game.Log());
 		Assert.Contains("label LeaderBoardTitle: 好友排行榜", Game.Show());
 		Assert.True(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
 		Assert.True(eHudDlgLeaderBoard.refs.LeaderBoardFriendRankList.activeSelf);
@@ -78,18 +81,21 @@ public class SocialTests
 	public void D14_PostcardShareGivesSpinTokens()
 	{
 		AndroidJavaObject.TestWeChatShare = false;
-		Game.Start("wait 2");
-		eHudWXShare.wxSharePrizeInit();
-		Assert.Equal(1, PlayerPrefs.GetInt("MeshPostCardCount"));
-		Game.Run("wait 0.1", "trigger eObjectCollected wxSharePrize", "click eHudWXShare");
-		Assert.True(eObjectCollected.HudDialogRefs.dlgWXShareGroup.activeSelf);
-		Game.Find<eHudWXShare>().Type = eHudWXShare.Mode.WXShare;
+		Game.Start("wait 2", "click eHudWXShare@WXShareBtn", "trigger eObjectCollected wxSharePrize");
+		Assert.Contains("WXShareBtn is hidden: no tap", Game.Log());
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.Equal("postCard_1", refs.dlgWxSharePostCardTexture.mainTexture.name);
+		Assert.Contains("label WXShareLabel: 分享+3", Game.Show());
+		Game.Run("click eHudWXShare@WXShareClose");
+		Assert.False(refs.dlgWXShareGroup.activeSelf);
+		Assert.False(cHudDialogs.dialogBusy);
 		AndroidJavaObject.TestWeChatShare = true;
-		Game.Run("click eHudWXShare");
+		Game.Restart("wait 2", "trigger eObjectCollected wxSharePrize", "click eHudWXShare@WXShareBtn");
+		refs = Game.Find<pUIHudDialogReferences>();
+		Assert.Equal("postCard_2", refs.dlgWxSharePostCardTexture.mainTexture.name);
 		Assert.Contains("SpinTokens: 3", Game.Show());
+		Assert.False(refs.dlgWXShareGroup.activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("WxShareFirst"));
-		Game.Run("click eHudWXShare");
-		Assert.Contains("SpinTokens: 4", Game.Show());
 		AndroidJavaObject.TestWeChatShare = false;
 	}
 
@@ -97,7 +103,10 @@ public class SocialTests
 	public void D15_SharedPictureGives25Coins()
 	{
 		AndroidJavaObject.TestWeChatShare = true;
-		Game.Start("wait 2", "click eLikeFb");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eLikeFb", "click eMenuClick", "click eLikeFb", "click eLikeFb");
+		Assert.Contains("eLikeFb is hidden: no tap", Game.Log());
 		Assert.Contains("Coins: 125", Game.Show());
 		Assert.Equal(1, PlayerPrefs.GetInt("WX_SHARE_AT_LEVEL"));
 		Assert.False(UmengDelegate.getInstnace().IsShareEnable());
@@ -141,8 +150,12 @@ public class SocialTests
 	[Fact]
 	public void SDK2_FailedShareDropsTheRewardAndCountsNothing()
 	{
+		AndroidJavaObject.TestWeChatShare = true;
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "click eMenuClick");
 		AndroidJavaObject.TestWeChatShare = false;
-		Game.Start("wait 2", "click eLikeFb", "click UmengDelegate shareSuccess x");
+		Game.Run("click eLikeFb", "click UmengDelegate shareSuccess x");
 		Assert.Contains("wx share failed", Game.Log());
 		Assert.Contains("Coins: 100", Game.Show());
 		AndroidJavaObject.TestWeChatShare = true;
