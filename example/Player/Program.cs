@@ -24,6 +24,8 @@ public static class Player
 	public static void Start()
 	{
 		Host.SceneBuilder = Scenes.Build;
+		// Unity's Development Build option
+		gSimulation.isDevelopmentBuild = Environment.GetEnvironmentVariable("COINPARTY_DEV") == "1";
 		Application.LoadLevel(Scenes.first);
 		Host.Frame(frame);
 	}

@@ -9,16 +9,21 @@ public static class Scenes
 {
 	public const string first = "Loading";
 
-	// scene name -> "-Parent/ObjectName#tag: Script, Script" per placed object (parent path, tag and "-", hidden at start, optional);
+	// scene name -> "-Parent/ObjectName#tag(x,y,z): Script, Script" per placed object (parent path, tag, local position and "-", hidden at start, optional);
 	// Script(field=@Object) links a reference field to the scene object of that name
 	static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>
 	{
 		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator", "AppstateHelper: AppstateHelper",
+			"-AppstateHelper/freeShopDlgBlocker: ", "-AppstateHelper/FreeShopAdsNotAvailableDlgGrp: ",
+			"AppstateHelper/FreeShopAdsNotAvailableDlgGrp/FreeShopDlgClose: eFreeShopDlgClose(freeShopDlg=@FreeShopAdsNotAvailableDlgGrp; FreeShopBlocker=@freeShopDlgBlocker)",
 			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
 			"uiLabNotification: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
-			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad, eSwitchPurchaseMode" } },
+			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad", "PurchaseMode/PaymentPanel: ",
+			"PurchaseMode/PaymentPanel/PayCancel: eSwitchPurchaseMode(type=NONE; refs=@PaymentPanel)",
+			"PurchaseMode/PaymentPanel/PaySms: eSwitchPurchaseMode(type=SMS_purchase; refs=@PaymentPanel)",
+			"PurchaseMode/PaymentPanel/PayWeb: eSwitchPurchaseMode(type=WEB_purchase; refs=@PaymentPanel)" } },
 		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences", "TableTap: eTableTap",
 			"CollectZone: eObjectCollected",
 			"PortalCollectZone: ePortalCoinCollected", "AwwZone: ePrizeAww", "PigmyCannons: PigmeUmbrella",
@@ -26,6 +31,9 @@ public static class Scenes
 			"InstantMegaDozer: eDlgInstantKarmaClick(karmaType=3)", "FreeGumBall: eInstantKarmaClick(karmaType=7)", "Pinwheel: eRotate(speed=1)",
 			"Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
 			"UIMainHudReferences: pUIMainHudReferences", "UIHudDialogReferences: pUIHudDialogReferences",
+			"UIMainHudReferences/devBtnSpawner: eSpawnerClick", "UIMainHudReferences/devBtnEditor: eEditorClick", "UIMainHudReferences/VideoAppBtn: eVideoAppClick",
+			"UIMainHudReferences/FreeCoinsBanner: eMoreCoinsRedirect(offerWallOpen=true; sendEvent=true)",
+			"dlgNeedCoinsGroup: ", "dlgNeedCoinsGroup/NeedCoinsShopBtn: eHudDialogShopClick",
 			"UICommonReferences: pUICommonReferences", "MenuRefs: pMenuRefs",
 			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "GlobalTab: eHudDlgLeaderBoard(type=Global)", "FriendTab: eHudDlgLeaderBoard(type=Friend)",
 			"LoginTab: eHudDlgLeaderBoard(type=Login)",
@@ -39,12 +47,17 @@ public static class Scenes
 			"Power10/a: ", "Power10/b: ", "Power10/tick: ",
 			"ScienceEventDialog: eEventDialog(eventType=Science)", "CloseEventDialog: eCloseEventDialogues",
 			"Egg0: eEggClicked(eggIndex=0)", "Egg1: eEggClicked(eggIndex=1)", "Egg2: eEggClicked(eggIndex=2)",
-			"WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
-			"WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)", "WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)" } },
+			"concertEventRewardDialog: ", "concertEventRewardDialog/WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
+			"concertEventRewardDialog/WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)",
+			"concertEventRewardDialog/WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)" } },
 		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
-			"ShopClose: eShopCloseClicked", "ShopDlgClose: eShopDlgClosed", "FreeShopDlgClose: eFreeShopDlgClose",
-			"OfferWallCoins: eOpenOfferWall(type=coins)", "OfferWallBucks: eOpenOfferWall(type=bucks)", "VideoCoins: eWatchVideoClick(type=coins)",
-			"VideoBucks: eWatchVideoClick(type=bucks)", "DownloadApp: eDownloadAppClick", "IBundle: iBundlesSetData",
+			"ShopClose: eShopCloseClicked", "-ShopSceneHelper/UIShopReferences/dlgGroup: ",
+			"ShopSceneHelper/UIShopReferences/dlgGroup/ShopDlgClose: eShopDlgClosed", "-ShopSceneHelper/UIShopReferences/offerWallUI: ",
+			"ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallCoins: ", "ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallBucks: ",
+			"CoinsWallBtn: eOpenOfferWall(type=coins)", "BucksWallBtn: eOpenOfferWall(type=bucks)",
+			"ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallCoins/VideoCoins: eWatchVideoClick(type=coins)",
+			"ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallBucks/VideoBucks: eWatchVideoClick(type=bucks)",
+			"DownloadApp: eDownloadAppClick", "IBundle: iBundlesSetData",
 			"TabCoins: eTopItemClicked(snapToTab=coins)", "TabBucks: eTopItemClicked(snapToTab=bucks)", "TabPowers: eTopItemClicked(snapToTab=powers)",
 			"TabGold: eTopItemClicked(snapToTab=gold)", "TabGoldBar: eTopItemClicked(snapToTab=goldBar)",
 			"coins1: eBuyShopItem(itemType=coins1)", "coins2: eBuyShopItem(itemType=coins2)", "coins3: eBuyShopItem(itemType=coins3)",
@@ -55,17 +68,26 @@ public static class Scenes
 			"GoldBars1: eBuyShopItem(itemType=GoldBars1)", "GoldBars2: eBuyShopItem(itemType=GoldBars2)",
 			"GoldBars3: eBuyShopItem(itemType=GoldBars3)" } },
 		{ "SlotMachine", new string[] { "SlotHelper: eSlotSceneHelper", "SlotMachineReferences: pSlotMachineReferences",
+			"SlotMachineReferences/ballsObjects0(-12,130,0): ", "SlotMachineReferences/ballsObjects1(35,130,0): ",
+			"SlotMachineReferences/ballsObjects2(-12,160,0): ", "SlotMachineReferences/ballsObjects3(-52,130,0): ",
 			"PayTableDlg: ePayTableDlg", "StarsTrail: eStarsTrail", "reels0#Reel1: eRotateReel", "reels1#Reel2: eRotateReel", "reels2#Reel3: eRotateReel",
+			"reels0/reelObjects0#Symbol1: ", "reels0/reelObjects1#Symbol2: ", "reels0/reelObjects2#Symbol3: ", "reels0/reelObjects3#Symbol4: ",
+			"reels0/reelObjects4#Symbol5: ", "reels1/reelObjects0#Symbol1: ", "reels1/reelObjects1#Symbol2: ", "reels1/reelObjects2#Symbol3: ",
+			"reels1/reelObjects3#Symbol4: ", "reels1/reelObjects4#Symbol5: ", "reels2/reelObjects0#Symbol1: ", "reels2/reelObjects1#Symbol2: ",
+			"reels2/reelObjects2#Symbol3: ", "reels2/reelObjects3#Symbol4: ", "reels2/reelObjects4#Symbol5: ",
 			"SpinBtn: eSpinSlotMachineClick(type=btn)", "Handle: eSpinSlotMachineClick(type=handle)" } },
 		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
 			"StarsTrailWheel: eStarsTrailWheel" } },
 		{ "CoinLab", new string[] { "CoinLab: eCoinLabSceneLoaded", "CoinLab/UICoinLabReferences: pUICoinLabReferences",
 			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex",
-			"InstantBtn: eInstantUpgradeClicked, pButtonIndex" } },
+			"InstantBtn: eInstantUpgradeClicked, pButtonIndex",
+			"CoinLab/UICoinLabReferences/infoDialog: eInfoDlgTapped(DialogGroup=@infoDialog; dlgBg=@infoDlgBg; dlgText=@infoText)",
+			"CoinLab/UICoinLabReferences/infoDialog/infoDlgBg: ", "CoinLab/UICoinLabReferences/infoDialog/infoText: " } },
 		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper, eOptionButtons", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
 			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
 		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
-			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences" } },
+			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences",
+			"QuestReferences/EagleObject: TweenPosition(duration=8; eventReceiver=@QuestReferences; callWhenFinished=SendEagleToTopLeft)" } },
 		{ "PrizeCabinet", new string[] { "UIPrizeCabinetReferences: pUIPrizeCabinetReferences" } },
 		{ "PlayerEditor", new string[] { "UIPlayerEditorReferences: pUIPlayerEditorReferences" } },
 		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad",
@@ -85,7 +107,7 @@ public static class Scenes
 		{ "coinTypeComet", "cometCoin" },
 		{ "coinTypeSidePortal", "portalCoin" }, { "coinTypePrize", "prizeCoin" }, { "coinTypePremium", "premiumCoin" }, { "coinTypeJoker", "jokerCoin" },
 		{ "potion", "potion: pOriginalPrizeState, !PrizeFloatAway" }, { "concertEventPrefab", "concertEventTag: pOriginalPrizeState, !PrizeFloatAway" },
-		{ "scienceEventPrefab", "scienceEventTag: pOriginalPrizeState, !PrizeFloatAway" }, { "PrizeBox", "Untagged: eGiftBoxAnimation | box" },
+		{ "scienceEventPrefab", "scienceEventTag: pOriginalPrizeState, !PrizeFloatAway" }, { "PrizeBox", "Untagged: eGiftBoxAnimation, !TweenScale(eventReceiver=@PrizeBox; callWhenFinished=TweenFinish) | box" },
 		{ "pfx_prizeCollect", "Untagged" }, { "pfx_portal", "Untagged" }, { "pfx_groundImpact", "Untagged" }, { "portalCoinFirWork", "Untagged" },
 	};
 
@@ -108,7 +130,7 @@ public static class Scenes
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)
 	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
 	{
-		{ "eRotateReel.reelObjects", 5 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 },
+		{ "eRotateReel.reelObjects", 5 }, { "pSlotMachineReferences.ballsObjects", 4 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 },
 		{ "pEasterRefs.prizeAmount", 6 }, { "pEasterRefs.prizes", 6 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
 	};
 	const int defaultCount = 10;
@@ -176,13 +198,19 @@ public static class Scenes
 		foreach (string entry in objects)
 		{
 			string[] parts = entry.Split(':');
-			string[] tagged = parts[0].Trim().TrimStart('-').Split('#');
+			string[] placedAt = parts[0].Trim().TrimStart('-').TrimEnd(')').Split('(');
+			string[] tagged = placedAt[0].Split('#');
 			int slash = tagged[0].LastIndexOf('/');
 			GameObject go = new GameObject(tagged[0].Substring(slash + 1));
 			if (tagged.Length > 1)
 				go.tag = tagged[1];
 			if (slash > 0)
 				go.transform.parent = built[tagged[0].Substring(0, slash)].transform;
+			if (placedAt.Length > 1)
+			{
+				string[] xyz = placedAt[1].Split(',');
+				go.transform.localPosition = new Vector3(Number(xyz[0]), Number(xyz[1]), Number(xyz[2]));
+			}
 			if (parts[0].Trim().StartsWith("-"))
 				hidden.Add(go);
 			built[tagged[0]] = go;
@@ -216,12 +244,21 @@ public static class Scenes
 		return (GameObject)UnityEngine.Object.Instantiate(prefab, position, Quaternion.identity);
 	}
 
-	// "Scripts | child: Scripts | child: Scripts": the object's scripts, then its children in order
+	static float Number(string text)
+	{
+		return float.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+	}
+
+	// "Scripts | child: Scripts | child: Scripts": the object's scripts, then its children in order; field=@ in a prefab links to the prefab itself
 	static void Compose(GameObject go, string spec, bool live)
 	{
 		string[] pieces = spec.Split('|');
 		List<Component> added = new List<Component>();
+		int linked = links.Count;
 		AddScripts(go, pieces[0], added, live);
+		for (int i = linked; i < links.Count; i++)
+			((FieldInfo)links[i][1]).SetValue(links[i][0], Linked(go, ((FieldInfo)links[i][1]).FieldType));
+		links.RemoveRange(linked, links.Count - linked);
 		for (int i = 1; i < pieces.Length; i++)
 		{
 			string[] child = pieces[i].Split(':');
@@ -332,9 +369,9 @@ public static class Scenes
 			asset.name = name;
 			return asset;
 		}
-		// a scene object of that name is what the field refers to
+		// a scene object of that name (first a child of the holder) is what the field refers to
 		GameObject go;
-		if (built.TryGetValue(name, out go))
+		if ((holder != null && built.TryGetValue(Path(holder.transform) + "/" + name, out go)) || built.TryGetValue(name, out go))
 			return Linked(go, type);
 		go = new GameObject(name);
 		string prefab;
@@ -354,6 +391,11 @@ public static class Scenes
 				Compose(go, scripts, true);
 		}
 		return Linked(go, type);
+	}
+
+	static string Path(Transform t)
+	{
+		return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
 	}
 
 	static UnityEngine.Object Linked(GameObject go, Type type)

@@ -1,4 +1,4 @@
-// Stand-in for NGUI: UISpriteAnimation steps through its frames at framesPerSecond; without loop it stops after the last.
+// Stand-in for NGUI: UISpriteAnimation steps through its frames at framesPerSecond once started (ResetToBeginning); without loop it stops after the last.
 using UnityEngine;
 
 public class UISpriteAnimation : MonoBehaviour
@@ -6,7 +6,7 @@ public class UISpriteAnimation : MonoBehaviour
 	public int framesPerSecond = 30;
 	public int frames = 10;
 	public bool loop = false;
-	bool mActive = true;
+	bool mActive = false;
 	float mDelta = 0f;
 	int mIndex = 0;
 
