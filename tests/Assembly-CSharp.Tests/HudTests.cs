@@ -186,8 +186,11 @@ public class HudTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1", "click eMoreCoinsRedirect", "wait 0.5");
-		Assert.Contains("Analytics: BankOpen outOfCoins", Game.Log());
+		Assert.Contains("Analytics: BankFreeHud", Game.Log());
+		Assert.True(cShop.isFreeShopOpen);
+		Game.Run("click eShopCloseClicked", "wait 0.5", "click eGetMoreCoins", "click eHudDialogShopClick", "wait 0.5");
 		Assert.Contains("scene: Shop", Game.Show());
+		Assert.False(cShop.isFreeShopOpen);
 	}
 
 	[Fact]

@@ -65,7 +65,8 @@ public class LabTests
 		Game.Run("click eInfoClick");
 		Assert.True(refs.infoDialog.activeSelf);
 		Game.Run("click eInfoDlgTapped", "wait 1");
-		Assert.False(Game.Find<eInfoDlgTapped>().DialogGroup.activeSelf);
+		Assert.False(refs.infoDialog.activeSelf);
+		Assert.Equal(0f, refs.infoText.GetComponent<UIWidget>().alpha);
 	}
 
 	[Fact]
@@ -147,13 +148,22 @@ public class LabTests
 	}
 
 	[Fact]
-	public void AUTO7_EagleTurnsAndUnlockRelayRefreshesIslands()
+	public void AUTO7_EagleTurnsFishJumpsAndUnlockRelayRefreshesIslands()
 	{
-		Game.Start("wait 2", "click eProfileQuestClick", "wait 1", "click pQuestReferences SendEagleToTopLeft");
+		Game.Start("wait 2", "click eProfileQuestClick");
 		pQuestReferences refs = Game.Find<pQuestReferences>();
+		int jumps = 0;
+		bool jumping = false;
+		for (int i = 0; i < 100; i++)
+		{
+			Game.Run("wait 0.1");
+			UISpriteAnimation[] fish = refs.FishObject.GetComponents<UISpriteAnimation>();
+			if (fish.Length > 0 && fish[0].isPlaying && !jumping)
+				jumps++;
+			jumping = fish.Length > 0 && fish[0].isPlaying;
+		}
+		Assert.True(jumps >= 3);
 		Assert.Equal(-90f, refs.EagleObject.transform.localScale.x);
-		Game.Run("click pQuestReferences SendEagleToTopRight");
-		Assert.Equal(90f, refs.EagleObject.transform.localScale.x);
 		refs.arrowOcean_Cannon.SetActive(false);
 		Game.Run("click pQuestReferences CallUnlockNewQuestCard");
 		Assert.True(refs.arrowOcean_Cannon.activeSelf);

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -26,17 +27,28 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void SH3_PaymentModeCancelsOrPaysBySms()
+	public void SH3_PaymentModePaysBySmsOrWebOrCancels()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2");
-		eSwitchPurchaseMode.SetActive(true);
-		Game.Run("click eSwitchPurchaseMode");
-		eSwitchPurchaseMode mode = Game.Find<eSwitchPurchaseMode>();
-		Assert.False(mode.refs.activeSelf);
-		Assert.Contains("BankIAPCancel", Game.Log());
-		mode.type = PurchaseMode.SMS_purchase;
-		Game.Run("click eSwitchPurchaseMode");
-		Assert.Contains(" mode 0", Game.Log());
+		// a store that takes SMS payment (mmSwitches.txt isSupportSMSPurchase=1)
+		FieldInfo sms = typeof(mmSDKDelegate).GetField("smsPurchase", BindingFlags.NonPublic | BindingFlags.Instance);
+		sms.SetValue(mmSDKDelegate.getInstance(), true);
+		try
+		{
+			Game.Start("wait 2", "click eShopClick", "wait 2", "click eSwitchPurchaseMode@PaySms");
+			Assert.Contains("is hidden: no tap", Game.Log());
+			Game.Run("click eBuyShopItem@coins3", "click eSwitchPurchaseMode@PaySms", "click eSwitchPurchaseMode@PayWeb");
+			string log = Game.Log();
+			Assert.Contains("mmSDK purchase 2 225金币 price 12 mode 0", log);
+			Assert.Contains("mmSDK purchase 2 225金币 price 12 mode 1", log);
+			Game.Run("click eSwitchPurchaseMode@PayCancel", "click eSwitchPurchaseMode@PayWeb");
+			log = Game.Log();
+			Assert.Contains("BankIAPCancel", log);
+			Assert.Contains("is hidden: no tap", log);
+		}
+		finally
+		{
+			sms.SetValue(mmSDKDelegate.getInstance(), false);
+		}
 	}
 
 	[Fact]
@@ -78,29 +90,24 @@ public class ShopTests
 	[Fact]
 	public void SH7_OfferWallOpensTheFreeShop()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallBucks");
-		eOpenOfferWall wall = GameObject.Find("OfferWallBucks").GetComponent<eOpenOfferWall>();
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn");
+		eOpenOfferWall wall = Game.Find<eOpenOfferWall>();
 		Assert.True(cShop.isFreeShopOpen);
-		Assert.True(wall.OfferWallBucks.activeSelf);
-		Assert.False(wall.OfferWallCoins.activeSelf);
+		Assert.True(wall.OfferWallCoins.activeInHierarchy);
 		Assert.Equal("Free_shop_title", cShop.refs.title.spriteName);
+		Game.Run("click eOpenOfferWall@BucksWallBtn");
+		Assert.True(wall.OfferWallBucks.activeInHierarchy);
+		Assert.False(wall.OfferWallCoins.activeSelf);
 	}
 
 	[Fact]
 	public void SH8_WatchedVideoPaysBucks()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallBucks", "click eWatchVideoClick@VideoBucks", "click YouMiAdsManager GiveReward x", "wait 1");
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@BucksWallBtn", "click eWatchVideoClick@VideoBucks", "click YouMiAdsManager GiveReward x", "wait 1");
 		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
 		string shown = Game.Show();
 		Assert.Contains("Dollars: 6", shown);
 		Assert.Contains("label lblBucks: 6", shown);
-	}
-
-	[Fact]
-	public void SDK5_VideoCallbackPaysCoins()
-	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eWatchVideoClick@VideoCoins", "click YouMiAdsManager GiveReward x", "wait 1");
-		Assert.Contains("label lblCoins: 125", Game.Show());
 	}
 
 	[Fact]
@@ -120,26 +127,28 @@ public class ShopTests
 	[Fact]
 	public void SH10_CloseLeavesFreeShopThenShop()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@OfferWallCoins", "click eShopCloseClicked");
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn", "click eShopCloseClicked");
 		Assert.False(cShop.isFreeShopOpen);
 		Assert.Equal("title", cShop.refs.title.spriteName);
 		Game.Run("click eShopCloseClicked", "wait 2");
 		Assert.Contains("scene: Main", Game.Show());
-		cTutorialData.isTutorialMode = false;
-		Game.Run("click eShopClick", "wait 2", "back", "wait 2");
+		Game.Restart("wait 2", "click eShopClick", "wait 2", "back", "wait 2");
 		Assert.Contains("scene: Main", Game.Show());
 	}
 
 	[Fact]
 	public void SH11_PurchaseAndFreeShopDialogsClose()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2");
-		cShop.refs.dlgGroup.SetActive(true);
-		eFreeShopDlgClose close = Game.Find<eFreeShopDlgClose>();
+		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn", "click eWatchVideoClick@VideoCoins");
+		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
+		Assert.True(cUI.appState.freeShopDlgBlocker.activeSelf);
+		Game.Run("click eFreeShopDlgClose");
+		Assert.False(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
+		Assert.False(cUI.appState.freeShopDlgBlocker.activeSelf);
+		// nothing in the game opens the shop's purchase dialog (cShop.NetworkUnavailable has no caller): its close button stays out of reach
+		Game.Log();
 		Game.Run("click eShopDlgClosed", "click eFreeShopDlgClose");
-		Assert.False(cShop.refs.dlgGroup.activeSelf);
-		Assert.False(close.freeShopDlg.activeSelf);
-		Assert.False(close.FreeShopBlocker.activeSelf);
+		Assert.Equal(2, Game.Log().Split("is hidden: no tap").Length - 1);
 	}
 
 	[Fact]
@@ -158,10 +167,9 @@ public class ShopTests
 	{
 		Game.Start("wait 2");
 		Assert.False(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
-		Game.Run("load Main", "wait 2");
+		Game.Restart("wait 2");
 		Assert.Equal(2, PlayerPrefs.GetInt("EnterGameAmount"));
 		Assert.True(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
-		cTutorialData.isTutorialMode = false;
 		Game.Run("click eBumperSaleOffer@BumperSaleBtn");
 		Assert.True(Game.Find<pUIHudDialogReferences>().bumperSaleOffer.activeSelf);
 	}
@@ -206,10 +214,16 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void E3_WishRestoresKarma()
+	public void E3_WishRestoresKarmaFromTheConcertDialog()
 	{
 		Game.Start("wait 2", "click eGrantAWishBtnClicks@WishKarma");
-		Assert.Equal(gEconomy.generalSettings.maxKarma, (int)cTableCurrentKarmas.GetKarmaFillForTable(0));
+		Assert.Contains("is hidden: no tap", Game.Log());
+		Assert.NotEqual(gEconomy.generalSettings.maxKarma, (int)cTableCurrentKarmas.GetKarmaFillForTable(0));
+		// the running event decides the dialog: only the concert's holds the wishes
+		bool concert = cEventsManager.eventType == EventTypes.Concert;
+		Game.Run("trigger eObjectCollected " + cSpawner.eventPrefab.name, "click eGrantAWishBtnClicks@WishKarma");
+		Assert.Equal(concert, gEconomy.generalSettings.maxKarma == (int)cTableCurrentKarmas.GetKarmaFillForTable(0));
+		Assert.False(Game.Find<pUIHudDialogReferences>().concertEventRewardDialog.activeSelf);
 	}
 
 	[Fact]

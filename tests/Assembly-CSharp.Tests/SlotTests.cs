@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -30,9 +31,8 @@ public class SlotTests
 	[Fact]
 	public void SL3_SpinTakesTheBetAndPays()
 	{
-		Game.Start("wait 2");
-		Random.InitState(6);
-		Game.Run("click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 0.5");
+		Random.InitState(2);
+		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 0.5");
 		Assert.True(cSlot.isSpinning);
 		Assert.Contains("label lblBucks: 4", Game.Show());
 		Game.Run("wait 3.5");
@@ -41,6 +41,27 @@ public class SlotTests
 		Assert.Contains("label winPrizeCountLabel: 20", shown);
 		Assert.Contains("Coins: 120", shown);
 		Assert.Contains("label lblCoins: 120", shown);
+	}
+
+	[Fact]
+	public void SL3_ResultsOverTwentySpinsDoNotCycle()
+	{
+		Game.Start("wait 2", "click eShopClick", "wait 2");
+		mmSDKDelegate.TestNextPurchasePaid = true;
+		Game.Run("click eBuyShopItem@GoldBars1", "click eShopCloseClicked", "wait 1", "click eSlotMachineClick", "wait 1");
+		List<string> lines = new List<string>();
+		for (int spin = 0; spin < 20; spin++)
+		{
+			Game.Run("click eSpinSlotMachineClick", "wait 5");
+			string line = "";
+			for (int reel = 0; reel < 3; reel++)
+				foreach (GameObject symbol in Game.Find<pSlotMachineReferences>().reels[reel].GetComponent<eRotateReel>().reelObjects)
+					if (Mathf.Abs(symbol.transform.localPosition.y) < 1f)
+						line += symbol.GetComponent<UISprite>().spriteName + " ";
+			lines.Add(line);
+		}
+		for (int cycle = 1; cycle <= 10; cycle++)
+			Assert.NotEqual(lines.GetRange(0, 20 - cycle), lines.GetRange(cycle, 20 - cycle));
 	}
 
 	[Fact]
@@ -83,9 +104,8 @@ public class SlotTests
 	[Fact]
 	public void SL7_DiamondWinDialogCloses()
 	{
-		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks");
-		Random.InitState(1685);
-		Game.Run("click eSlotSceneHelper Start", "click eSpinSlotMachineClick", "wait 4");
+		Random.InitState(599);
+		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 4");
 		string shown = Game.Show();
 		Assert.Contains("Diamonds: 3", shown);
 		Assert.Contains("label diamondCounLbl: 3", shown);
@@ -181,11 +201,11 @@ public class SlotTests
 	[Fact]
 	public void AUTO5_WinShowFliesTheStarToTheWonCurrency()
 	{
-		Game.Start("wait 2");
-		Random.InitState(6);
-		Game.Run("click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 4");
+		Random.InitState(2);
+		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 4");
 		pSlotMachineReferences refs = Game.Find<pSlotMachineReferences>();
 		Assert.NotEqual(Quaternion.identity, refs.blueCandyObject.transform.localRotation);
+		Assert.NotEqual(new Vector3(-12, 130, 0), refs.ballsObjects[0].transform.localPosition);
 		Assert.NotNull(GameObject.Find("winTitle"));
 		Game.Run("click SlotMachineWInAnimation ShowWinLabel", "wait 0.5");
 		Assert.Equal("Icon_coin_small", refs.starAnimator.icon.spriteName);

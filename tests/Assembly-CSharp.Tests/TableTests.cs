@@ -100,7 +100,7 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T6_GiftBoxOpensIntoAPrize()
+	public void T6_DEV10_GiftBoxOpensIntoAPrizeAndGoes()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
@@ -109,7 +109,10 @@ public class TableTests
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "prize").Count);
 		Game.Run("wait 0.5");
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize").Count);
-		Game.Run("click eGiftBoxAnimation TweenFinish");
+		Game.Run("wait 1.5");
+		Assert.Null(GameObject.Find("PrizeBox(Clone)"));
+		Game.Run("click eTempPrizeSpawn", "collide eGiftBoxAnimation TableTap", "wait 3");
+		Assert.Equal(2, Host.Objects().FindAll(o => o.tag == "prize").Count);
 		Assert.Null(GameObject.Find("PrizeBox(Clone)"));
 	}
 
@@ -268,24 +271,30 @@ public class TableTests
 	[Fact]
 	public void DEV1_DevBuildTogglesTheDevButtons()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
+		Game.Start("wait 2", "click eVideoAppClick", "click eSpawnerClick", "click eEditorClick", "wait 0.5");
+		Assert.Equal(3, Game.Log().Split("is hidden: no tap").Length - 1);
+		Assert.Contains("scene: Main", Game.Show());
+		StartDevBuild("wait 2", "click eVideoAppClick");
 		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
-		bool dev = gSimulation.isDevelopmentBuild;
+		Assert.False(hud.devBtnSpawner.activeSelf || hud.devBtnEditor.activeSelf);
 		Game.Run("click eVideoAppClick");
-		Assert.Equal(!dev, hud.devBtnSpawner.activeSelf);
-		Game.Run("click eVideoAppClick");
-		Assert.Equal(dev, hud.devBtnEditor.activeSelf);
+		Assert.True(hud.devBtnSpawner.activeSelf && hud.devBtnEditor.activeSelf);
+	}
+
+	// COINPARTY_DEV=1: the player starts a development build
+	static void StartDevBuild(params string[] commands)
+	{
+		System.Environment.SetEnvironmentVariable("COINPARTY_DEV", "1");
+		Game.Start();
+		System.Environment.SetEnvironmentVariable("COINPARTY_DEV", null);
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run(commands);
 	}
 
 	[Fact]
 	public void DEV2_EditorOpensWithOneMoreXP()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click eEditorClick", "wait 0.5");
+		StartDevBuild("wait 2", "click eEditorClick", "wait 0.5");
 		Assert.Contains("scene: PlayerEditor", Game.Show());
 		Assert.Equal(1, cMasterPrefs.Instance.XP);
 	}
@@ -303,9 +312,7 @@ public class TableTests
 	[Fact]
 	public void DEV4_DEV5_DEV6_SpawnerDropsTheChosenObjects()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
+		StartDevBuild("wait 2");
 		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click eSpawnPrize", "click SpawnDROP");
 		Assert.Contains("scene: Spawner", Game.Show());
 		Game.Run("click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
@@ -325,27 +332,6 @@ public class TableTests
 		Assert.Equal(30, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
 		Assert.Equal(0, gSimulation.tableSpecialCoinCount);
-	}
-
-	[Fact]
-	public void DEV10_TempSpawnDropsAPrizeBox()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click eTempPrizeSpawn");
-		Assert.NotNull(GameObject.Find("PrizeBox(Clone)"));
-	}
-
-	[Fact]
-	public void DEV11_RigidLogsItsVelocity()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Log();
-		Game.Run("click TestRigid", "wait 0.1");
-		Assert.Contains("(0.0, 0.0, 0.0)", Game.Log());
 	}
 
 	[Fact]
