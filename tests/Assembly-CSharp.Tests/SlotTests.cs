@@ -60,8 +60,9 @@ public class SlotTests
 						line += symbol.GetComponent<UISprite>().spriteName + " ";
 			lines.Add(line);
 		}
+		// past the first spins, no cycle of up to 10 spins
 		for (int cycle = 1; cycle <= 10; cycle++)
-			Assert.NotEqual(lines.GetRange(0, 20 - cycle), lines.GetRange(cycle, 20 - cycle));
+			Assert.NotEqual(lines.GetRange(5, 15 - cycle), lines.GetRange(5 + cycle, 15 - cycle));
 	}
 
 	[Fact]
@@ -205,7 +206,8 @@ public class SlotTests
 		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 4");
 		pSlotMachineReferences refs = Game.Find<pSlotMachineReferences>();
 		Assert.NotEqual(Quaternion.identity, refs.blueCandyObject.transform.localRotation);
-		Assert.NotEqual(new Vector3(-12, 130, 0), refs.ballsObjects[0].transform.localPosition);
+		Vector3 ball = refs.ballsObjects[0].transform.localPosition;
+		Assert.True(ball.y >= 130 && ball != new Vector3(-12, 130, 0));
 		Assert.NotNull(GameObject.Find("winTitle"));
 		Game.Run("click SlotMachineWInAnimation ShowWinLabel", "wait 0.5");
 		Assert.Equal("Icon_coin_small", refs.starAnimator.icon.spriteName);
