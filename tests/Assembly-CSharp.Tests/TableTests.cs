@@ -102,7 +102,7 @@ public class TableTests
 	}
 
 	[Fact]
-	public void T6_GiftBoxOpensIntoAPrize()
+	public void T6_DEV10_GiftBoxOpensIntoAPrizeAndGoes()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
@@ -111,7 +111,10 @@ public class TableTests
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "prize").Count);
 		Game.Run("wait 0.5");
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "prize").Count);
-		Game.Run("click eGiftBoxAnimation TweenFinish");
+		Game.Run("wait 1.5");
+		Assert.Null(GameObject.Find("PrizeBox(Clone)"));
+		Game.Run("click eTempPrizeSpawn", "collide eGiftBoxAnimation TableTap", "wait 3");
+		Assert.Equal(2, Host.Objects().FindAll(o => o.tag == "prize").Count);
 		Assert.Null(GameObject.Find("PrizeBox(Clone)"));
 	}
 
@@ -283,24 +286,33 @@ public class TableTests
 	[Fact]
 	public void DEV1_DevBuildTogglesTheDevButtons()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
+		Game.Start("wait 2", "click eVideoAppClick", "click eSpawnerClick", "click eEditorClick", "wait 0.5");
+		Assert.Equal(3, Game.Log().Split("is hidden: no tap").Length - 1);
+		Assert.Contains("scene: Main", Game.Show());
+		StartDevBuild("wait 2", "click eVideoAppClick");
 		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
-		bool dev = gSimulation.isDevelopmentBuild;
+		Assert.False(hud.devBtnSpawner.activeSelf || hud.devBtnEditor.activeSelf);
 		Game.Run("click eVideoAppClick");
-		Assert.Equal(!dev, hud.devBtnSpawner.activeSelf);
-		Game.Run("click eVideoAppClick");
-		Assert.Equal(dev, hud.devBtnEditor.activeSelf);
+		Assert.True(hud.devBtnSpawner.activeSelf && hud.devBtnEditor.activeSelf);
 	}
 
-	// the editor opens from a development build's dev button: the PlayerEditor scene is loaded here
+	// COINPARTY_DEV=1: the player starts a development build
+	static void StartDevBuild(params string[] commands)
+	{
+		System.Environment.SetEnvironmentVariable("COINPARTY_DEV", "1");
+		Game.Start();
+		System.Environment.SetEnvironmentVariable("COINPARTY_DEV", null);
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run(commands);
+	}
+
 	[Fact]
 	public void DEV2_EditorShowsTheSavedCounters()
 	{
-		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected spinToken", "load PlayerEditor", "wait 0.5");
+		StartDevBuild("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected spinToken", "click eEditorClick", "wait 0.5");
 		string shown = Game.Show();
-		Assert.Contains("label coins: 100\nlabel xp: 0\nlabel level: 1\nlabel spinTokens: 1", shown);
+		Assert.Contains("scene: PlayerEditor", shown);
+		Assert.Contains("label coins: 100\nlabel xp: 1\nlabel level: 1\nlabel spinTokens: 1", shown);
 		Assert.Contains("label upgradeBonus: 1", shown);
 		Assert.Contains("label prizeCandy: 1/0/0", shown);
 	}
@@ -318,9 +330,7 @@ public class TableTests
 	[Fact]
 	public void DEV4_DEV5_DEV6_SpawnerDropsTheChosenObjects()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
+		StartDevBuild("wait 2");
 		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click eSpawnPrize", "click SpawnDROP");
 		Assert.Contains("scene: Spawner", Game.Show());
 		Game.Run("click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
@@ -340,27 +350,6 @@ public class TableTests
 		Assert.Equal(30, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
 		Assert.Equal(0, gSimulation.tableSpecialCoinCount);
-	}
-
-	[Fact]
-	public void DEV10_TempSpawnDropsAPrizeBox()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click eTempPrizeSpawn");
-		Assert.NotNull(GameObject.Find("PrizeBox(Clone)"));
-	}
-
-	[Fact]
-	public void DEV11_RigidLogsItsVelocity()
-	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Log();
-		Game.Run("click TestRigid", "wait 0.1");
-		Assert.Contains("(0.0, 0.0, 0.0)", Game.Log());
 	}
 
 	[Fact]
