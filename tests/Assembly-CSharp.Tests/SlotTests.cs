@@ -106,9 +106,9 @@ public class SlotTests
 	[Fact]
 	public void SL7_DiamondWinDialogCloses()
 	{
-		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks");
-		Random.InitState(165);
-		Game.Run("click eSpinSlotMachineClick", "wait 4");
+		Game.Start("wait 2");
+		Random.InitState(803);
+		Game.Run("click eSlotMachineClick", "wait 1", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eBetBucks", "click eSpinSlotMachineClick", "wait 4");
 		string shown = Game.Show();
 		Assert.Contains("Diamonds: 3", shown);
 		Assert.Contains("label diamondCounLbl: 3", shown);
