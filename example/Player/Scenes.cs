@@ -14,6 +14,8 @@ public static class Scenes
 	static readonly Dictionary<string, string[]> scenes = new Dictionary<string, string[]>
 	{
 		{ "Loading", new string[] { "LoadingScene: eLoadingSceneHelper, LoadingAnimator", "AppstateHelper: AppstateHelper",
+			"-AppstateHelper/crashDialogue: ", "AppstateHelper/crashDialogue/crashLabel: ", "AppstateHelper/crashDialogue/SubmitCrash: eSubmitCrash",
+			"AppstateHelper/crashDialogue/CancelCrash: eCancelCrash",
 			"-AppstateHelper/freeShopDlgBlocker: ", "-AppstateHelper/FreeShopAdsNotAvailableDlgGrp: ",
 			"AppstateHelper/FreeShopAdsNotAvailableDlgGrp/FreeShopDlgClose: eFreeShopDlgClose(freeShopDlg=@FreeShopAdsNotAvailableDlgGrp; FreeShopBlocker=@freeShopDlgBlocker)",
 			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
@@ -144,6 +146,7 @@ public static class Scenes
 			"CoinLab/UICoinLabReferences/infoDialog: eInfoDlgTapped(DialogGroup=@infoDialog; dlgBg=@infoDlgBg; dlgText=@infoText)",
 			"CoinLab/UICoinLabReferences/infoDialog/infoDlgBg: ", "CoinLab/UICoinLabReferences/infoDialog/infoText: " } },
 		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper, eOptionButtons", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
+			"OptionSceneHelper/UIOptionReferences/SecLabelGrp: ", "OptionSceneHelper/UIOptionReferences/SecLabelGrp/OfflineRegenSec: ",
 			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
 		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
 			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences",

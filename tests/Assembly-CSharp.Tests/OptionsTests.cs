@@ -113,6 +113,7 @@ public class OptionsTests
 		string shown = Game.Show();
 		Assert.Contains("label level: 1", shown);
 		Assert.Contains("label currentCoins: 100", shown);
+		Assert.DoesNotContain("label OfflineRegenSec", shown);
 		pUIOptionReferences refs = Game.Find<pUIOptionReferences>();
 		Assert.True(refs.dialogGroup.activeSelf);
 		Game.Run("click eStatsDialogOk");

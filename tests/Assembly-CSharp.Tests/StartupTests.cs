@@ -105,6 +105,7 @@ public class StartupTests
 		Game.Run("click eSubmitCrash");
 		Assert.Contains("Crash report: ", Game.Log());
 		Assert.False(app.crashDialogue.activeSelf);
+		Assert.DoesNotContain("label crashLabel", Game.Show());
 		Game.Run("click eEconomyUpdate@Updater2", "wait 1");
 		Assert.True(app.crashDialogue.activeSelf);
 		Game.Run("click eCancelCrash");
