@@ -102,7 +102,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void SH8_WatchedVideoPaysBucks()
+	public void SH8_SDK5_WatchedVideoCallbackPaysBucks()
 	{
 		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@BucksWallBtn", "click eWatchVideoClick@VideoBucks", "click YouMiAdsManager GiveReward x", "wait 1");
 		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);

@@ -353,6 +353,15 @@ public class TableTests
 	}
 
 	[Fact]
+	public void DEV11_RigidLogsItsVelocityEachPhysicsStep()
+	{
+		Game.Start("wait 2", "click TestRigid");
+		Game.Log();
+		Game.Run("wait 0.1");
+		Assert.True(Game.Log().Split("(0.0, 0.0, 0.0)").Length > 3);
+	}
+
+	[Fact]
 	public void AUTO1_TablePropsAnimate()
 	{
 		Game.Start();
