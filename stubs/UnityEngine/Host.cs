@@ -95,6 +95,21 @@ namespace UnityEngine
 				Frame(1f / 30f);
 		}
 
+		// key=value lines of a settings file beside the program, '#' comments; a missing file gives none
+		public static Dictionary<string, string> Settings(string file)
+		{
+			Dictionary<string, string> settings = new Dictionary<string, string>();
+			string path = System.IO.Path.Combine(AppContext.BaseDirectory, file);
+			if (System.IO.File.Exists(path))
+				foreach (string line in System.IO.File.ReadAllLines(path))
+				{
+					int i = line.IndexOf('=');
+					if (!line.TrimStart().StartsWith("#") && i > 0)
+						settings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
+				}
+			return settings;
+		}
+
 		public static void Reset()
 		{
 			foreach (GameObject go in s_Objects)

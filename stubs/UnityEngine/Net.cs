@@ -179,17 +179,7 @@ namespace UnityEngine
 		static string OnlineConfig(string key)
 		{
 			if (s_OnlineConfig == null)
-			{
-				s_OnlineConfig = new System.Collections.Generic.Dictionary<string, string>();
-				string path = System.IO.Path.Combine(AppContext.BaseDirectory, "UmengOnlineConfig.txt");
-				if (System.IO.File.Exists(path))
-					foreach (string line in System.IO.File.ReadAllLines(path))
-					{
-						int i = line.IndexOf('=');
-						if (i > 0 && !line.StartsWith("#"))
-							s_OnlineConfig[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
-					}
-			}
+				s_OnlineConfig = Host.Settings("UmengOnlineConfig.txt");
 			string value;
 			return s_OnlineConfig.TryGetValue(key, out value) ? value : "";
 		}

@@ -1,7 +1,6 @@
 // Stand-in for the mm platform SDK's switch kit: per-store ad and slot-machine switches, seeded from mmSwitches.txt beside the program (if shipped), then set by the game's online config.
-using System;
 using System.Collections.Generic;
-using System.IO;
+using UnityEngine;
 
 public class mmPlatformManager
 {
@@ -27,20 +26,7 @@ public class mmPlatformManager
 	internal static Dictionary<string, string> Settings()
 	{
 		if (settings == null)
-		{
-			settings = new Dictionary<string, string>();
-			string path = Path.Combine(AppContext.BaseDirectory, "mmSwitches.txt");
-			if (File.Exists(path))
-			{
-				foreach (string line in File.ReadAllLines(path))
-				{
-					int i = line.IndexOf('=');
-					if (line.TrimStart().StartsWith("#") || i <= 0)
-						continue;
-					settings[line.Substring(0, i).Trim()] = line.Substring(i + 1).Trim();
-				}
-			}
-		}
+			settings = Host.Settings("mmSwitches.txt");
 		return settings;
 	}
 
