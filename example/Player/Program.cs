@@ -116,7 +116,6 @@ public static class Player
 		return hidden != null ? null : Scenes.Place(parts[parts.Length - 1], parts[0]);
 	}
 
-
 	static void Show()
 	{
 		Console.WriteLine("scene: " + Application.loadedLevelName);

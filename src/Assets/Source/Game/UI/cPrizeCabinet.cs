@@ -23,7 +23,7 @@ public static class cPrizeCabinet
 
 	static Dictionary<string, mPrizeValues> PrizeValues()
 	{
-		if (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE) return gEconomy.prizeValuesJungle;
+		if (cTable.IsJungleTable()) return gEconomy.prizeValuesJungle;
 		return gEconomy.prizeValuesOcean;
 	}
 
@@ -43,10 +43,11 @@ public static class cPrizeCabinet
 	{
 		refs.coinsLabel.text = cMasterPrefs.Instance.Coins.ToString();
 		refs.bucksLabel.text = cMasterPrefs.Instance.Dollars.ToString();
+		Dictionary<string, mPrizeValues> values = PrizeValues();
 		for (int i = 0; i < refs.slots.Length; i++)
 		{
 			pUIPrizeCabinetSlotReferences slot = Slot(i);
-			mPrizeValues value = PrizeValues()[(i + 1).ToString()];
+			mPrizeValues value = values[(i + 1).ToString()];
 			slot.prizeNameLbl.text = prizeNames[i];
 			slot.coinsLabel.text = value.Coins.ToString();
 			slot.bucksLabel.text = value.Bucks.ToString();
