@@ -39,11 +39,9 @@ public static class Player
 		{
 		case "click":
 			GameObject target = Holder(words[1]);
-			if (Scenes.Script(words[1].Split('@')[0]) == null)
-				Console.WriteLine("no script " + words[1]);
-			else if (target == null)
-				Console.WriteLine(words[1] + " is hidden: no tap");
-			else if (words.Length > 3)
+			if (target == null)
+				break;
+			if (words.Length > 3)
 				target.SendMessage(words[2], words[3], SendMessageOptions.DontRequireReceiver);
 			else
 				target.SendMessage(words.Length > 2 ? words[2] : "OnClick", SendMessageOptions.DontRequireReceiver);
@@ -97,23 +95,27 @@ public static class Player
 		return true;
 	}
 
-	// The object that holds the script (Script@Object: the one of that name), placed as the scene would if none is live.
+	// The live object of the loaded scene that holds the script (Script@Object: the one of that name); a hidden one, one whose
+	// collider is off, or none takes no tap: that is printed and nothing receives it
 	public static GameObject Holder(string script)
 	{
 		string[] parts = script.Split('@');
 		Type type = Scenes.Script(parts[0]);
 		if (type == null)
+		{
+			Console.WriteLine("no script " + script);
 			return null;
-		GameObject hidden = null;
+		}
+		bool hidden = false;
 		foreach (GameObject go in Host.Objects())
 			if (Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
 			{
 				if (Scenes.Tappable(go))
 					return go;
-				hidden = go;
+				hidden = true;
 			}
-		// a hidden button, or one whose collider is off, can't be tapped: nothing receives the tap
-		return hidden != null ? null : Scenes.Place(parts[parts.Length - 1], parts[0]);
+		Console.WriteLine(hidden ? script + " is hidden: no tap" : "no " + script + " here");
+		return null;
 	}
 
 	static void Show()

@@ -18,7 +18,7 @@ public static class Scenes
 			"AppstateHelper/crashDialogue/CancelCrash: eCancelCrash",
 			"-AppstateHelper/freeShopDlgBlocker: ", "-AppstateHelper/FreeShopAdsNotAvailableDlgGrp: ",
 			"AppstateHelper/FreeShopAdsNotAvailableDlgGrp/FreeShopDlgClose: eFreeShopDlgClose(freeShopDlg=@FreeShopAdsNotAvailableDlgGrp; FreeShopBlocker=@freeShopDlgBlocker)",
-			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
+			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "-UITutorialPanel/background: eTutorial", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
 			"uiLabNotification: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
@@ -38,18 +38,22 @@ public static class Scenes
 			"UIHudDialogReferences: pUIHudDialogReferences(level=@welcomeLevel; xpToNextLevel=@welcomeXp; offlineRegen=@levelUpOfflineRegen)",
 			"UICommonReferences: pUICommonReferences",
 			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "LabBtn: eLabClick", "SlotMachine: eSlotMachineClick", "Spin: eSpinClick",
+			"UIMainHudReferences/MenuBtn: eMenuClick", "UIMainHudReferences/OptionsBtn: eOptionsClick", "UIMainHudReferences/ShopBtn: eShopClick",
+			"UIMainHudReferences/PrizesBtn: ePrizeCabinetClick", "UIMainHudReferences/GetMoreCoins: eGetMoreCoins",
+			"UIMainHudReferences/karmaPotionBtn: eHudInstantKarmaClick, eZeroPotionClick", "UIMainHudReferences/ZombieWarning: eZombieWarningClicked",
+			"UIMainHudReferences/RewardsBtn: eRewardsClick", "UIMainHudReferences/ChangePrizeBtn: eChangePrize",
 			"DisableSlotMachine: eDisableSlotMachine",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
 			"SpecialOfferClose: eSpecialOfferCloseClick",
 			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "EventTimer: eEventTimer",
 			// the HUD dialogs, hidden until the code shows them, each with its buttons and labels
-			"-menuDlgGroup: ", "menuDlgGroup/MenuRefs: pMenuRefs", "menuDlgGroup/MenuRefs/Leaderboard: Menu_btns_event",
+			"-menuDlgGroup: eMainMenu", "menuDlgGroup/MenuClose: eMenuCloseClick", "menuDlgGroup/ProfileBtn: eProfileClick", "menuDlgGroup/MenuRefs: pMenuRefs", "menuDlgGroup/MenuRefs/Leaderboard: Menu_btns_event",
 			"menuDlgGroup/MenuRefs/KTPlayCommunity: Menu_btns_event(itemType=Community)", "menuDlgGroup/MoreGames: Menu_btns_event(itemType=viewMoreGames)",
 			"menuDlgGroup/Exchange: Menu_btns_event(itemType=Exchange)", "menuDlgGroup/Upgrades: Menu_btns_event(itemType=Upgrades)",
 			"menuDlgGroup/MailBox: Menu_btns_event(itemType=MailBox)", "menuDlgGroup/MenuPage: ",
 			"menuDlgGroup/MenuPage/More: eMenuMoreBtnClick(tween=@MenuPage)", "menuDlgGroup/MenuPage/Back: eMenuMoreBtnClick(tweenType=back; tween=@MenuPage)",
 			"menuDlgGroup/MenuRefs/upgradesReadyBanner: eLabClick(isBanner=true)", "menuDlgGroup/MenuRefs/likeOnFbBanner: eLikeFb",
-			"-menuDlgGroup/MenuRefs/rateUsBanner: eRateUs",
+			"-menuDlgGroup/MenuRefs/rateUsBanner: eRateUs", "-menuDlgGroup/MenuRefs/userProfile: ", "menuDlgGroup/MenuRefs/userProfile/QuestBtn: eProfileQuestClick",
 			"-welcomeDialogGroup: ", "welcomeDialogGroup/welcomeOk: eHudDialogOk", "welcomeDialogGroup/welcomeLevel: ", "welcomeDialogGroup/currentCoins: ",
 			"welcomeDialogGroup/welcomeXp: ", "welcomeDialogGroup/regenLimit: ", "welcomeDialogGroup/bucksWelcomeBack: ",
 			"welcomeDialogGroup/goldbarsWelcomeBack: ", "welcomeDialogGroup/spin_reward: ", "welcomeDialogGroup/spin_reward/spinCountLbl: ",
@@ -293,14 +297,6 @@ public static class Scenes
 			Fill(c);
 		foreach (GameObject go in hidden)
 			go.SetActive(false);
-	}
-
-	// Places an object holding the script, as the scene would, outside any scene entry.
-	public static GameObject Place(string name, string script)
-	{
-		GameObject go = new GameObject(name);
-		Compose(go, script, true);
-		return go;
 	}
 
 	// A live object with that name (of a prefab, one whose collider is on), or a copy of the prefab of that name put at the position.
