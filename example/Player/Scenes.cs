@@ -19,7 +19,10 @@ public static class Scenes
 			"-AppstateHelper/freeShopDlgBlocker: ", "-AppstateHelper/FreeShopAdsNotAvailableDlgGrp: ",
 			"AppstateHelper/FreeShopAdsNotAvailableDlgGrp/FreeShopDlgClose: eFreeShopDlgClose(freeShopDlg=@FreeShopAdsNotAvailableDlgGrp; FreeShopBlocker=@freeShopDlgBlocker)",
 			"UITutorialPanel: pTutorial, eDontDestroyOnLoad", "-UITutorialPanel/background: eTutorial", "AudioReferences: pAudioReferences, eDontDestroyOnLoad",
-			"uiLabNotification: pLabNotifications, eDontDestroyOnLoad", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
+			"uiLabNotification: pLabNotifications, eDontDestroyOnLoad", "-uiLabNotification/offer_slide: ",
+			"-uiLabNotification/offer_slide/coinsOffer: ", "uiLabNotification/offer_slide/coinsOffer/coinsCount: ", "-uiLabNotification/offer_slide/bucksOffer: ",
+			"uiLabNotification/offer_slide/bucksOffer/bucksCount: ", "-uiLabNotification/offer_slide/SpinTokenOffer: ",
+			"uiLabNotification/offer_slide/SpinTokenOffer/tokenCount: ", "mmAdsManager: eDontDestroyOnLoad, mmAdsManager",
 			"YouMiAdsManager: eDontDestroyOnLoad, YouMiAdsManager", "UmengDelegate: eDontDestroyOnLoad, UmengDelegate", "YouMiTimer: YouMiTimer",
 			"KTPlayDelegate: eDontDestroyOnLoad, KTPlayDelegate", "UnityAdsDelegate: eDontDestroyOnLoad, UnityAdsDelegate",
 			"DomobManager: eDontDestroyOnLoad, DomobManager", "PurchaseMode: eDontDestroyOnLoad", "PurchaseMode/PaymentPanel: ",
@@ -33,21 +36,22 @@ public static class Scenes
 			"BlastOutReferences: pBlastOutReferences", "FireworksReferences: pFireworksReferences",
 			"Pinwheel: eRotate(speed=1)", "Lollipops: eRotateLolliPops(speed=30)", "TableLight: DisableLight",
 			"UIMainHudReferences: pUIMainHudReferences",
-			"UIMainHudReferences/devBtnSpawner: eSpawnerClick", "UIMainHudReferences/devBtnEditor: eEditorClick", "UIMainHudReferences/VideoAppBtn: eVideoAppClick",
+			"UIMainHudReferences/devBtnSpawner: eSpawnerClick", "UIMainHudReferences/devBtnSpawner/TempPrizeSpawn: eTempPrizeSpawn", "UIMainHudReferences/devBtnEditor: eEditorClick", "UIMainHudReferences/VideoAppBtn: eVideoAppClick",
 			"UIMainHudReferences/FreeCoinsBanner: eMoreCoinsRedirect(offerWallOpen=true; sendEvent=true)",
 			"UIHudDialogReferences: pUIHudDialogReferences(level=@welcomeLevel; xpToNextLevel=@welcomeXp; offlineRegen=@levelUpOfflineRegen)",
 			"UICommonReferences: pUICommonReferences",
 			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "LabBtn: eLabClick", "SlotMachine: eSlotMachineClick", "Spin: eSpinClick",
 			"UIMainHudReferences/MenuBtn: eMenuClick", "UIMainHudReferences/OptionsBtn: eOptionsClick", "UIMainHudReferences/ShopBtn: eShopClick",
 			"UIMainHudReferences/PrizesBtn: ePrizeCabinetClick", "UIMainHudReferences/GetMoreCoins: eGetMoreCoins",
-			"UIMainHudReferences/karmaPotionBtn: eHudInstantKarmaClick, eZeroPotionClick", "UIMainHudReferences/ZombieWarning: eZombieWarningClicked",
-			"UIMainHudReferences/RewardsBtn: eRewardsClick", "UIMainHudReferences/ChangePrizeBtn: eChangePrize",
+			"UIMainHudReferences/karmaPotionBtn: eHudInstantKarmaClick, eZeroPotionClick", "UIMainHudReferences/ZombieWarning: eZombieWarningClicked", "UIMainHudReferences/RewardsBtn: eRewardsClick",
+			"UIMainHudReferences/ChangePrizeBtn: eChangePrize",
 			"DisableSlotMachine: eDisableSlotMachine",
 			"BumperSaleBtn: eBumperSaleOffer", "SpecialSaleBtn: eSpecialSaleOffer", "SpecialOfferBtn: eSpecialOfferClick",
-			"SpecialOfferClose: eSpecialOfferCloseClick",
-			"EventSaleBtn: eBuySpecialSaleOffer", "BuyEventBundle: eHudBuyEventClick", "EventTimer: eEventTimer",
+			"EventSaleBtn: eBuySpecialSaleOffer", "EventTimer: eEventTimer",
 			// the HUD dialogs, hidden until the code shows them, each with its buttons and labels
-			"-menuDlgGroup: eMainMenu", "menuDlgGroup/MenuClose: eMenuCloseClick", "menuDlgGroup/ProfileBtn: eProfileClick", "menuDlgGroup/MenuRefs: pMenuRefs", "menuDlgGroup/MenuRefs/Leaderboard: Menu_btns_event",
+			"-menuDlgGroup: eMainMenu", "menuDlgGroup/MenuClose: eMenuCloseClick", "menuDlgGroup/ProfileBtn: eProfileClick",
+			"menuDlgGroup/SpinSlots: eSpinSlotsClick", "menuDlgGroup/MenuRefs: pMenuRefs", "menuDlgGroup/MenuRefs/fbConnectbtn: eFBConnect",
+			"menuDlgGroup/MenuRefs/retrieveBtn: eRetriveFBState", "menuDlgGroup/MenuRefs/fbFriends: eFBFriendsClick", "menuDlgGroup/MenuRefs/Leaderboard: Menu_btns_event",
 			"menuDlgGroup/MenuRefs/KTPlayCommunity: Menu_btns_event(itemType=Community)", "menuDlgGroup/MoreGames: Menu_btns_event(itemType=viewMoreGames)",
 			"menuDlgGroup/Exchange: Menu_btns_event(itemType=Exchange)", "menuDlgGroup/Upgrades: Menu_btns_event(itemType=Upgrades)",
 			"menuDlgGroup/MailBox: Menu_btns_event(itemType=MailBox)", "menuDlgGroup/MenuPage: ",
@@ -61,7 +65,12 @@ public static class Scenes
 			"-dlgLevelUpGroup: ", "dlgLevelUpGroup/levelUpOk: eHudDialogOk", "dlgLevelUpGroup/lblLevel: ", "dlgLevelUpGroup/levelUpOfflineRegen: ",
 			"dlgLevelUpGroup/regenMax: ",
 			"-dlgZombieGroup: ", "dlgZombieGroup/zombieClose: eHudDialogCancel",
-			"-dlgNeedCoinsGroup: ", "dlgNeedCoinsGroup/needCoinsChoices: eNeedCoinDialog", "dlgNeedCoinsGroup/needCoinsClose: eHudDialogCancel",
+			"-changeUpcomingPrizeDlg: ", "changeUpcomingPrizeDlg/changePrizeClose: eHudDialogCancel",
+			"-specialOfferDlgGroup: ", "specialOfferDlgGroup/SpecialOfferClose: eSpecialOfferCloseClick(dialogGrpoup=@specialOfferDlgGroup)",
+			"-bumperSaleOffer: ", "bumperSaleOffer/bumperSaleClose: eHudDialogCancel", "-specialSaleOffer: ", "specialSaleOffer/specialSaleClose: eHudDialogCancel",
+			"-EventSaleOffer: ", "EventSaleOffer/BuyEventBundle: eHudBuyEventClick", "EventSaleOffer/eventSaleClose: eHudDialogCancel",
+			"-dlgNeedCoinsGroup: ", "dlgNeedCoinsGroup/moreCoinShop: emoreCoinBtn_Click(Type=Shop)", "dlgNeedCoinsGroup/moreCoinSpin: emoreCoinBtn_Click(Type=Spin)",
+			"dlgNeedCoinsGroup/moreCoinSlot: emoreCoinBtn_Click(Type=Slot)", "dlgNeedCoinsGroup/needCoinsChoices: eNeedCoinDialog", "dlgNeedCoinsGroup/needCoinsClose: eHudDialogCancel",
 			"dlgNeedCoinsGroup/NeedCoinsShopBtn: eHudDialogShopClick",
 			"-updateDialogGroup: ", "updateDialogGroup/updateOk: eHudDialogOk", "updateDialogGroup/updateCancel: eHudDialogCancel",
 			"-exitGameDlgGroup: ", "exitGameDlgGroup/exitOk: eHudDialogOk", "exitGameDlgGroup/exitCancel: eHudDialogCancel",
@@ -115,7 +124,8 @@ public static class Scenes
 			"-concertEventRewardDialog: eEventDialog(eventType=Concert)", "concertEventRewardDialog/CloseConcert: eCloseEventDialogues",
 			"concertEventRewardDialog/WishKarma: eGrantAWishBtnClicks(wishType=restoreKarma)",
 			"concertEventRewardDialog/WishPrizeBar: eGrantAWishBtnClicks(wishType=fillPrizeBar)",
-			"concertEventRewardDialog/WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)", "hud: eHudPanels" } },
+			"concertEventRewardDialog/WishCoins: eGrantAWishBtnClicks(wishType=refillCoins)", "hud: eHudPanels", "hud/lab: ", "hud/lab/LabBack: eLabBackClick",
+			"hud/rewards: ", "hud/rewards/RewardsBack: eRewardsBackClick" } },
 		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
 			"ShopClose: eShopCloseClicked", "-ShopSceneHelper/UIShopReferences/dlgGroup: ",
 			"ShopSceneHelper/UIShopReferences/dlgGroup/ShopDlgClose: eShopDlgClosed", "-ShopSceneHelper/UIShopReferences/offerWallUI: ",
@@ -159,8 +169,15 @@ public static class Scenes
 			"-sellDialog: ", "sellDialog/dlgPrizeName: ", "sellDialog/SellOk: ePrizeSellOkClick", "sellDialog/SellCancel: ePrizeSellCancelClick", "closeBtn: ePrizeCabinetCloseClick" } },
 		{ "PlayerEditor", new string[] { "PlayerEditor: ePlayerEditorSceneHelper", "PlayerEditor/UIPlayerEditorReferences: pUIPlayerEditorReferences",
 			"PlayerEditor/UIPlayerEditorReferences/potion: " } },
-		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad",
-			"Prize3Color1: eSpawnPrize(prizeId=3; colorId=1)" } },
+		// the dev spawner: what the next drop is (and a prize button a toy and colour, below), how it drops, the table's reset
+		{ "Spawner", new string[] { "InactiveReferences: pInactiveReferences", "SpawnerSceneLoad: eSpawnerSceneLoad", "TestRigid: TestRigid",
+			"SpawnPrize: SpawnPrize", "SpawnXP: SpawnXP", "SpawnJoker: SpawnJoker", "SpawnKarma: SpawnKarma", "SpawnDollar: SpawnDollar",
+			"SpawnComet: SpawnComet", "SpawnKarmaPotion: SpawnKarmaPotion", "SpawnPenguin: SpawnPenguin", "SpawnPanda: SpawnPanda",
+			"SpawnSpinToken: SpawnSpinToken", "SpawnClock: SpawnClock", "SpawnPortal: SpawnPortal", "SpawnChocolates: SpawnChocolates",
+			"SpawnPuppy: SpawnPuppy", "SpawnMonkey: SpawnMonkey", "SpawnJester: SpawnJester", "SpawnBlitz: SpawnBlitz", "SpawnBonus: SpawnBonus",
+			"SpawnBoomBox: SpawnBoomBox", "SpawnCandy: SpawnCandy", "SpawnCar: SpawnCar", "SpawnDROP: SpawnDROP", "SpawnEDGE: SpawnEDGE",
+			"SpawnRAND: SpawnRAND", "SpawnMagnet: SpawnMagnet", "SpawnEventAward: SpawnEventAward", "ResetTable: ResetTable",
+			"ResetCoins: eResetCoins" } },
 		{ "KTPlayTest", new string[] { "KTPlayTest: KTPlayTest, KTInfoWindow" } },
 	};
 
@@ -212,12 +229,17 @@ public static class Scenes
 	{
 		// the toy prizes: prizeOne0 .. prizeTen2, one prefab a toy and colour
 		string[] toys = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten" };
+		List<string> spawner = new List<string>(scenes["Spawner"]);
 		for (int id = 1; id <= toys.Length; id++)
 		{
 			counts["pInactiveReferences.prize" + toys[id - 1]] = 3;
 			for (int color = 0; color < 3; color++)
+			{
 				prefabs["prize" + toys[id - 1] + color] = "prize: pOriginalPrizeState(id=" + id + "; color=" + color + "), !PrizeFloatAway";
+				spawner.Add("Prize" + id + "Color" + color + ": eSpawnPrize(prizeId=" + id + "; colorId=" + color + ")");
+			}
 		}
+		scenes["Spawner"] = spawner.ToArray();
 	}
 
 	public static readonly string[] currencies = { "Coins", "Dollars", "GoldBars", "SpinTokens", "Diamonds", "InstantKarmaCount", "Level", "XP" };
