@@ -107,7 +107,8 @@ public class HudTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 1", "click eProfileClick");
+		Game.Run("wait 1", "click eProfileClick", "click eMenuClick", "click eProfileClick");
+		Assert.Contains("eProfileClick is hidden: no tap", Game.Log());
 		Assert.True(Game.Find<pUIHudDialogReferences>().MenuRefs.userProfile.activeSelf);
 		Game.Run("click eMainMenu CloseProfileClicked");
 		Assert.False(Game.Find<pUIHudDialogReferences>().MenuRefs.userProfile.activeSelf);
@@ -300,8 +301,10 @@ public class HudTests
 	public void AUTO4_HudFeedbackMoves()
 	{
 		Game.Start();
+		Transform spinner = Game.Find<LoadingAnimator>().transform;
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1");
+		Assert.NotEqual(0f, spinner.localRotation.z);
 		for (int i = 0; i < 5; i++)
 		{
 			new GameObject("aKarmaCoin").tag = "karmaCoin";
@@ -310,12 +313,11 @@ public class HudTests
 		Assert.True(cHud.refs.karmaFill3Obj.activeSelf);
 		Assert.Equal(1f, Game.Find<eKarmaBlink>().GetComponent<TweenAlpha>().to);
 		PlayerPrefs.SetInt("Coins", 48);
-		Game.Run("click LoadingAnimator", "wait 12");
+		Game.Run("wait 12");
 		Assert.True(cHud.refs.plusOne.transform.localPosition.y > 0);
 		Assert.Equal(0f, cHud.refs.plusOneMax.transform.localPosition.y);
 		Game.Run("wait 10");
 		Assert.True(cHud.refs.plusOneMax.transform.localPosition.y > 0);
-		Assert.NotEqual(0f, Game.Find<LoadingAnimator>().transform.localRotation.z);
 		PlayerPrefs.SetInt("PrizeDropperCoins", 49);
 		Game.Run("trigger eObjectCollected coinSmall", "wait 0.3");
 		Assert.True(Game.Find<ePrizeAnimate>().transform.localPosition.y > 0);

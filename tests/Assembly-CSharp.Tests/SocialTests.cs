@@ -129,7 +129,8 @@ public class SocialTests
 	[Fact]
 	public void D17_FacebookButtonsNeedTheInternet()
 	{
-		Game.Start("wait 2", "click eFBConnect");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click eFBConnect");
 		Assert.True(cHudDialogs.refs.internetAvailableDlgGroup.activeSelf);
 		Game.Run("click eFBFriendsClick");
 		Assert.Contains("fb friends...", Game.Log());
@@ -139,9 +140,10 @@ public class SocialTests
 	public void SDK1_OnlineConfigOverridesTheSwitches()
 	{
 		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk");
 		mmSDKDelegate.getInstance().IsKTPlayEnabled = false;
 		mmAdsManager.getInstance().mainTimeSpotSwitchOn = true;
-		Game.Run("click UmengDelegate onlineConfigureUpdated", "click eMainMenu LeaderBoardBtnClicked");
+		Game.Run("click UmengDelegate onlineConfigureUpdated", "click eMenuClick", "click eMainMenu LeaderBoardBtnClicked");
 		Assert.True(KTPlay.IsShowing());
 		Assert.True(mmSDKDelegate.getInstance().IsRatingUsEnable);
 		Assert.False(mmAdsManager.getInstance().mainTimeSpotSwitchOn);

@@ -93,10 +93,7 @@ public class TableTests
 	[Fact]
 	public void T5_DEV7_MagnetCoinHoldsSmallCoins()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click SpawnMagnet", "trigger eMagnetInner coinSmall");
+		StartDevBuild("wait 2", "click eSpawnerClick", "wait 0.5", "click SpawnMagnet", "load Main", "wait 1", "trigger eMagnetInner coinSmall");
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
 		Assert.True(GameObject.Find("coinSmall(Clone)").GetComponent<pCoinState>().touchingMagnet);
 	}
@@ -104,9 +101,7 @@ public class TableTests
 	[Fact]
 	public void T6_DEV10_GiftBoxOpensIntoAPrizeAndGoes()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
+		StartDevBuild("wait 2");
 		Game.Run("trigger eObjectCollected coinTypePrize", "collide eGiftBoxAnimation TableTap", "wait 1");
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "prize").Count);
 		Game.Run("wait 0.5");
@@ -261,17 +256,20 @@ public class TableTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2");
-		Game.Run("click eChangePrize");
-		Assert.True(Game.Find<pUIHudDialogReferences>().changeUpcomingPrizeDlg.activeSelf);
+		Game.Run("click eChangePrize", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25",
+			"trigger eObjectCollected coin25");
+		pUIHudDialogReferences dialogs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(dialogs.changeUpcomingPrizeDlg.activeSelf);
+		Assert.False(dialogs.dlgLevelUpGroup.activeSelf);
+		Game.Run("click eHudDialogCancel@changePrizeClose");
+		Assert.False(dialogs.changeUpcomingPrizeDlg.activeSelf);
+		Assert.True(dialogs.dlgLevelUpGroup.activeSelf);
 	}
 
 	[Fact]
 	public void T15_DEV8_EventRewardDropsAndOpensItsDialog()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click SpawnEventAward");
+		StartDevBuild("wait 2", "click eSpawnerClick", "wait 0.5", "click SpawnEventAward", "load Main", "wait 1");
 		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
 		Assert.True(hud.freeCupidBtn.activeSelf);
 		Game.Run("click eSpawnEventReward", "click eSpawnEventReward");
@@ -286,8 +284,10 @@ public class TableTests
 	[Fact]
 	public void DEV1_DevBuildTogglesTheDevButtons()
 	{
-		Game.Start("wait 2", "click eVideoAppClick", "click eSpawnerClick", "click eEditorClick", "wait 0.5");
-		Assert.Equal(3, Game.Log().Split("is hidden: no tap").Length - 1);
+		Game.Start("wait 2", "click eVideoAppClick", "click eSpawnerClick", "click eEditorClick", "click eTempPrizeSpawn", "click SpawnEventAward", "click eResetCoins", "wait 0.5");
+		string log = Game.Log();
+		Assert.Equal(4, log.Split("is hidden: no tap").Length - 1);
+		Assert.Contains("no SpawnEventAward here\nno eResetCoins here", log);
 		Assert.Contains("scene: Main", Game.Show());
 		StartDevBuild("wait 2", "click eVideoAppClick");
 		pUIMainHudReferences hud = Game.Find<pUIMainHudReferences>();
@@ -320,10 +320,7 @@ public class TableTests
 	[Fact]
 	public void DEV3_ResetCoinsAddsTheNextRegenCap()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("click eResetCoins");
+		StartDevBuild("wait 2", "click eSpawnerClick", "wait 0.5", "click eResetCoins");
 		Assert.Equal(100 + gEconomy.levels[2].coinRegenLimit, cMasterPrefs.Instance.Coins);
 	}
 
@@ -331,7 +328,7 @@ public class TableTests
 	public void DEV4_DEV5_DEV6_SpawnerDropsTheChosenObjects()
 	{
 		StartDevBuild("wait 2");
-		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click eSpawnPrize", "click SpawnDROP");
+		Game.Run("click eSpawnerClick", "wait 0.5", "click SpawnXP", "click SpawnRAND", "click eSpawnPrize@Prize3Color1", "click SpawnDROP");
 		Assert.Contains("scene: Spawner", Game.Show());
 		Game.Run("click SpawnBlitz", "click SpawnEDGE", "load Main", "wait 1");
 		Assert.Equal(1, Host.Objects().FindAll(o => o.tag == "xpCoin").Count);
@@ -343,10 +340,7 @@ public class TableTests
 	[Fact]
 	public void DEV9_ResetTableLaysAFreshTable()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2");
-		Game.Run("trigger eObjectCollected coinSmall", "click SpawnMagnet", "click ResetTable", "wait 0.1");
+		StartDevBuild("wait 2", "trigger eObjectCollected coinSmall", "click eSpawnerClick", "wait 0.5", "click SpawnMagnet", "click ResetTable", "load Main", "wait 1");
 		Assert.Equal(30, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
 		Assert.Equal(0, Host.Objects().FindAll(o => o.tag == "magnetCoin").Count);
 		Assert.Equal(0, gSimulation.tableSpecialCoinCount);
@@ -355,7 +349,7 @@ public class TableTests
 	[Fact]
 	public void DEV11_RigidLogsItsVelocityEachPhysicsStep()
 	{
-		Game.Start("wait 2", "click TestRigid");
+		StartDevBuild("wait 2", "click eSpawnerClick", "wait 0.5");
 		Game.Log();
 		Game.Run("wait 0.1");
 		Assert.True(Game.Log().Split("(0.0, 0.0, 0.0)").Length > 3);
