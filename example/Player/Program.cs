@@ -75,12 +75,17 @@ public static class Player
 			break;
 		case "pause":
 			Host.Broadcast("OnApplicationPause", true);
+			PlayerPrefs.Save();
 			break;
 		case "resume":
 			Host.Broadcast("OnApplicationPause", false);
 			break;
 		case "back":
-			Host.PressKey(KeyCode.Escape);
+			// a KTPlay view takes the key and closes; the game does not see it
+			if (KTPlay.IsShowing())
+				KTPlay.Dismiss();
+			else
+				Host.PressKey(KeyCode.Escape);
 			break;
 		case "quit":
 			Host.Broadcast("OnApplicationQuit", null);

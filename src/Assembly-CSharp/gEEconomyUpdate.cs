@@ -9,6 +9,7 @@ public class eEconomyUpdate : MonoBehaviour {
 
 
 	void Awake() {
+		DontDestroyOnLoad(gameObject);
 		StartCoroutine(LoadOnlineEconomy());
 	}
 

@@ -172,15 +172,14 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			Values[key] = value;
-			Save();
 		}
 
 		public static void DeleteAll()
 		{
 			Values.Clear();
-			Save();
 		}
 
+		// the values live in memory; the file is written here, as the host does on pause and quit
 		public static void Save()
 		{
 			StringBuilder sb = new StringBuilder();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine (part 6: yield instructions, WWW offline, asset bundles, IMGUI, the Android bridge; the online configuration from UmengOnlineConfig.txt).
+// Stand-in for Unity's engine (part 6: yield instructions, WWW from the COINPARTY_SERVER folder else offline, asset bundles, IMGUI, the Android bridge; the online configuration from UmengOnlineConfig.txt, WeChat from Device.txt).
 using System;
 
 namespace UnityEngine
@@ -26,12 +26,18 @@ namespace UnityEngine
 	public sealed class WWW : IDisposable
 	{
 		string m_Url;
+		string m_File;
 		int m_Frame;
 
+		// the server: the folder that COINPARTY_SERVER names serves its files by the URL's file name; else offline
 		public WWW(string url)
 		{
 			m_Url = url;
 			m_Frame = Time.frameCount;
+			string folder = Environment.GetEnvironmentVariable("COINPARTY_SERVER");
+			string path = string.IsNullOrEmpty(folder) ? null : System.IO.Path.Combine(folder, url.Substring(url.LastIndexOf('/') + 1));
+			if (path != null && System.IO.File.Exists(path))
+				m_File = path;
 		}
 
 		public static WWW LoadFromCacheOrDownload(string url, int version)
@@ -40,10 +46,21 @@ namespace UnityEngine
 		}
 
 		public bool isDone { get { return Time.frameCount > m_Frame; } }
-		public string error { get { return isDone ? "offline: " + m_Url : null; } }
-		public string text { get { return ""; } }
+		public string error { get { return isDone && m_File == null ? "offline: " + m_Url : null; } }
+		public string text { get { return m_File == null ? "" : System.IO.File.ReadAllText(m_File); } }
 		public Texture2D texture { get { return null; } }
-		public AssetBundle assetBundle { get { return null; } }
+
+		public AssetBundle assetBundle
+		{
+			get
+			{
+				if (m_File == null)
+					return null;
+				AssetBundle bundle = new AssetBundle();
+				bundle.mainAsset = new TextAsset(System.IO.File.ReadAllBytes(m_File));
+				return bundle;
+			}
+		}
 
 		public void Dispose()
 		{
@@ -135,18 +152,15 @@ namespace UnityEngine
 
 	public class AndroidJavaObject
 	{
-		// Only tests set this: WeChat is then there (isWxShareEnable) and a share succeeds.
-		public static bool TestWeChatShare;
-
 		string m_Receiver;
 
-		// The native managers answer through UnitySendMessage to the receiver object; offline a share fails and no video is there; local pushes are logged.
+		// The native managers answer through UnitySendMessage to the receiver object; a share succeeds when WeChat is on the device; no video is there; local pushes are logged.
 		public void Call(string methodName, params object[] args)
 		{
 			if (methodName == "setUnityReceiver" && args.Length > 0)
 				m_Receiver = args[0] as string;
 			else if (methodName == "directShare" || methodName == "PostCardShare")
-				Answer(TestWeChatShare ? "shareSuccess" : "shareFailed", "");
+				Answer(WeChat() ? "shareSuccess" : "shareFailed", "");
 			else if (methodName == "showVideo")
 				Answer("NoAdsAvaliable", null);
 			else if (methodName.StartsWith("LocalPush"))
@@ -167,10 +181,17 @@ namespace UnityEngine
 		public ReturnType Call<ReturnType>(string methodName, params object[] args)
 		{
 			if (methodName == "isWxShareEnable")
-				return (ReturnType)(object)TestWeChatShare;
+				return (ReturnType)(object)WeChat();
 			if (methodName == "getOnlineConfigValueForKey")
 				return (ReturnType)(object)OnlineConfig((string)args[0]);
 			return Blank<ReturnType>();
+		}
+
+		// the device's state: WeChat=1 in Device.txt beside the program when WeChat is installed; read when asked
+		static bool WeChat()
+		{
+			string value;
+			return Host.Settings("Device.txt").TryGetValue("WeChat", out value) && value == "1";
 		}
 
 		static System.Collections.Generic.Dictionary<string, string> s_OnlineConfig;

@@ -114,16 +114,19 @@ public class HudTests
 	}
 
 	[Fact]
-	public void M12_MenuOpensTheSdkViews()
+	public void M12_MenuOpensTheSdkViewsAndBackClosesThem()
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 1", "click Menu_btns_event@MoreGames", "click eMenuClick");
 		Assert.Contains("MoreGames is hidden: no tap", Game.Log());
-		Game.Run("click Menu_btns_event@MoreGames", "click Menu_btns_event@KTPlayCommunity", "click Menu_btns_event@Exchange", "click Menu_btns_event@MailBox");
+		Game.Run("click Menu_btns_event@MoreGames", "click Menu_btns_event@KTPlayCommunity", "back", "click Menu_btns_event@Exchange", "back", "wait 0.5", "click Menu_btns_event@MailBox");
 		string log = Game.Log();
 		Assert.Contains("mmSDK more games", log);
 		Assert.Contains("KTPlay view shown", log);
+		Assert.Contains("KTPlay redemption view shown", log);
+		Assert.False(KTPlay.IsShowing());
+		Assert.True(gSimulation.isMenuOpened);
 	}
 
 	[Fact]

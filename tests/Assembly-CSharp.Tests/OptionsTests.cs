@@ -155,8 +155,9 @@ public class OptionsTests
 	{
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
-		Game.Run("click eOptionButtons ShowExchangedView");
-		Assert.Contains("KTPlay view shown", Game.Log());
+		Game.Run("click eOptionButtons ShowExchangedView", "back", "wait 0.5");
+		Assert.Contains("KTPlay redemption view shown\nKTPlay view dismissed\n", Game.Log());
+		Assert.Contains("screen: options", Game.Show());
 	}
 
 	[Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -80,7 +82,6 @@ public class SocialTests
 	[Fact]
 	public void D14_PostcardShareGivesSpinTokens()
 	{
-		AndroidJavaObject.TestWeChatShare = false;
 		Game.Start("wait 2", "click eHudWXShare@WXShareBtn", "trigger eObjectCollected wxSharePrize");
 		Assert.Contains("WXShareBtn is hidden: no tap", Game.Log());
 		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
@@ -89,20 +90,17 @@ public class SocialTests
 		Game.Run("click eHudWXShare@WXShareClose");
 		Assert.False(refs.dlgWXShareGroup.activeSelf);
 		Assert.False(cHudDialogs.dialogBusy);
-		AndroidJavaObject.TestWeChatShare = true;
 		Game.Restart("wait 2", "trigger eObjectCollected wxSharePrize", "click eHudWXShare@WXShareBtn");
 		refs = Game.Find<pUIHudDialogReferences>();
 		Assert.Equal("postCard_2", refs.dlgWxSharePostCardTexture.mainTexture.name);
 		Assert.Contains("SpinTokens: 3", Game.Show());
 		Assert.False(refs.dlgWXShareGroup.activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("WxShareFirst"));
-		AndroidJavaObject.TestWeChatShare = false;
 	}
 
 	[Fact]
-	public void D15_SharedPictureGives25Coins()
+	public void D15_SharedPictureGives25CoinsOnlyWithWeChat()
 	{
-		AndroidJavaObject.TestWeChatShare = true;
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2", "click eLikeFb", "click eMenuClick", "click eLikeFb", "click eLikeFb");
@@ -110,7 +108,27 @@ public class SocialTests
 		Assert.Contains("Coins: 125", Game.Show());
 		Assert.Equal(1, PlayerPrefs.GetInt("WX_SHARE_AT_LEVEL"));
 		Assert.False(UmengDelegate.getInstnace().IsShareEnable());
-		AndroidJavaObject.TestWeChatShare = false;
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		WithoutWeChat("wait 2", "click eMenuClick", "click eLikeFb");
+		Assert.Contains("eLikeFb is hidden: no tap", Game.Log());
+		Assert.True(Game.Find<pUIHudDialogReferences>().MenuRefs.defaultBannerCoins.activeSelf);
+	}
+
+	// the commands run on a device without WeChat: its settings beside the test binary say so meanwhile
+	static void WithoutWeChat(params string[] commands)
+	{
+		string device = Path.Combine(AppContext.BaseDirectory, "Device.txt");
+		string shipped = File.ReadAllText(device);
+		File.WriteAllText(device, "WeChat=0");
+		try
+		{
+			Game.Run(commands);
+		}
+		finally
+		{
+			File.WriteAllText(device, shipped);
+		}
 	}
 
 	[Fact]
@@ -150,19 +168,15 @@ public class SocialTests
 	[Fact]
 	public void SDK2_FailedShareDropsTheRewardAndCountsNothing()
 	{
-		AndroidJavaObject.TestWeChatShare = true;
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2", "click eMenuClick");
-		AndroidJavaObject.TestWeChatShare = false;
-		Game.Run("click eLikeFb", "click UmengDelegate shareSuccess x");
+		WithoutWeChat("click eLikeFb", "click UmengDelegate shareSuccess x");
 		Assert.Contains("wx share failed", Game.Log());
 		Assert.Contains("Coins: 100", Game.Show());
-		AndroidJavaObject.TestWeChatShare = true;
 		Game.Run("click eLikeFb");
 		Assert.Equal(1, UmengDelegate.getInstnace().shareTimes);
 		Assert.Contains("Coins: 125", Game.Show());
-		AndroidJavaObject.TestWeChatShare = false;
 	}
 
 	[Fact]

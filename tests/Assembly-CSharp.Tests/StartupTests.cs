@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -16,17 +18,27 @@ public class StartupTests
 	}
 
 	[Fact]
-	public void S2_OfflineUpdateKeepsTheBuiltInEconomy()
+	public void S2_OfflineThenTheServerEconomyReplacesTheBuiltInOne()
 	{
 		Game.Start("wait 2");
-		string log = Game.Log();
-		Assert.Contains("version not found in prefs", log);
-		Assert.Contains("Loading Economy from resources", log);
-		Game.Run("click eEconomyUpdate", "wait 1");
-		Assert.DoesNotContain("Exception", Game.Log());
-		Assert.Equal(10, gEconomy.levels.Count);
-		Assert.Equal(50, gEconomy.levels[1].coinRegenLimit);
-		Assert.Equal(-1, PlayerPrefs.GetInt("kEconomyVersion", -1));
+		Assert.Contains("version not found in prefs", Game.Log());
+		string server = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
+		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n2,100,", "\n2,60,"));
+		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		try
+		{
+			Game.Restart("wait 2");
+			Assert.Contains("Bundle Downloaded sucessfully", Game.Log());
+			Assert.Equal(2, PlayerPrefs.GetInt("kEconomyVersion"));
+			Game.Run("trigger eObjectCollected coin25", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25");
+			Assert.Contains("label levelText: 2", Game.Show());
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("COINPARTY_SERVER", null);
+		}
 	}
 
 	[Fact]
@@ -93,25 +105,26 @@ public class StartupTests
 	}
 
 	[Fact]
-	public void S7_CrashDialogOpensOnExceptionAndCloses()
+	public void S7_AFailedDownloadShowsTheCrashDialogAndBothButtonsQuit()
 	{
-		Game.Start("wait 2");
-		PlayerPrefs.SetInt("kEconomyVersion", 7);
-		Game.Run("click eEconomyUpdate", "wait 1");
-		Assert.Contains("pref version is .......7", Game.Log());
-		AppstateHelper app = Game.Find<AppstateHelper>();
-		Assert.True(app.crashDialogue.activeSelf);
-		Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
-		Game.Run("click eSubmitCrash");
-		Assert.Contains("Crash report: ", Game.Log());
-		Assert.False(app.crashDialogue.activeSelf);
-		Assert.DoesNotContain("label crashLabel", Game.Show());
-		Game.Run("click eEconomyUpdate@Updater2", "wait 1");
-		Assert.True(app.crashDialogue.activeSelf);
-		Game.Run("click eCancelCrash");
-		Assert.DoesNotContain("Crash report", Game.Log());
-		Assert.False(app.crashDialogue.activeSelf);
-		Assert.False(AppstateHelper.gameCrshed);
+		Environment.SetEnvironmentVariable("COINPARTY_SERVER", Directory.CreateTempSubdirectory().FullName);
+		try
+		{
+			Game.Start();
+			PlayerPrefs.SetInt("kEconomyVersion", 2);
+			Game.Run("wait 2");
+			Assert.Contains("pref version is .......2", Game.Log());
+			Assert.Equal(100, gEconomy.levels[2].exp);
+			Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
+			Game.Run("click eSubmitCrash", "click eCancelCrash");
+			string log = Game.Log();
+			Assert.Equal(2, log.Split("Crash report: ").Length);
+			Assert.Contains("\nApplication.Quit\nApplication.Quit\n", log);
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("COINPARTY_SERVER", null);
+		}
 	}
 
 	[Fact]

@@ -122,10 +122,15 @@ public class KTPlay
 
 	public static void Show()
 	{
+		ShowView("KTPlay view shown");
+	}
+
+	static void ShowView(string line)
+	{
 		if (showing)
 			return;
 		showing = true;
-		Debug.Log("KTPlay view shown");
+		Debug.Log(line);
 		Dispatch(KTPlayCallbackParams.KTPlayEvent.OnAppear);
 	}
 
@@ -140,7 +145,7 @@ public class KTPlay
 
 	public static void ShowRedemptionView()
 	{
-		Show();
+		ShowView("KTPlay redemption view shown");
 	}
 
 	public static void ShareImageToKT(string imagePath, string description)

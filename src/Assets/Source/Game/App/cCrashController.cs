@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-///  Shows the crash dialog when an exception is logged, and closes it on submit or cancel.
+///  Shows the crash dialog when an exception is logged; submit sends the report, and both buttons quit the app.
 /// </summary>
 public static class cCrashController
 {
@@ -29,23 +29,11 @@ public static class cCrashController
 	{
 		// no crash report address is known: the report goes to the log
 		Debug.Log("Crash report: " + report);
-		CloseDialog();
+		Application.Quit();
 	}
 
 	public static void HandleCancelClick()
 	{
-		CloseDialog();
-	}
-
-	static void CloseDialog()
-	{
-		report = null;
-		// the dialog held the ticks; the game goes on
-		AppstateHelper.gameCrshed = false;
-		AppstateHelper helper = cUI.appState;
-		if(helper != null)
-		{
-			helper.crashDialogue.SetActive(false);
-		}
+		Application.Quit();
 	}
 }
