@@ -16,7 +16,8 @@ public static class Player
 		string line;
 		while ((line = input.ReadLine()) != null)
 		{
-			if (!Command(line))
+			// the game may quit itself (Application.Quit): the app then closes as on quit
+			if (!Command(line) || (Host.QuitRequested && !Command("quit")))
 				break;
 		}
 	}

@@ -29,7 +29,7 @@ public static class Scenes
 			"PurchaseMode/PaymentPanel/PayCancel: eSwitchPurchaseMode(type=NONE; refs=@PaymentPanel)",
 			"PurchaseMode/PaymentPanel/PaySms: eSwitchPurchaseMode(type=SMS_purchase; refs=@PaymentPanel)",
 			"PurchaseMode/PaymentPanel/PayWeb: eSwitchPurchaseMode(type=WEB_purchase; refs=@PaymentPanel)",
-			"EconomyUpdate: eEconomyUpdate" } },
+			"EconomyUpdate: eDontDestroyOnLoad, eEconomyUpdate" } },
 		{ "Main", new string[] { "MainSceneHelper: eMainSceneHelper", "InactiveReferences: pInactiveReferences", "TableTap: eTableTap",
 			"CollectZone: eObjectCollected",
 			"PortalCollectZone: ePortalCoinCollected", "AwwZone: ePrizeAww", "PigmyCannons: PigmeUmbrella",

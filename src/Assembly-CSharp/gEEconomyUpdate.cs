@@ -9,7 +9,6 @@ public class eEconomyUpdate : MonoBehaviour {
 
 
 	void Awake() {
-		DontDestroyOnLoad(gameObject);
 		StartCoroutine(LoadOnlineEconomy());
 	}
 

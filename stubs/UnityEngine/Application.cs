@@ -69,6 +69,7 @@ namespace UnityEngine
 		internal static LogCallback s_LogCallback;
 		internal static string s_Level = "";
 		internal static string s_DataPath;
+		internal static bool s_Quit;
 
 		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
@@ -98,6 +99,7 @@ namespace UnityEngine
 		public static void Quit()
 		{
 			Debug.Log("Application.Quit");
+			s_Quit = true;
 		}
 
 		public static void LoadLevel(string name)

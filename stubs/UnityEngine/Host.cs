@@ -110,6 +110,12 @@ namespace UnityEngine
 			return settings;
 		}
 
+		// the game called Application.Quit: the host closes the app
+		public static bool QuitRequested
+		{
+			get { return Application.s_Quit; }
+		}
+
 		public static void Reset()
 		{
 			foreach (GameObject go in s_Objects)
@@ -135,6 +141,7 @@ namespace UnityEngine
 			Time.s_InFixed = false;
 			Application.s_Level = "";
 			Application.s_LogCallback = null;
+			Application.s_Quit = false;
 			Input.s_Pressed = new List<KeyCode>();
 			Input.s_Down = new List<KeyCode>();
 			GUI.s_PressNext = null;
