@@ -144,17 +144,31 @@ public static class Scenes
 			"SpinBtn: eSpinSlotMachineClick(type=btn)", "Handle: eSpinSlotMachineClick(type=handle)" } },
 		{ "GrandWheel", new string[] { "WheelHelper: eWheelSceneHelper", "UIGrandWheelReferences: pUIGrandWheelReferences, pWheelSettings",
 			"StarsTrailWheel: eStarsTrailWheel" } },
+		// the lab's slot rows, with their buttons, are added by the constructor below
 		{ "CoinLab", new string[] { "CoinLab: eCoinLabSceneLoaded", "CoinLab/UICoinLabReferences: pUICoinLabReferences",
-			"ResearchBtn: eResearchBtnClicked, pButtonIndex", "SpeedUpBtn: eSpeedUpBtnClicked, pButtonIndex",
-			"InstantBtn: eInstantUpgradeClicked, pButtonIndex",
-			"CoinLab/UICoinLabReferences/infoDialog: eInfoDlgTapped(DialogGroup=@infoDialog; dlgBg=@infoDlgBg; dlgText=@infoText)",
-			"CoinLab/UICoinLabReferences/infoDialog/infoDlgBg: ", "CoinLab/UICoinLabReferences/infoDialog/infoText: " } },
-		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper, eOptionButtons", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
-			"OptionSceneHelper/UIOptionReferences/SecLabelGrp: ", "OptionSceneHelper/UIOptionReferences/SecLabelGrp/OfflineRegenSec: ",
-			"MiddlerWidgets: eMiddlerWidgets", "LanguageEn: eSelectLanguage(id=en)", "LanguageZh: eSelectLanguage(id=zh)" } },
-		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestCardReferences: pQuestCardReferences",
-			"QuestCardBottomBarReferences: pQuestCardBottomBarReferences",
-			"QuestReferences/EagleObject: TweenPosition(duration=8; eventReceiver=@QuestReferences; callWhenFinished=SendEagleToTopLeft)" } },
+			"tab_coins: eCoinUpgradesClicked", "tab_karma: eKarmaUpgradesClicked", "tab_special: eSpecialUpgradesClicked", "backBtn: eLabCloseClick",
+			"-CoinLab/UICoinLabReferences/infoDialog: eInfoDlgTapped(DialogGroup=@infoDialog; dlgBg=@infoDlgBg; dlgText=@infoText)",
+			"CoinLab/UICoinLabReferences/infoDialog/infoDlgBg: ", "CoinLab/UICoinLabReferences/infoDialog/infoText: ",
+			"-dlgNeedDollarsRegular0: ", "dlgNeedDollarsRegular0/dlgNeedDollarsTweenables0: ", "dlgNeedDollarsRegular0/NeedBucksClose: eDialogClosed",
+			"dlgNeedDollarsRegular0/NeedBucksShop: eShopRedirect", "-dlgNeedRecipeRegular0: ", "dlgNeedRecipeRegular0/dlgNeedRecipeTweenables0: ",
+			"dlgNeedRecipeRegular0/NeedRecipeClose: eDialogClosed" } },
+		{ "Options", new string[] { "OptionSceneHelper: eOptionSceneHelper", "OptionSceneHelper/UIOptionReferences: pUIOptionReferences",
+			// cOptions shows one button of each pair; a button's eOptionButtons takes the message that its tap sends
+			"btnSoundOn: eSoundOn, eOptionButtons", "btnSoundOff: eSoundOff, eOptionButtons", "btnMusicOn: eMusicOn, eOptionButtons",
+			"btnMusicOff: eMusicOff, eOptionButtons", "btnNotificationsOn: eNotificationsOn, eOptionButtons",
+			"btnNotifcationsOff: eNotificationsOff, eOptionButtons", "VibrationBtn: eVibration, eOptionButtons", "VibrationBtn/vibrationRedStrip: ",
+			"LanguageBtn: eLanguageSelectClick, eOptionButtons", "StatsBtn: eStatsTapped", "HelpBtn: eHelpTapped", "TutorialBtn: eTutorialClick, eOptionButtons",
+			"backBtn: eOptionsClose, eOptionButtons", "MiddlerWidgets: eMiddlerWidgets", "MiddlerWidgets/Btn_Whats_New: eOptionButtons",
+			"MiddlerWidgets/Btn_Feedback: eFeedback, eOptionButtons", "MiddlerWidgets/Btn_Package: eOptionButtons",
+			"-dialogBlocker: ", "-dialogGroup: ", "dialogGroup/level: ", "dialogGroup/currentCoins: ", "dialogGroup/xpToNextLevel: ", "dialogGroup/regenLimit: ",
+			"dialogGroup/OfflineRegenLabel: ", "dialogGroup/OfflineRegenMin: ", "dialogGroup/SecLabelGrp: ", "dialogGroup/SecLabelGrp/OfflineRegenSec: ",
+			"dialogGroup/StatsOk: eStatsDialogOk", "-whatsNewDialogGroup: ", "whatsNewDialogGroup/whatsNewDialogDetail: ",
+			"whatsNewDialogGroup/WhatsNewClose: eOptionButtons", "-selectLanguageDialogueGroup: ",
+			"selectLanguageDialogueGroup/LanguageEn: eSelectLanguage(id=en)", "selectLanguageDialogueGroup/LanguageZh: eSelectLanguage(id=zh)" } },
+		{ "Quest", new string[] { "QuestHelper: eQuestSceneHelper", "QuestReferences: pQuestReferences", "QuestReferences/questUI: ",
+			"QuestReferences/questUI/EagleObject: TweenPosition(duration=8; eventReceiver=@QuestReferences; callWhenFinished=SendEagleToTopLeft)",
+			"-QuestReferences/questCardUI: ", "QuestReferences/questCardUI/QuestCardReferences: pQuestCardReferences",
+			"QuestReferences/questCardUI/QuestCardBottomBarReferences: pQuestCardBottomBarReferences" } },
 		{ "PrizeCabinet", new string[] { "PrizeCabinet: ePrizeCabinetSceneHelper", "PrizeCabinet/UIPrizeCabinetReferences: pUIPrizeCabinetReferences",
 			"-sellDialog: ", "sellDialog/dlgPrizeName: ", "sellDialog/SellOk: ePrizeSellOkClick", "sellDialog/SellCancel: ePrizeSellCancelClick", "closeBtn: ePrizeCabinetCloseClick" } },
 		{ "PlayerEditor", new string[] { "PlayerEditor: ePlayerEditorSceneHelper", "PlayerEditor/UIPlayerEditorReferences: pUIPlayerEditorReferences",
@@ -183,8 +197,6 @@ public static class Scenes
 	// "Script.field" -> the game scripts that the scene puts on each object of that field (elements included)
 	static readonly Dictionary<string, string> fieldScripts = new Dictionary<string, string>
 	{
-		{ "pUICoinLabReferences.coin_slot_set", "pSlotReferences" }, { "pUICoinLabReferences.karma_slot_set", "pSlotReferences" },
-		{ "pUICoinLabReferences.special_slot_set", "pSlotReferences" },
 		{ "pUIPrizeCabinetReferences.slots", "pUIPrizeCabinetSlotReferences" }, { "pUIPrizeCabinetSlotReferences.btnSellYellow", "ePrizeSellClick" },
 		{ "pUIPrizeCabinetSlotReferences.btnSellBlue", "ePrizeSellClick" }, { "pUIPrizeCabinetSlotReferences.btnSellRed", "ePrizeSellClick" },
 		{ "pSlotMachineReferences.winTitle", "SlotMachineWInAnimation" }, { "pUIMainHudReferences.freeCupidBtn", "eSpawnEventReward" },
@@ -203,6 +215,8 @@ public static class Scenes
 	// "Script.field" -> how many blank elements a list or array gets (the default is below)
 	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
 	{
+		{ "pUICoinLabReferences.special_slot_set", 4 }, { "pUICoinLabReferences.dlgNeedDollarsRegular", 1 }, { "pUICoinLabReferences.dlgNeedDollarsTweenables", 1 },
+		{ "pUICoinLabReferences.dlgNeedRecipeRegular", 1 }, { "pUICoinLabReferences.dlgNeedRecipeTweenables", 1 },
 		{ "eRotateReel.reelObjects", 5 }, { "pSlotMachineReferences.ballsObjects", 4 }, { "pEasterRefs.eggs", 6 }, { "pEasterRefs.brokenEggs", 6 }, { "pEasterRefs.prizeSprites", 6 },
 		{ "pEasterRefs.prizeAmount", 6 }, { "pEasterRefs.prizes", 6 }, { "pUIGrandWheelReferences.cloudSprites", 2 },
 	};
@@ -210,6 +224,18 @@ public static class Scenes
 
 	static Scenes()
 	{
+		// the lab's slot rows, one an upgrade of the tab; a row's buttons carry its index, as the inspector set it
+		List<string> lab = new List<string>(scenes["CoinLab"]);
+		string[] sets = { "coin_slot_set", "karma_slot_set", "special_slot_set" };
+		for (int set = 0; set < sets.Length; set++)
+			for (int i = 0; i < (set < 2 ? 10 : 4); i++)
+			{
+				string row = "CoinLab/UICoinLabReferences/" + sets[set] + i, index = "pButtonIndex(index=" + i + ")";
+				lab.AddRange(new string[] { row + ": pSlotReferences", row + "/btnResearch: eResearchBtnClicked, " + index,
+					row + "/btnSpeedUp: eSpeedUpBtnClicked, " + index, row + "/btnInstant: eInstantUpgradeClicked, " + index,
+					row + "/btnInfo: eInfoClick(sloteId=" + i + ")", row + "/btnQuest: eCompleteQuestBtnClicked" });
+			}
+		scenes["CoinLab"] = lab.ToArray();
 		// the toy prizes: prizeOne0 .. prizeTen2, one prefab a toy and colour
 		string[] toys = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten" };
 		for (int id = 1; id <= toys.Length; id++)

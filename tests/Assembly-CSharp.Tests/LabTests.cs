@@ -100,7 +100,8 @@ public class LabTests
 	[Fact]
 	public void CL7_BuyBucksOpensTheShopAndComesBack()
 	{
-		Game.Start("wait 2", "click eLabClick", "wait 1", "click eShopRedirect", "wait 1");
+		Game.Start("wait 2", "click eLabClick", "wait 1", "click eShopRedirect", "click eInstantUpgradeClicked", "click eShopRedirect", "wait 1");
+		Assert.Contains("eShopRedirect is hidden: no tap", Game.Log());
 		Assert.Contains("screen: shop", Game.Show());
 		Game.Run("click eShopCloseClicked", "wait 1");
 		Assert.Contains("scene: CoinLab", Game.Show());
@@ -119,7 +120,8 @@ public class LabTests
 	[Fact]
 	public void M8_CabinetShowsAndSellsThePrizesThenCloses()
 	{
-		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eMenuClick",
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eMenuClick",
 			"click eMainMenu PrizesBtnClicked", "wait 1", "click ePrizeSellOkClick");
 		Assert.Contains("is hidden: no tap", Game.Log());
 		string shown = Game.Show();
@@ -140,7 +142,9 @@ public class LabTests
 	[Fact]
 	public void M10_QuestButtonsOpenTheMapAtTheFirstIsland()
 	{
-		Game.Start("wait 2", "click eProfileQuestClick", "wait 1");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eProfileQuestClick", "click eMenuClick", "click eProfileClick", "click eProfileQuestClick", "wait 1");
+		Assert.Contains("eProfileQuestClick is hidden: no tap", Game.Log());
 		Assert.Contains("screen: quest", Game.Show());
 		pQuestReferences refs = Game.Find<pQuestReferences>();
 		Assert.True(refs.questUI.activeSelf);
@@ -159,9 +163,8 @@ public class LabTests
 	[Fact]
 	public void M10_BoughtKeyOpensACardThatClosesBackToTheMap()
 	{
-		Game.Start();
-		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2", "click eProfileQuestClick", "wait 1");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click eProfileClick", "click eProfileQuestClick", "wait 1");
 		mmSDKDelegate.TestNextPurchasePaid = true;
 		cShop.BuyBronzeKey();
 		Game.Run("wait 0.5");
@@ -178,7 +181,8 @@ public class LabTests
 	[Fact]
 	public void AUTO7_EagleTurnsFishJumpsAndUnlockRelayRefreshesIslands()
 	{
-		Game.Start("wait 2", "click eProfileQuestClick");
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click eProfileClick", "click eProfileQuestClick");
 		pQuestReferences refs = Game.Find<pQuestReferences>();
 		int jumps = 0;
 		bool jumping = false;

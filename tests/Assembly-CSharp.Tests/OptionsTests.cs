@@ -6,7 +6,8 @@ public class OptionsTests
 	[Fact]
 	public void O1_OptionsOpenFromTheMenuAndLayThemselvesOut()
 	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
+		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eOptionsClick");
+		Assert.Contains("no eOptionsClick here", Game.Log());
 		string shown = Game.Show();
 		Assert.Contains("scene: Options", shown);
 		Assert.Contains("screen: options", shown);
@@ -33,12 +34,13 @@ public class OptionsTests
 	[Fact]
 	public void O2_SoundOffSwapsTheButtonAndIsSaved()
 	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eSoundOff");
+		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eSoundOn", "click eSoundOff");
+		Assert.Contains("eSoundOn is hidden: no tap", Game.Log());
 		pUIOptionReferences refs = Game.Find<pUIOptionReferences>();
 		Assert.True(refs.btnSoundOn.activeSelf);
 		Assert.False(refs.btnSoundOff.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("AfxSoundOn", 1));
-		Game.Run("click eOptionButtons SoundOnClick");
+		Game.Run("click eOptionButtons@btnSoundOn SoundOnClick");
 		Assert.True(cMasterPrefs.Instance.AfxSoundOn);
 		Assert.True(refs.btnSoundOff.activeSelf);
 	}
@@ -52,7 +54,7 @@ public class OptionsTests
 		Game.Run("click eMusicOff");
 		Assert.False(audio.BGMusicOcean.isPlaying);
 		Assert.True(Game.Find<pUIOptionReferences>().btnMusicOn.activeSelf);
-		Game.Run("click eOptionButtons MusicOnClick");
+		Game.Run("click eOptionButtons@btnMusicOn MusicOnClick");
 		Assert.True(audio.BGMusicOcean.isPlaying);
 	}
 
@@ -62,7 +64,7 @@ public class OptionsTests
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eNotificationsOff");
 		Assert.False(cMasterPrefs.Instance.NotificationsOn);
 		Assert.True(Game.Find<pUIOptionReferences>().btnNotificationsOn.activeSelf);
-		Game.Run("click eOptionButtons NotificationOnClick");
+		Game.Run("click eOptionButtons@btnNotificationsOn NotificationOnClick");
 		Assert.True(cMasterPrefs.Instance.NotificationsOn);
 	}
 
@@ -74,7 +76,7 @@ public class OptionsTests
 		Game.Log();
 		cOptions.Vibrate();
 		Assert.DoesNotContain("Handheld.Vibrate", Game.Log());
-		Game.Run("click eOptionButtons VibrationClick");
+		Game.Run("click eOptionButtons@VibrationBtn VibrationClick");
 		cOptions.Vibrate();
 		Assert.Contains("Handheld.Vibrate", Game.Log());
 	}
@@ -82,7 +84,8 @@ public class OptionsTests
 	[Fact]
 	public void O6_PickingALanguageClosesTheDialogAndRewritesTheTexts()
 	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eLanguageSelectClick");
+		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eSelectLanguage@LanguageZh", "click eLanguageSelectClick");
+		Assert.Contains("eSelectLanguage@LanguageZh is hidden: no tap", Game.Log());
 		pUIOptionReferences refs = Game.Find<pUIOptionReferences>();
 		Assert.True(refs.selectLanguageDialogueGroup.activeSelf);
 		Game.Run("click eSelectLanguage@LanguageZh");
@@ -109,7 +112,10 @@ public class OptionsTests
 	[Fact]
 	public void O7_StatsDialogShowsThePlayerAndOkClosesIt()
 	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eStatsTapped");
+		Game.Start("wait 2", "click eStatsDialogOk", "click eOptionsClick", "wait 0.5", "click eStatsDialogOk", "click eStatsTapped");
+		string log = Game.Log();
+		Assert.Contains("no eStatsDialogOk here", log);
+		Assert.Contains("eStatsDialogOk is hidden: no tap", log);
 		string shown = Game.Show();
 		Assert.Contains("label level: 1", shown);
 		Assert.Contains("label currentCoins: 100", shown);
@@ -124,10 +130,10 @@ public class OptionsTests
 	[Fact]
 	public void O8_WhatsNewOpensAndCloses()
 	{
-		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eOptionButtons WhatsNewClick");
+		Game.Start("wait 2", "click eOptionsClick", "wait 0.5", "click eOptionButtons@Btn_Whats_New WhatsNewClick");
 		pUIOptionReferences refs = Game.Find<pUIOptionReferences>();
 		Assert.True(refs.whatsNewDialogGroup.activeSelf);
-		Game.Run("click eOptionButtons WhatsNewCloseClick");
+		Game.Run("click eOptionButtons@WhatsNewClose WhatsNewCloseClick");
 		Assert.False(refs.whatsNewDialogGroup.activeSelf);
 	}
 
@@ -145,7 +151,7 @@ public class OptionsTests
 	{
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
-		Game.Run("click eHelpTapped", "click eOptionButtons TutorialClick");
+		Game.Run("click eHelpTapped", "click eOptionButtons@TutorialBtn TutorialClick");
 		string url = "OpenURL: " + gSimulation.tutorialVideoUrl + "\n";
 		Assert.Equal(url + url, Game.Log());
 	}
@@ -155,7 +161,7 @@ public class OptionsTests
 	{
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
-		Game.Run("click eOptionButtons ShowExchangedView");
+		Game.Run("click eOptionButtons@Btn_Package ShowExchangedView");
 		Assert.Contains("KTPlay view shown", Game.Log());
 	}
 
