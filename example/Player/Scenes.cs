@@ -35,6 +35,7 @@ public static class Scenes
 			"UIMainHudReferences: pUIMainHudReferences",
 			"UIMainHudReferences/devBtnSpawner: eSpawnerClick", "UIMainHudReferences/devBtnEditor: eEditorClick", "UIMainHudReferences/VideoAppBtn: eVideoAppClick",
 			"UIMainHudReferences/FreeCoinsBanner: eMoreCoinsRedirect(offerWallOpen=true; sendEvent=true)",
+			"UIMainHudReferences/HallOfFameLeaderboards: eHallOfFamePick(clickType=Leaderboards)", "UIMainHudReferences/HallOfFameAchievements: eHallOfFamePick(clickType=Achievements)",
 			"UIHudDialogReferences: pUIHudDialogReferences(level=@welcomeLevel; xpToNextLevel=@welcomeXp; offlineRegen=@levelUpOfflineRegen)",
 			"UICommonReferences: pUICommonReferences",
 			"karmaBlink: eKarmaBlink", "karmaBtn: eKarmaClicked", "LabBtn: eLabClick", "SlotMachine: eSlotMachineClick", "Spin: eSpinClick",

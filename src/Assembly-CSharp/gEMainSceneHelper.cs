@@ -45,7 +45,8 @@ public class eMainSceneHelper : MonoBehaviour
 			//NOTIFICATIONS
 			cNotifications.ProcessNotifications();
 			cData.SetWelcomeBackDialogInfo();
-			eHudWXShare.wxSharePrizeInit();
+			if(GameObject.FindWithTag("wxSharePrize") == null)
+				eHudWXShare.wxSharePrizeInit();
 		}
 
 		gSimulation.initComplete = true;

@@ -139,6 +139,7 @@ namespace UnityEngine
 			Input.s_Down = new List<KeyCode>();
 			GUI.s_PressNext = null;
 			GUI.s_TypeNext = null;
+			Social.s_Progress.Clear();
 		}
 
 		public static void Broadcast(string message, object arg)

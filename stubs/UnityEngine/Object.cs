@@ -216,6 +216,14 @@ namespace UnityEngine
 					return go;
 			return null;
 		}
+
+		public static GameObject FindWithTag(string tag)
+		{
+			foreach (GameObject go in Host.s_Objects)
+				if (go.m_Tag == tag && go.activeInHierarchy)
+					return go;
+			return null;
+		}
 	}
 
 	public class Component : Object

@@ -196,7 +196,7 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void E1_TwoEggsCrackForRewardsEachOnce()
+	public void E1_E2_TwoEggsCrackForRewardsEachOnceAndAReopeningHoldsThreeBoxes()
 	{
 		Game.Start();
 		EventWeek(7);
@@ -213,6 +213,8 @@ public class ShopTests
 		Assert.Contains(refs.prizeSprites[0].spriteName, CEventDialogs.prizesSprites);
 		Assert.Contains(refs.prizeSprites[2].spriteName, CEventDialogs.prizesSpritesDisabled);
 		Assert.Equal("", refs.prizeAmount[2].text);
+		Game.Run("click eCloseEventDialogues@OkBtn", "trigger eObjectCollected " + cSpawner.eventPrefab.name, "wait 0.1");
+		Assert.Equal(3, Host.Objects().FindAll(o => o.name == "Box(Clone)").Count);
 	}
 
 	[Fact]

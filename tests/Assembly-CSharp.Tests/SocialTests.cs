@@ -65,13 +65,15 @@ public class SocialTests
 	public void L5_HallOfFameAsksToSignInThenReportsAndShowsTheBoard()
 	{
 		Game.Start("wait 2");
-		Game.Restart("wait 2", "click eHudDialogOk", "click eHallOfFamePick");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eHallOfFamePick@HallOfFameLeaderboards");
 		Assert.True(cHudDialogs.refs.hallOfFameLoginDlgGroup.activeSelf);
 		Game.Run("click eHudDialogOk");
 		Assert.False(cHudDialogs.refs.hallOfFameLoginDlgGroup.activeSelf);
 		Assert.True(KTPlay.IsShowing());
-		Game.Run("click eMenuClick", "click Menu_btns_event@Leaderboard");
-		Assert.Contains("label Name: Player10000001", Game.Show());
+		Game.Run("trigger eObjectCollected coin25", "wait 1.1", "click eMenuClick", "click Menu_btns_event@Leaderboard");
+		string shown = Game.Show();
+		Assert.Contains("label Name: Player10000001", shown);
+		Assert.Contains("label CoinCount: 25", shown);
 		KTPlay.Dismiss();
 		Game.Run("click eMainMenu LeaderBoardBtnClicked");
 		Assert.True(KTPlay.IsShowing());
@@ -114,16 +116,20 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void D16_RateUsPaysOnceThenItsBannerHides()
+	public void D16_L5_RateUsPaysOnce_AchievementsListPotionPrizeAndReview()
 	{
 		Game.Start("wait 2");
-		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick");
+		Game.Restart("wait 2", "click eHudDialogOk", "trigger eObjectCollected potion", "trigger eObjectCollected prizeThree1", "click eMenuClick");
 		Game.Log();
 		Game.Run("click eRateUs");
 		Assert.Contains("OpenURL: market://details?id=", Game.Log());
 		Game.Run("click eRateUs");
 		Assert.Contains("eRateUs is hidden: no tap", Game.Log());
 		Assert.Contains("Coins: 125", Game.Show());
+		Game.Run("click eHallOfFamePick@HallOfFameAchievements");
+		string log = Game.Log();
+		Assert.Contains("achievement InstantKarmaBanked: 100%\nachievement Prize: 100%\nachievement RateUs: 100%\n", log);
+		Assert.Equal(3, log.Split("achievement ").Length - 1);
 	}
 
 	[Fact]

@@ -136,12 +136,13 @@ public class StartupTests
 	}
 
 	[Fact]
-	public void S4_S5_ASecondStartResumesCoinsAndTheTable()
+	public void S4_S5_D14_ASecondStartResumesCoinsAndTheTableWithItsOnePostcard()
 	{
 		Game.Start("wait 2", "click eTableTap", "wait 2");
 		int coins = Host.Objects().FindAll(o => o.tag == "smallCoin").Count;
 		Game.Restart("wait 2");
 		Assert.Contains("Coins: 99", Game.Show());
 		Assert.Equal(coins, Host.Objects().FindAll(o => o.tag == "smallCoin").Count);
+		Assert.Single(Host.Objects().FindAll(o => o.tag == "wxSharePrize"));
 	}
 }

@@ -7,6 +7,12 @@ public static class cLeaderboards
 {
 	const string leaderboardId = "tgqlb_android";
 	const string scoreTag = "金币";
+	const string instantKarmaBankedAchievement = "InstantKarmaBanked";
+	const string prizeAchievement = "Prize";
+	const string rateUsAchievement = "RateUs";
+
+	// the coin score last sent to the board
+	static int reportedCoinScore = -1;
 
 	// hall of fame login: KTPlay's login view, then the coin score goes up
 	public static void Authenticate()
@@ -20,7 +26,8 @@ public static class cLeaderboards
 		{
 			return;
 		}
-		KTPlayLeaderboard.ReportScore(cMasterPrefs.Instance.CoinScore, leaderboardId, scoreTag, KTPlayDelegate.getInstance(), onReportScore);
+		reportedCoinScore = cMasterPrefs.Instance.CoinScore;
+		KTPlayLeaderboard.ReportScore(reportedCoinScore, leaderboardId, scoreTag, KTPlayDelegate.getInstance(), onReportScore);
 	}
 
 	// the platform's own leaderboard view; not signed in: the hall of fame login dialog first
@@ -34,28 +41,37 @@ public static class cLeaderboards
 		mmSDKDelegate.getInstance().LeaderBoard();
 	}
 
-	// KTPlay has no achievements
+	// the platform's own achievements view
 	public static void ShowAchievements()
 	{
-		Debug.Log("no achievements in this build");
+		Social.ShowAchievementsUI();
 	}
 
-	// scores go up when the hall of fame opens
+	// every second: while signed in, a changed coin score goes up, so the board is current when it opens
 	public static void Tick()
 	{
+		if (cMasterPrefs.Instance.CoinScore != reportedCoinScore)
+		{
+			ReportCoinScore();
+		}
 	}
 
-	// no achievement service in this build
+	// a potion banked
 	public static void ValidateInstantKarmaBankedAchievement()
 	{
+		Social.ReportProgress(instantKarmaBankedAchievement, 100, null);
 	}
 
+	// a prize collected
 	public static void ValidatePrizeAchievement()
 	{
+		Social.ReportProgress(prizeAchievement, 100, null);
 	}
 
+	// the review accepted
 	public static void ValidateRateUsAchievement()
 	{
+		Social.ReportProgress(rateUsAchievement, 100, null);
 	}
 
 	static void onLogin(string param)

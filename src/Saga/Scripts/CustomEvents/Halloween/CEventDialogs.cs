@@ -24,6 +24,10 @@ public static class CEventDialogs
     public static void initializeDialogs()
     {
         multiPowerRefs = GameObject.Find("EventRefs").GetComponent<pMultiPowerRefs>();
+        if (boxesInstantiated != null)
+        {
+            HideBoxes();
+        }
         boxesInstantiated = new List<GameObject>();
         for (int i = 1; i < 4; i++)
         {
