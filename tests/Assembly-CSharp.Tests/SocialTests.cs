@@ -143,7 +143,10 @@ public class SocialTests
 		Assert.Contains("OpenURL: market://details?id=", Game.Log());
 		Game.Run("click eRateUs");
 		Assert.Contains("eRateUs is hidden: no tap", Game.Log());
-		Assert.Contains("Coins: 125", Game.Show());
+		string shown = Game.Show();
+		Assert.Contains("Coins: 125", shown);
+		Assert.Contains("label coinsCount: 25", shown);
+		Assert.DoesNotContain("label bucksCount", shown);
 		Game.Run("click eHallOfFamePick@HallOfFameAchievements");
 		string log = Game.Log();
 		Assert.Contains("achievement InstantKarmaBanked: 100%\nachievement Prize: 100%\nachievement RateUs: 100%\n", log);
