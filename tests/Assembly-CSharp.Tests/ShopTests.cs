@@ -37,7 +37,10 @@ public class ShopTests
 		{
 			Game.Start("wait 2", "click eShopClick", "wait 2", "click eSwitchPurchaseMode@PaySms");
 			Assert.Contains("is hidden: no tap", Game.Log());
-			Game.Run("click eBuyShopItem@coins3", "click eSwitchPurchaseMode@PaySms", "click eSwitchPurchaseMode@PayWeb");
+			Assert.False(cUI.appState.shopDlgBlocker.activeSelf);
+			Game.Run("click eBuyShopItem@coins3");
+			Assert.True(cUI.appState.shopDlgBlocker.activeSelf);
+			Game.Run("click eSwitchPurchaseMode@PaySms", "click eSwitchPurchaseMode@PayWeb");
 			string log = Game.Log();
 			Assert.Contains("mmSDK purchase 2 225金币 price 12 mode 0", log);
 			Assert.Contains("mmSDK purchase 2 225金币 price 12 mode 1", log);
@@ -67,7 +70,7 @@ public class ShopTests
 	[Fact]
 	public void SH5_EventBundleGivesEveryCurrency()
 	{
-		Game.Start("wait 2");
+		Game.Start("wait 2", "click eBuySpecialSaleOffer");
 		mmSDKDelegate.TestNextPurchasePaid = true;
 		Game.Run("click eHudBuyEventClick");
 		string shown = Game.Show();
@@ -88,33 +91,36 @@ public class ShopTests
 		Assert.Equal(4.4f, spring.target.y, 3);
 	}
 
+	// no ad is available: the shop hides its free-shop cell, and the HUD's free-coins banner opens the free shop
 	[Fact]
-	public void SH7_OfferWallOpensTheFreeShop()
+	public void SH7_FreeShopOpensFromTheHudBanner()
 	{
 		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn");
+		Assert.Contains("CoinsWallBtn is hidden: no tap", Game.Log());
+		Game.Run("click eShopCloseClicked", "wait 2", "click eMoreCoinsRedirect", "wait 2");
 		eOpenOfferWall wall = Game.Find<eOpenOfferWall>();
 		Assert.True(cShop.isFreeShopOpen);
 		Assert.True(wall.OfferWallCoins.activeInHierarchy);
+		Assert.False(wall.OfferWallBucks.activeInHierarchy);
+		Assert.False(cShop.refs.scrollUI.activeSelf);
 		Assert.Equal("Free_shop_title", cShop.refs.title.spriteName);
-		Game.Run("click eOpenOfferWall@BucksWallBtn");
-		Assert.True(wall.OfferWallBucks.activeInHierarchy);
-		Assert.False(wall.OfferWallCoins.activeSelf);
 	}
 
 	[Fact]
-	public void SH8_SDK5_WatchedVideoCallbackPaysBucks()
+	public void SH8_SDK5_WatchedVideoCallbackPaysCoins()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@BucksWallBtn", "click eWatchVideoClick@VideoBucks", "click YouMiAdsManager GiveReward x", "wait 1");
+		Game.Start("wait 2", "click eMoreCoinsRedirect", "wait 2", "click eWatchVideoClick@VideoCoins", "click YouMiAdsManager GiveReward x", "wait 1");
 		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
 		string shown = Game.Show();
-		Assert.Contains("Dollars: 6", shown);
-		Assert.Contains("label lblBucks: 6", shown);
+		Assert.Contains("Coins: 125", shown);
+		Assert.Contains("label lblfreeShopCoins: 125", shown);
 	}
 
 	[Fact]
 	public void SH9_OfferWallPointsGiveCoins()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eDownloadAppClick", "click YouMiAdsManager clearPoints 30", "wait 1");
+		Game.Start("wait 2", "click eMoreCoinsRedirect", "wait 2", "click eDownloadAppClick", "click YouMiAdsManager clearPoints 30", "wait 1");
+		Assert.DoesNotContain("eDownloadAppClick", Game.Log());
 		Assert.Contains("Coins: 130", Game.Show());
 	}
 
@@ -128,10 +134,11 @@ public class ShopTests
 	[Fact]
 	public void SH10_CloseLeavesFreeShopThenShop()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn", "click eShopCloseClicked");
+		// the free shop that the banner opened goes back to the table
+		Game.Start("wait 2", "click eMoreCoinsRedirect", "wait 2", "click eShopCloseClicked", "wait 2");
 		Assert.False(cShop.isFreeShopOpen);
-		Assert.Equal("title", cShop.refs.title.spriteName);
-		Game.Run("click eShopCloseClicked", "wait 2");
+		Assert.Contains("scene: Main", Game.Show());
+		Game.Run("click eShopClick", "wait 2", "click eShopCloseClicked", "wait 2");
 		Assert.Contains("scene: Main", Game.Show());
 		Game.Restart("wait 2", "click eShopClick", "wait 2", "back", "wait 2");
 		Assert.Contains("scene: Main", Game.Show());
@@ -140,7 +147,7 @@ public class ShopTests
 	[Fact]
 	public void SH11_PurchaseAndFreeShopDialogsClose()
 	{
-		Game.Start("wait 2", "click eShopClick", "wait 2", "click eOpenOfferWall@CoinsWallBtn", "click eWatchVideoClick@VideoCoins");
+		Game.Start("wait 2", "click eMoreCoinsRedirect", "wait 2", "click eWatchVideoClick@VideoCoins");
 		Assert.True(cUI.appState.FreeShopAdsNotAvailableDlgGrp.activeSelf);
 		Assert.True(cUI.appState.freeShopDlgBlocker.activeSelf);
 		Game.Run("click eFreeShopDlgClose");

@@ -69,7 +69,10 @@ public class SlotTests
 	[Fact]
 	public void SL4_PayTableSlidesInAndOut()
 	{
-		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click ePayTable", "wait 1");
+		Game.Start("wait 2", "click eSlotMachineClick", "wait 1", "click ePayTableDlgOk");
+		Assert.Contains("ePayTableDlgOk is hidden: no tap", Game.Log());
+		Assert.Null(GameObject.Find("payTableDlg"));
+		Game.Run("click ePayTable", "wait 1");
 		ePayTableDlg dlg = Game.Find<ePayTableDlg>();
 		Assert.Equal(0f, dlg.payTableAnimTween.transform.localPosition.x);
 		Game.Run("click ePayTableDlgOk", "wait 0.5");
@@ -128,13 +131,19 @@ public class SlotTests
 		Assert.Contains("scene: Main", Game.Show());
 	}
 
+	// a spin token collected on the table after the tutorial, then the wheel from the HUD
+	static void WheelWithAToken()
+	{
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "trigger eObjectCollected spinToken", "click eSpinClick", "wait 1");
+	}
+
 	[Fact]
 	public void W1_SpinUsesATokenAndShowsThePrize()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1");
-		cData.AddSpinTokens(1);
+		WheelWithAToken();
 		Random.InitState(1);
-		Game.Run("click eWheelButtons WheelSpinClick", "wait 1");
+		Game.Run("click eWheelButtons@btnSpin WheelSpinClick", "wait 1");
 		Assert.True(cWheel.spinOn);
 		Assert.Contains("label lblSpinTokens: 0", Game.Show());
 		Game.Run("wait 11");
@@ -147,9 +156,10 @@ public class SlotTests
 	[Fact]
 	public void W2_PrizeDialogOkClosesIt()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1");
-		cData.AddSpinTokens(1);
-		Game.Run("click eWheelButtons WheelSpinClick", "wait 12", "click eDialogOkClick");
+		WheelWithAToken();
+		Game.Run("click eDialogOkClick");
+		Assert.Contains("eDialogOkClick is hidden: no tap", Game.Log());
+		Game.Run("click eWheelButtons@btnSpin WheelSpinClick", "wait 12", "click eDialogOkClick");
 		Assert.False(cWheel.dialogOn);
 		Assert.Null(GameObject.Find("dialogGroup"));
 		Assert.DoesNotContain("dlg_lbl_item_title", Game.Show());
@@ -158,25 +168,26 @@ public class SlotTests
 	[Fact]
 	public void W3_DiamondWinDialogOkHidesIt()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1");
-		cData.AddSpinTokens(1);
+		WheelWithAToken();
 		Random.InitState(12);
-		Game.Run("click eWheelButtons WheelSpinClick", "wait 12");
-		Assert.Contains("Diamonds: 3", Game.Show());
-		Assert.NotNull(GameObject.Find("diamondDialog"));
+		Game.Run("click eWheelButtons@btnSpin WheelSpinClick", "wait 12");
+		string shown = Game.Show();
+		Assert.Contains("Diamonds: 3", shown);
+		Assert.Contains("label diamondCount: 3", shown);
 		Game.Run("click eOkWheelBtnClick");
 		Assert.Null(GameObject.Find("diamondDialog"));
 		Assert.False(cWheel.dialogOn);
+		Assert.DoesNotContain("diamondCount", Game.Show());
 	}
 
 	[Fact]
 	public void W4_MoreTokensOpensTheShopOutsideTheTutorial()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1", "click eWheelButtons WheelSpinClick");
+		Game.Start("wait 2", "click eSpinClick", "wait 1", "click eWheelButtons@btnSpin WheelSpinClick");
 		Assert.NotNull(GameObject.Find("dlg_caption_tokens"));
 		Game.Run("click eMoreTokensOk", "wait 0.5");
 		Assert.Contains("scene: GrandWheel", Game.Show());
-		Game.Run("click eWheelButtons BuyMoreTokenClick", "wait 0.5");
+		Game.Run("click eWheelButtons@btnBuyTokens BuyMoreTokenClick", "wait 0.5");
 		Assert.Contains("scene: Shop", Game.Show());
 		Game.Run("click eShopCloseClicked", "wait 0.5");
 		Assert.Contains("scene: GrandWheel", Game.Show());
@@ -185,21 +196,20 @@ public class SlotTests
 	[Fact]
 	public void W4_BuyingTokensMidSpinStillPaysThePickedPrize()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1");
-		cData.AddSpinTokens(1);
+		WheelWithAToken();
 		Random.InitState(1);
-		Game.Run("click eWheelButtons WheelSpinClick", "wait 1", "click eWheelButtons BuyMoreTokenClick", "wait 0.5");
+		Game.Run("click eWheelButtons@btnSpin WheelSpinClick", "wait 1", "click eWheelButtons@btnBuyTokens BuyMoreTokenClick", "wait 0.5");
 		Assert.Contains("Coins: 110", Game.Show());
-		Game.Run("click eShopCloseClicked", "wait 0.5", "click eWheelButtons WheelCloseClick", "wait 0.5");
+		Game.Run("click eShopCloseClicked", "wait 0.5", "click eWheelButtons@btnClose WheelCloseClick", "wait 0.5");
 		Assert.Contains("scene: Main", Game.Show());
 	}
 
 	[Fact]
 	public void W5_CloseIsBlockedWhileADialogIsOpen()
 	{
-		Game.Start("wait 2", "click eSpinClick", "wait 1", "click eWheelButtons WheelSpinClick", "click eWheelButtons WheelCloseClick", "wait 0.5");
+		Game.Start("wait 2", "click eSpinClick", "wait 1", "click eWheelButtons@btnSpin WheelSpinClick", "click eWheelButtons@btnClose WheelCloseClick", "wait 0.5");
 		Assert.Contains("scene: GrandWheel", Game.Show());
-		Game.Run("click eDialogOkClick", "click eWheelButtons WheelCloseClick", "wait 0.5");
+		Game.Run("click eDialogOkClick@dlg_btn_cancel", "click eWheelButtons@btnClose WheelCloseClick", "wait 0.5");
 		Assert.Contains("scene: Main", Game.Show());
 	}
 
