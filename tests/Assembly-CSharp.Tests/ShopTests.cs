@@ -160,13 +160,18 @@ public class ShopTests
 	}
 
 	[Fact]
-	public void D11_SpecialOfferOpensAndFolds()
+	public void D11_SpecialOfferOpensAndFoldsThenTheLevelUpBehindItShows()
 	{
-		Game.Start("wait 2", "click eSpecialOfferClick");
-		GameObject dialog = Game.Find<pUIHudDialogReferences>().specialOfferDlgGroup;
-		Assert.True(dialog.activeSelf);
+		Game.Start("wait 2", "click eSpecialOfferCloseClick");
+		Assert.Contains("eSpecialOfferCloseClick is hidden: no tap", Game.Log());
+		Game.Restart("wait 2", "click eHudDialogOk", "click eSpecialOfferClick", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25",
+			"trigger eObjectCollected coin25", "trigger eObjectCollected coin25");
+		pUIHudDialogReferences dialogs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(dialogs.specialOfferDlgGroup.activeSelf);
+		Assert.False(dialogs.dlgLevelUpGroup.activeSelf);
 		Game.Run("click eSpecialOfferCloseClick", "wait 1");
-		Assert.False(dialog.activeSelf);
+		Assert.False(dialogs.specialOfferDlgGroup.activeSelf);
+		Assert.True(dialogs.dlgLevelUpGroup.activeSelf);
 		Assert.True(Game.Find<eSpecialOfferCloseClick>().GetComponent<Collider>().enabled);
 	}
 
@@ -178,8 +183,11 @@ public class ShopTests
 		Game.Restart("wait 2");
 		Assert.Equal(2, PlayerPrefs.GetInt("EnterGameAmount"));
 		Assert.True(Game.Find<eBumperSaleOffer>().gameObject.activeSelf);
-		Game.Run("click eBumperSaleOffer@BumperSaleBtn");
+		Game.Run("click eHudDialogOk", "click eBumperSaleOffer@BumperSaleBtn");
 		Assert.True(Game.Find<pUIHudDialogReferences>().bumperSaleOffer.activeSelf);
+		Game.Run("click eHudDialogCancel@bumperSaleClose");
+		Assert.False(Game.Find<pUIHudDialogReferences>().bumperSaleOffer.activeSelf);
+		Assert.False(cHudDialogs.dialogBusy);
 	}
 
 	[Fact]
@@ -188,6 +196,8 @@ public class ShopTests
 		Game.Start("wait 2", "click eBuySpecialSaleOffer");
 		Assert.False(Game.Find<eSpecialSaleOffer>().gameObject.activeSelf);
 		Assert.True(Game.Find<pUIHudDialogReferences>().EventSaleOffer.activeSelf);
+		Game.Run("click eHudDialogCancel@eventSaleClose");
+		Assert.False(Game.Find<pUIHudDialogReferences>().EventSaleOffer.activeSelf);
 	}
 
 	// the device's date: the science event runs in the week of 7 December 2026, the concert event in the next
