@@ -269,13 +269,18 @@ public static class Scenes
 		List<string> lab = new List<string>(scenes["CoinLab"]);
 		string[] sets = { "coin_slot_set", "karma_slot_set", "special_slot_set" };
 		for (int set = 0; set < sets.Length; set++)
-			for (int i = 0; i < (set < 2 ? 10 : 4); i++)
+		{
+			int rows;
+			if (!counts.TryGetValue("pUICoinLabReferences." + sets[set], out rows))
+				rows = defaultCount;
+			for (int i = 0; i < rows; i++)
 			{
 				string row = "CoinLab/UICoinLabReferences/" + sets[set] + i, index = "pButtonIndex(index=" + i + ")";
 				lab.AddRange(new string[] { row + ": pSlotReferences", row + "/btnResearch: eResearchBtnClicked, " + index,
 					row + "/btnSpeedUp: eSpeedUpBtnClicked, " + index, row + "/btnInstant: eInstantUpgradeClicked, " + index,
 					row + "/btnInfo: eInfoClick(sloteId=" + i + ")", row + "/btnQuest: eCompleteQuestBtnClicked" });
 			}
+		}
 		scenes["CoinLab"] = lab.ToArray();
 		// the toy prizes: prizeOne0 .. prizeTen2, one prefab a toy and colour
 		string[] toys = { "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten" };
