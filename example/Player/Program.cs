@@ -101,7 +101,7 @@ public static class Player
 		return true;
 	}
 
-	// The live object of the loaded scene that holds the script (Script@Object: the one of that name); a hidden one, one whose
+	// The live object of the loaded scene that holds the script (Script@Object: the one of that name, or whose path ends so); a hidden one, one whose
 	// collider is off, or none takes no tap: that is printed and nothing receives it
 	public static GameObject Holder(string script)
 	{
@@ -114,7 +114,7 @@ public static class Player
 		}
 		bool hidden = false;
 		foreach (GameObject go in Host.Objects())
-			if (Scenes.Has(go, type) && (parts.Length == 1 || go.name == parts[1]))
+			if (Scenes.Has(go, type) && (parts.Length == 1 || ("/" + Scenes.Path(go.transform)).EndsWith("/" + parts[1])))
 			{
 				if (Scenes.Tappable(go))
 					return go;

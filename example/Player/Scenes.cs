@@ -132,12 +132,18 @@ public static class Scenes
 		{ "Shop", new string[] { "ShopSceneHelper: eShopSceneHelper", "ShopSceneHelper/UIShopReferences: pUIShopReferences",
 			"ShopClose: eShopCloseClicked", "-ShopSceneHelper/UIShopReferences/dlgGroup: ",
 			"ShopSceneHelper/UIShopReferences/dlgGroup/ShopDlgClose: eShopDlgClosed", "-ShopSceneHelper/UIShopReferences/offerWallUI: ",
-			"ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallCoins: ", "-ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallBucks: ",
+			"offerWallUI/lblfreeShopCoins: ", "ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallCoins: ",
+			"-ShopSceneHelper/UIShopReferences/offerWallUI/OfferWallBucks: ",
+			// the balances, hidden in the free shop
+			"ShopSceneHelper/UIShopReferences/countsGroup: ", "countsGroup/lblCoins: ", "countsGroup/lblBucks: ", "countsGroup/lblTokens: ",
+			"countsGroup/lblPotion: ", "countsGroup/lblGoldBars: ",
 			// the free shop's offer groups (eOpenOfferWall shows one by the ads available; the scene starts with "TV + app")
 			"OfferWallCoins/CoinsTvAndAppAds: ", "CoinsTvAndAppAds/VideoCoins: eWatchVideoClick(type=coins)", "CoinsTvAndAppAds/DownloadApp: eDownloadAppClick",
 			"OfferWallBucks/BucksTvAndAppAds: ", "BucksTvAndAppAds/VideoBucks: eWatchVideoClick(type=bucks)",
 			// the shop list, hidden in the free shop; its free-shop cell shows only when ads are available
-			"ShopSceneHelper/UIShopReferences/scrollUI: ", "scrollUI/IBundle: iBundlesSetData", "ShopSceneHelper/UIShopReferences/scrollUI/android_scroll_items: ",
+			"ShopSceneHelper/UIShopReferences/scrollUI: ",
+			"-scrollUI/iBundle: iBundlesSetData(iBundleItemLbl1=@iBundleItemLbl2; iBundleItemLbl2=@iBundleItemLbl3)", "iBundle/iBundleItemLbl2: ",
+			"iBundle/iBundleItemLbl3: ", "iBundle/iBundleItemLblCoins: ", "iBundle/iBundleItemLblPrice: ", "ShopSceneHelper/UIShopReferences/scrollUI/android_scroll_items: ",
 			"android_scroll_items/cellFreeShopAndroid: ", "cellFreeShopAndroid/cellFreeShopAndroid_coins: ", "cellFreeShopAndroid/cellFreeShopAndroid_bucks: ",
 			"cellFreeShopAndroid_coins/CoinsWallBtn: eOpenOfferWall(type=coins)", "cellFreeShopAndroid_bucks/BucksWallBtn: eOpenOfferWall(type=bucks)",
 			"scrollUI/TabCoins: eTopItemClicked(snapToTab=coins)", "scrollUI/TabBucks: eTopItemClicked(snapToTab=bucks)",
@@ -535,7 +541,7 @@ public static class Scenes
 		return Linked(go, type);
 	}
 
-	static string Path(Transform t)
+	public static string Path(Transform t)
 	{
 		return t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
 	}

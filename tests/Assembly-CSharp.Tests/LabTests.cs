@@ -46,6 +46,15 @@ public class LabTests
 	}
 
 	[Fact]
+	public void CL3_ASecondRowResearchesItsOwnUpgrade()
+	{
+		Game.Start("wait 2", "trigger eObjectCollected prizeTwo0", "trigger eObjectCollected prizeTwo0", "click eLabClick", "wait 1",
+			"click eResearchBtnClicked@coin_slot_set1/btnResearch", "wait 3");
+		Assert.Equal(2, cMasterPrefs.Instance.ResearchId);
+		Assert.Equal(0, cMasterPrefs.Instance.GetPrizeCount(2, 0));
+	}
+
+	[Fact]
 	public void CL3_SDK3_ResearchPushesWhenLeftAndRunsOnWhileAway()
 	{
 		Game.Start("wait 2", "trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1",

@@ -13,7 +13,22 @@ public class ShopTests
 		Assert.Contains("scene: Shop", shown);
 		Assert.Contains("label lblCoins: 100", shown);
 		Assert.Contains("label lblBucks: 5", shown);
+	}
+
+	[Fact]
+	public void SH1_TheBundleShowsItsItemsOnceOnAWeekdayAndTheFreeShopOnlyItsCoins()
+	{
+		Game.Start();
+		EventWeek(7);
+		Game.Run("wait 2", "click eShopClick", "wait 2");
+		string shown = Game.Show();
+		bool weekend = DateTime.Now.DayOfWeek == DayOfWeek.Saturday || DateTime.Now.DayOfWeek == DayOfWeek.Sunday;
+		Assert.Equal(weekend ? 1 : 2, shown.Split(new string[] { "label iBundleItemLbl2: " }, StringSplitOptions.None).Length);
+		Assert.DoesNotContain("iBundleItemLbl1", shown);
+		Game.Run("click eShopCloseClicked", "wait 2", "click eMoreCoinsRedirect@FreeCoinsBanner", "wait 2");
+		shown = Game.Show();
 		Assert.Contains("label lblfreeShopCoins: 100", shown);
+		Assert.DoesNotContain("lblCoins", shown);
 	}
 
 	[Fact]
