@@ -53,6 +53,8 @@ public class eEconomyUpdate : MonoBehaviour {
 			if(bundle != null) {
 				economyData = bundle.mainAsset as TextAsset;
 				cSettingsLoader.LoadEconomy(economyData);
+				cHud.SetCoinText(cMasterPrefs.Instance.Coins.ToString());
+				cHud.UpdateLevel();
 				PlayerPrefs.SetInt(kEconomyVersion, version);
 				DebugUtility.Debug.Log ("Bundle Downloaded sucessfully......\n" + economyData.text);
 				bundle.Unload(false);

@@ -36,6 +36,7 @@ public class eHudWXShare : MonoBehaviour
 			UmengDelegate.getInstnace().shareSuccessCallback = delegate ()
 			{
 				WXShare.SetActive(false);
+				cHudDialogs.dialogBusy = false;
 				cMainMenu.UpdateBottomBanner();
 				if(PlayerPrefs.GetInt("WxShareFirst") == 0)
 				{

@@ -101,6 +101,18 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void D14_AfterAShareALevelUpShows()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2", "trigger eObjectCollected wxSharePrize", "click eHudWXShare@WXShareBtn");
+		PlayerPrefs.SetInt("XP", 99);
+		new GameObject("aCoin").tag = "smallCoin";
+		Game.Run("trigger eObjectCollected aCoin");
+		Assert.True(Game.Find<pUIHudDialogReferences>().dlgLevelUpGroup.activeSelf);
+	}
+
+	[Fact]
 	public void D15_SharedPictureGives25CoinsOnlyWithWeChat()
 	{
 		Game.Start();

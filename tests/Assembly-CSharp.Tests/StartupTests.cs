@@ -42,6 +42,29 @@ public class StartupTests
 	}
 
 	[Fact]
+	public void S2_TheHudShowsTheServerEconomysCoinsAndLevel()
+	{
+		string server = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
+		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n100,5,", "\n150,5,").Replace("\n2,100,", "\n2,60,"));
+		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		try
+		{
+			Game.Start();
+			PlayerPrefs.SetInt("XP", 75);
+			Game.Run("wait 2");
+			string shown = Game.Show();
+			Assert.Contains("label coinText: 150", shown);
+			Assert.Contains("label levelText: 2", shown);
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("COINPARTY_SERVER", null);
+		}
+	}
+
+	[Fact]
 	public void S3_EconomyTablesFilledAndUnknownSectionLogged()
 	{
 		Game.Start("wait 1");

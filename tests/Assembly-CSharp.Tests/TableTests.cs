@@ -195,8 +195,10 @@ public class TableTests
 	{
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
-		Game.Run("wait 2", "click eInstantKarmaClick@FreeGumBall");
+		Game.Run("wait 2", "click eInstantKarmaClick@FreeGumBall", "click eHudInstantKarmaClick");
 		Assert.False(PigmeUmbrella.islaunched);
+		pUIHudDialogReferences refs = Game.Find<pUIHudDialogReferences>();
+		Assert.True(refs.instantKarmaFreeTries.activeSelf);
 		string[] buttons = { "eInstantKarmaClick@FreeGumBall", "eInstantKarmaClick@FreeMegaDozer", "eInstantKarmaClick@FreeCandyWalls",
 			"eInstantKarmaClick@FreeCocaWind", "eDlgInstantKarmaClick@instantKarmaShieldBtn", "eDlgInstantKarmaClick@instantCoinQuakeBtn",
 			"eDlgInstantKarmaClick@instantKarmaDozerBtn", "eDlgInstantKarmaClick@instantKarmaCannonBtn", "eDlgInstantKarmaClick@instantTornadoBtn" };
@@ -212,7 +214,8 @@ public class TableTests
 		Assert.True(cMasterPrefs.Instance.InstantKarmaFreeTryCocaWind);
 		Assert.Equal(0, cMasterPrefs.Instance.InstantKarmaCount);
 		Game.Run("click eHudInstantKarmaClick", "click eInstantKarmaClick@FreeGumBall");
-		Assert.True(Game.Find<pUIHudDialogReferences>().needPotionDlgGroup.activeSelf);
+		Assert.False(refs.instantKarmaFreeTries.activeSelf);
+		Assert.Contains("FreeGumBall is hidden: no tap", Game.Log());
 	}
 
 	[Fact]

@@ -13,7 +13,7 @@ public static class cInstantKarma {
 
 		refs.instantKarmaCount.text = prefs.InstantKarmaCount.ToString();
 		refs.freeInstantKarmaCount.text = freeTries.ToString();
-		NGUITools.SetActive(refs.instantKarmaFreeTries, cTable.IsJungleTable() && freeTries > 0);
+		NGUITools.SetActive(refs.instantKarmaFreeTries, freeTries > 0);
 		NGUITools.SetActive(refs.instantKarmaDlgBlocker, true);
 		NGUITools.SetActive(refs.instantKarmaDialogGroup, true);
 		TweenScale tween = refs.instantKarmaDialogGroup.GetComponent<TweenScale>();
