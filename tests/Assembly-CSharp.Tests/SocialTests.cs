@@ -106,9 +106,7 @@ public class SocialTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2", "trigger eObjectCollected wxSharePrize", "click eHudWXShare@WXShareBtn");
-		PlayerPrefs.SetInt("XP", 99);
-		new GameObject("aCoin").tag = "smallCoin";
-		Game.Run("trigger eObjectCollected aCoin");
+		Game.Run("trigger eObjectCollected coin25", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25", "trigger eObjectCollected coin25");
 		Assert.True(Game.Find<pUIHudDialogReferences>().dlgLevelUpGroup.activeSelf);
 	}
 
