@@ -70,7 +70,11 @@ public static class Player
 			Host.PressGuiButton(line.Trim().Substring(4));
 			break;
 		case "type":
-			Host.TypeText(line.Trim().Substring(5));
+			// a KTPlay view takes the text as an exchange code
+			if (KTPlay.IsShowing())
+				KTPlay.Redeem(line.Trim().Substring(5));
+			else
+				Host.TypeText(line.Trim().Substring(5));
 			break;
 		case "pause":
 			Host.Broadcast("OnApplicationPause", true);

@@ -71,7 +71,7 @@ namespace UnityEngine
 		internal static string s_DataPath;
 		internal static bool s_Quit;
 
-		public static RuntimePlatform platform { get { return RuntimePlatform.WindowsPlayer; } }
+		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
 		public static NetworkReachability internetReachability { get { return NetworkReachability.NotReachable; } }
 		public static string loadedLevelName { get { return s_Level; } }
 

@@ -162,7 +162,7 @@ public class OptionsTests
 		Game.Start("wait 2", "click eOptionsClick", "wait 0.5");
 		Game.Log();
 		Game.Run("click eOptionButtons@Btn_Package ShowExchangedView", "back", "wait 0.5");
-		Assert.Contains("KTPlay redemption view shown\nKTPlay view dismissed\n", Game.Log());
+		Assert.Contains("KTPlay redemption view shown\nKTPlay : event=OnAppear\nKTPlay view dismissed\n", Game.Log());
 		Assert.Contains("screen: options", Game.Show());
 	}
 

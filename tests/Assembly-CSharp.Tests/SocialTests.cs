@@ -202,9 +202,20 @@ public class SocialTests
 	}
 
 	[Fact]
-	public void SDK7_KTPlayRewardsRaiseTheCurrencies()
+	public void M12_SDK7_CommunityReachesTheGameThroughItsCallbacks()
 	{
-		Game.Start("wait 2", "click KTPlayDelegate onKTPlay event=OnDispatchRewards&rewards=a|com.raldetro.tang.guo.coin|50,b|com.raldetro.tang.guo.gold|1,c|com.raldetro.tang.guo.buck|3,d|com.raldetro.tang.guo.token|4,e|com.raldetro.tang.guo.potion|2");
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 1", "click eMenuClick", "click Menu_btns_event@KTPlayCommunity", "back");
+		Assert.Contains("KTPlay view shown\nKTPlay : event=OnAppear\nKTPlay view dismissed\nKTPlay : event=OnDisappear\n", Game.Log());
+	}
+
+	[Fact]
+	public void SDK7_ExchangeCodeRewardsRaiseTheCurrencies()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 1", "click eMenuClick", "click Menu_btns_event@Exchange", "type COINPARTY", "back");
 		string shown = Game.Show();
 		Assert.Contains("label coinText: 150", shown);
 		Assert.Contains("label karmaPotionCount: 2", shown);
@@ -216,12 +227,13 @@ public class SocialTests
 	[Fact]
 	public void KT1_KT16_DemoStartAndCallbacksWriteInfoLines()
 	{
-		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "click KTPlayTest onKTPlay event=OnDeepLink&linkScheme=kt://x", "click KTPlayTest onKTPlay event=OnDispatchRewards&rewards=gift|coin|5");
+		Game.Start("wait 2", "load KTPlayTest", "wait 0.1", "click KTPlayTest onKTPlay event=OnDeepLink&linkScheme=kt://x",
+			"gui KTPlay", "gui ShowRedemptionView", "type COINPARTY");
 		string text = Game.Show();
 		Assert.Contains("AccountManager KTPlayParams.OnKTPlayError::::   code:103", text);
 		Assert.Contains("FriendShip KTPlayParams.OnKTPlayError::::   code:102", text);
 		Assert.Contains("DeepLink = kt://x", text);
-		Assert.Contains("DispatchRewoards  = gift, TypeId = coin, Value = 5", text);
+		Assert.Contains("DispatchRewoards  = coins, TypeId = com.raldetro.tang.guo.coin, Value = 50", text);
 	}
 
 	[Fact]

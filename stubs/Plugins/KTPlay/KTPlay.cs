@@ -1,4 +1,4 @@
-// Stand-in for the KTPlay SDK's main class (community view, callbacks, sharing); the in-memory service answers at once through the callbacks.
+// Stand-in for the KTPlay SDK's main class (community view, callbacks, sharing); the in-memory service answers at once through the callbacks, and redeems the codes of KTPlayCodes.txt.
 using System.Collections;
 using UnityEngine;
 
@@ -63,11 +63,11 @@ public class KTPlay
 		listeners[e] = l;
 	}
 
-	static void Dispatch(KTPlayCallbackParams.KTPlayEvent e)
+	static void Dispatch(KTPlayCallbackParams.KTPlayEvent e, string more = "")
 	{
 		Listener l = listeners[e] as Listener;
 		if (l != null)
-			new KTParams(e.ToString()).SendTo(l.obj, l.callback);
+			KTParams.Parse("event=" + e + more).SendTo(l.obj, l.callback);
 	}
 
 	public static void SetViewDidAppearCallback(MonoBehaviour obj, Callback callback)
@@ -146,6 +146,19 @@ public class KTPlay
 	public static void ShowRedemptionView()
 	{
 		ShowView("KTPlay redemption view shown");
+	}
+
+	// A code the player types in a KTPlay view: one of the service's codes (KTPlayCodes.txt) dispatches its rewards.
+	public static void Redeem(string code)
+	{
+		string rewards;
+		if (!Host.Settings("KTPlayCodes.txt").TryGetValue(code, out rewards))
+		{
+			Debug.Log("KTPlay code " + code + " is not valid");
+			return;
+		}
+		Debug.Log("KTPlay code " + code + " redeemed");
+		Dispatch(KTPlayCallbackParams.KTPlayEvent.OnDispatchRewards, "&rewards=" + rewards);
 	}
 
 	public static void ShareImageToKT(string imagePath, string description)
