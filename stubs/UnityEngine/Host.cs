@@ -146,7 +146,7 @@ namespace UnityEngine
 			Input.s_Down = new List<KeyCode>();
 			GUI.s_PressNext = null;
 			GUI.s_TypeNext = null;
-			Social.s_Progress.Clear();
+			Social.s_Progress = null;
 		}
 
 		public static void Broadcast(string message, object arg)

@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine (part 6: yield instructions, WWW from the COINPARTY_SERVER folder else offline, asset bundles, IMGUI, the Android bridge; the online configuration from UmengOnlineConfig.txt, WeChat from Device.txt).
+// Stand-in for Unity's engine (part 6: yield instructions, WWW from the COINPARTY_SERVER folder else offline, its bundle cache under COINPARTY_DATA, asset bundles, IMGUI, the Android bridge; the online configuration from UmengOnlineConfig.txt, WeChat from Device.txt).
 using System;
 
 namespace UnityEngine
@@ -40,9 +40,16 @@ namespace UnityEngine
 				m_File = path;
 		}
 
+		// the cache: a served bundle is kept under COINPARTY_DATA by file name and version, and serves when the server lacks it
 		public static WWW LoadFromCacheOrDownload(string url, int version)
 		{
-			return new WWW(url);
+			WWW www = new WWW(url);
+			string cached = System.IO.Path.Combine(Application.persistentDataPath, url.Substring(url.LastIndexOf('/') + 1) + "." + version);
+			if (www.m_File != null)
+				System.IO.File.Copy(www.m_File, cached, true);
+			else if (System.IO.File.Exists(cached))
+				www.m_File = cached;
+			return www;
 		}
 
 		public bool isDone { get { return Time.frameCount > m_Frame; } }

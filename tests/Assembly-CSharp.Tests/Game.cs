@@ -17,7 +17,9 @@ public static class Game
 	public static void Start(params string[] commands)
 	{
 		if (Environment.GetEnvironmentVariable("COINPARTY_DATA") == null)
-			Environment.SetEnvironmentVariable("COINPARTY_DATA", Path.Combine(Path.GetTempPath(), "coinparty-tests"));
+			Environment.SetEnvironmentVariable("COINPARTY_DATA", Directory.CreateTempSubdirectory("coinparty-tests").FullName);
+		foreach (string file in Directory.GetFiles(Application.persistentDataPath))
+			File.Delete(file);
 		ResetStatics();
 		Host.Reset();
 		PlayerPrefs.DeleteAll();
@@ -35,6 +37,7 @@ public static class Game
 		Player.Command("quit");
 		ResetStatics();
 		Host.Reset();
+		KTPlay.TestReset();
 		Player.Start();
 		Run(commands);
 	}

@@ -154,6 +154,21 @@ public class SocialTests
 	}
 
 	[Fact]
+	public void L5_D16_ASecondStartKeepsTheSignInTheBoardAndTheAchievements()
+	{
+		Game.Start("wait 2");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eHallOfFamePick@HallOfFameLeaderboards", "click eHudDialogOk", "back",
+			"trigger eObjectCollected coin25", "trigger eObjectCollected potion", "wait 1.1");
+		Game.Restart("wait 2", "click eHudDialogOk", "click eMenuClick", "click eHallOfFamePick@HallOfFameAchievements", "click Menu_btns_event@Leaderboard",
+			"click eHudDlgLeaderBoard@FriendTab");
+		Assert.Contains("achievement InstantKarmaBanked: 100%", Game.Log());
+		string shown = Game.Show();
+		Assert.Contains("label Name: Player10000001", shown);
+		Assert.Contains("label CoinCount: 25", shown);
+		Assert.False(eHudDlgLeaderBoard.refs.FriendLogin.activeSelf);
+	}
+
+	[Fact]
 	public void D17_FacebookButtonsNeedTheInternet()
 	{
 		Game.Start("wait 2");

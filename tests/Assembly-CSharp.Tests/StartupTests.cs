@@ -105,21 +105,34 @@ public class StartupTests
 	}
 
 	[Fact]
-	public void S7_AFailedDownloadShowsTheCrashDialogAndBothButtonsQuit()
+	public void S7_OfflineTheCachedEconomyLoads_AVersionNoneHoldsShowsTheCrashDialogAndBothButtonsQuit()
 	{
-		Environment.SetEnvironmentVariable("COINPARTY_SERVER", Directory.CreateTempSubdirectory().FullName);
+		string server = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
+		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n2,100,", "\n2,60,"));
+		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
 		try
 		{
-			Game.Start();
-			PlayerPrefs.SetInt("kEconomyVersion", 2);
-			Game.Run("wait 2");
+			Game.Start("wait 2");
+			Environment.SetEnvironmentVariable("COINPARTY_SERVER", null);
+			Game.Restart("wait 2");
 			Assert.Contains("pref version is .......2", Game.Log());
+			Assert.Equal(60, gEconomy.levels[2].exp);
+			File.Delete(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"));
+			File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "3");
+			Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+			Game.Restart("wait 2");
 			Assert.Equal(100, gEconomy.levels[2].exp);
 			Assert.Contains("label crashLabel: Exception: WWW download had an error", Game.Show());
-			Game.Run("click eSubmitCrash", "click eCancelCrash");
+			Game.Run("click eSubmitCrash");
 			string log = Game.Log();
-			Assert.Equal(2, log.Split("Crash report: ").Length);
-			Assert.Contains("\nApplication.Quit\nApplication.Quit\n", log);
+			Assert.Contains("Crash report: ", log);
+			Assert.EndsWith("\nApplication.Quit\n", log);
+			Game.Restart("wait 2", "click eCancelCrash");
+			log = Game.Log();
+			Assert.DoesNotContain("Crash report: ", log);
+			Assert.EndsWith("\nApplication.Quit\n", log);
 		}
 		finally
 		{

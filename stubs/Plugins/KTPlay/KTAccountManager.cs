@@ -1,4 +1,4 @@
-// Stand-in for the KTPlay SDK's account manager: accounts kept in memory; the login view and the game-user login sign the player in (the stand-in plays the user).
+// Stand-in for the KTPlay SDK's account manager: accounts kept in memory and, with the friends, scores and the signed-in user, in KTPlay.txt under COINPARTY_DATA (read at start, written on each change); the login view and the game-user login sign the player in (the stand-in plays the user).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,6 +9,11 @@ public class KTAccountManager
 	static MonoBehaviour statusObj;
 	static KTPlay.Callback statusCallback;
 	static int lastUserId = 10000000;
+
+	static KTAccountManager()
+	{
+		Load();
+	}
 
 	public class KTAccountManagerCallbackParams
 	{
@@ -74,6 +79,7 @@ public class KTAccountManager
 			return;
 		}
 		current.nickname = nickname;
+		Save();
 		new KTParams("KTPlayAccountEventSetNickName").SetUser("oneUser", current).Set("nickName", nickname).SendTo(obj, callback);
 	}
 
@@ -108,6 +114,7 @@ public class KTAccountManager
 	static void Login(KTUser user)
 	{
 		current = user;
+		Save();
 		Debug.Log("KTPlay login: " + user.userId + " " + user.nickname);
 		new KTParams("KTPlayAccountEventStatusChange").SetUser("statusUser", user).Set("isLogin", true).SendTo(statusObj, statusCallback);
 	}
@@ -119,5 +126,46 @@ public class KTAccountManager
 		lastUserId = 10000000;
 		statusObj = null;
 		statusCallback = null;
+	}
+
+	static string FilePath
+	{
+		get { return System.IO.Path.Combine(Application.persistentDataPath, "KTPlay.txt"); }
+	}
+
+	// one line a user, friend, score and the signed-in user, each in the callback strings' form
+	internal static void Load()
+	{
+		if (!System.IO.File.Exists(FilePath))
+			return;
+		foreach (string line in System.IO.File.ReadAllLines(FilePath))
+		{
+			KTParams p = KTParams.Parse(line);
+			if (p.Get("event") == "user")
+				users[p.User("user").userId] = p.User("user");
+			else if (p.Get("event") == "friend")
+				KTFriendship.Of(p.Get("userId")).Add(p.Get("friendId"));
+			else if (p.Get("event") == "score")
+				KTPlayLeaderboard.Board(p.Get("leaderboardId")).Add(p.User("user"));
+			else if (p.Get("event") == "current")
+				current = users[p.Get("userId")];
+		}
+		lastUserId = 10000000 + users.Count;
+	}
+
+	internal static void Save()
+	{
+		List<string> lines = new List<string>();
+		foreach (KTUser user in users.Values)
+			lines.Add(new KTParams("user").SetUser("user", user).ToString());
+		foreach (KeyValuePair<string, List<string>> friends in KTFriendship.friends)
+			foreach (string id in friends.Value)
+				lines.Add(new KTParams("friend").Set("userId", friends.Key).Set("friendId", id).ToString());
+		foreach (KeyValuePair<string, List<KTUser>> board in KTPlayLeaderboard.boards)
+			foreach (KTUser entry in board.Value)
+				lines.Add(new KTParams("score").Set("leaderboardId", board.Key).SetUser("user", entry).ToString());
+		if (current != null)
+			lines.Add(new KTParams("current").Set("userId", current.userId).ToString());
+		System.IO.File.WriteAllLines(FilePath, lines.ToArray());
 	}
 }

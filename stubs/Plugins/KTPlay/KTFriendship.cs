@@ -43,6 +43,7 @@ public class KTFriendship
 			Of(id).Add(me.userId);
 			count++;
 		}
+		KTAccountManager.Save();
 		new KTParams("KTPlayFriendShipEventFriendRequest").Set("friendRequestCount", count).SendTo(obj, callback);
 	}
 

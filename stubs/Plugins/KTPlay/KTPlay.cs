@@ -183,7 +183,7 @@ public class KTPlay
 		new KTParams("OnInterstitialShow").Set("interstitialState", "OnInterstitialNotificationDidFinish").SendTo(obj, callback);
 	}
 
-	// Tests only: forget every user, friend, score and callback.
+	// Tests only: forget every callback, and every user, friend and score but those KTPlay.txt keeps.
 	public static void TestReset()
 	{
 		showing = false;
@@ -191,5 +191,6 @@ public class KTPlay
 		KTAccountManager.Reset();
 		KTFriendship.friends.Clear();
 		KTPlayLeaderboard.boards.Clear();
+		KTAccountManager.Load();
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for the KTPlay SDK's leaderboards: reported scores kept in memory per leaderboard id, best score first; the "last" (previous period) boards are empty.
+// Stand-in for the KTPlay SDK's leaderboards: reported scores kept per leaderboard id (saved with the accounts), best score first; the "last" (previous period) boards are empty.
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
@@ -111,6 +111,7 @@ public class KTPlayLeaderboard
 			entry.scoreTag = scoreTag ?? "";
 			int at = board.FindIndex(delegate(KTUser e) { return e.originScore < score; });
 			board.Insert(at < 0 ? board.Count : at, entry);
+			KTAccountManager.Save();
 		}
 		new KTParams("KTPlayLeaderboardEventReportScore").Set("leaderboardId", leaderboardId).Set("score", score).Set("scoreTag", scoreTag).SendTo(obj, callback);
 	}
@@ -159,7 +160,7 @@ public class KTPlayLeaderboard
 		return null;
 	}
 
-	static List<KTUser> Board(string leaderboardId)
+	internal static List<KTUser> Board(string leaderboardId)
 	{
 		List<KTUser> board;
 		if (!boards.TryGetValue(leaderboardId, out board))
