@@ -280,6 +280,20 @@ public class ShopTests
 	}
 
 	[Fact]
+	public void T15_ThePrizeDroppedAfterTheWeekTurnsIsTheNewWeeksAndOpens()
+	{
+		Game.Start();
+		// Sunday 23:59 of the science week; the concert week starts a minute later
+		typeof(cEventsManager).GetField("clockStart", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new DateTime(2026, 12, 13, 23, 59, 0));
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		PlayerPrefs.SetInt("LastSeen", 1);
+		Game.Run("wait 2", "click eHudDialogOk", "wait 60", "click eSpawnEventReward");
+		Assert.Single(Host.Objects().FindAll(o => o.tag == "concertEventTag"));
+		Game.Run("trigger eObjectCollected concertEventPrefab");
+		Assert.True(Game.Find<pUIHudDialogReferences>().concertEventRewardDialog.activeSelf);
+	}
+
+	[Fact]
 	public void AUTO8_EventTimerShowsZeros()
 	{
 		Game.Start("wait 2");

@@ -10,6 +10,7 @@ public class TableTests
 		Game.Start();
 		PlayerPrefs.SetInt("TutorialStarted", 1);
 		Game.Run("wait 2");
+		Random.InitState(1);
 		Game.Run("click eTableTap");
 		pCoinState dropped = null;
 		foreach (GameObject go in Host.Objects())
@@ -45,6 +46,28 @@ public class TableTests
 		Game.Run("wait 6", "click eTableTap");
 		Assert.True(Game.Find<pUIHudDialogReferences>().dlgNeedCoinsGroup.activeSelf);
 		Assert.Equal(0, cMasterPrefs.Instance.Coins);
+	}
+
+	[Fact]
+	public void T1_TapsDropSpecialCoinsAtTheLevelsRateDrawnByTheLabsChips()
+	{
+		Game.Start();
+		PlayerPrefs.SetInt("TutorialStarted", 1);
+		Game.Run("wait 2");
+		// seed 321: the tap's draw falls in the XP chip's share, and in the bonus chip's once that is researched to level 2
+		Random.InitState(321);
+		Game.Run("click eTableTap");
+		Assert.Single(Host.Objects().FindAll(o => o.tag == "xpCoin"));
+		Game.Run("trigger eObjectCollected prizeOne0", "trigger eObjectCollected prizeOne0", "click eLabClick", "wait 1",
+			"click eResearchBtnClicked", "click eSpeedUpBtnClicked", "click eLabCloseClick", "wait 2");
+		Random.InitState(321);
+		Game.Run("click eTableTap");
+		Assert.Single(Host.Objects().FindAll(o => o.tag == "bonusCoin"));
+		Random.InitState(3);
+		for (int i = 0; i < 60; i++)
+			Game.Run("click eTableTap", "wait 1");
+		// 60 more taps at level 1's 5%
+		Assert.InRange(gSimulation.tableSpecialCoinCount, 2 + 1, 2 + 6);
 	}
 
 	[Fact]

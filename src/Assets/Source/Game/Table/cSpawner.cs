@@ -127,15 +127,28 @@ public static class cSpawner {
 		if (!cBanker.UseLimiter()) return false;
 
 		cHud.SetCoinText(cData.AddCoins(-1).ToString());
-		GameObject coin = (GameObject)Object.Instantiate(coinRefData.coinSmall, point, Quaternion.Euler(0f, 0f, 0f));
+		GameObject coin = Spawn(TapCoin(), point, Quaternion.Euler(0f, 0f, 0f));
 		pCoinState state = coin.GetComponent<pCoinState>();
 		if (state != null) {
 			state.canPlaySound = true;
 			state.playLongDropSound = false;
 		}
-		RegisterSpawn(coinRefData.coinSmall, coin);
 		cHud.DisableTapHere();
 		return true;
+	}
+
+	// a special coin at the level's rate, drawn by the coin lab's chip upgrades (chips 1-10: bonus ... joker)
+	static GameObject TapCoin () {
+		if (Random.value >= gEconomy.levels[cMasterPrefs.Instance.Level].specialSpawnProbability) return coinRefData.coinSmall;
+		float[] rates = new float[11];
+		for (int id = 1; id <= 10; id++) {
+			rates[id] = rates[id - 1] + gEconomy.upgradesChip[id + "_" + cMasterPrefs.Instance.GetUpgradeLevel(UpgradeType.Chip, id)].spawnRate;
+		}
+		float pick = Random.value * rates[10];
+		for (int id = 1; id < 10; id++) {
+			if (pick < rates[id]) return BaseTypes(coinRefData)[3 + id];
+		}
+		return coinRefData.coinTypeJoker;
 	}
 
 	public static void SpawnPrize () {
@@ -161,6 +174,7 @@ public static class cSpawner {
 
 	public static void SpawnEventReward () {
 		if (!IsTableLoaded()) return;
+		eventPrefab = (cEventsManager.eventType == EventTypes.Science) ? coinRefData.scienceEventPrefab : coinRefData.concertEventPrefab;
 		Spawn(eventPrefab, new Vector3(-2.85f, dropHeight, 2f));
 		NGUITools.SetActive((cEventsManager.eventType == EventTypes.Science) ? coinRefData.scienceEventParticals : coinRefData.concertEventParticals, true);
 	}
