@@ -136,11 +136,6 @@ namespace UnityEngine
 	{
 		static Dictionary<string, int> s_Values;
 
-		static string FilePath
-		{
-			get { return Path.Combine(Application.persistentDataPath, "PlayerPrefs.txt"); }
-		}
-
 		static Dictionary<string, int> Values
 		{
 			get
@@ -148,13 +143,8 @@ namespace UnityEngine
 				if (s_Values == null)
 				{
 					s_Values = new Dictionary<string, int>();
-					if (File.Exists(FilePath))
-						foreach (string line in File.ReadAllLines(FilePath))
-						{
-							int tab = line.LastIndexOf('\t');
-							if (tab > 0)
-								s_Values[line.Substring(0, tab)] = int.Parse(line.Substring(tab + 1));
-						}
+					foreach (KeyValuePair<string, string> kv in Host.ReadSaved("PlayerPrefs.txt"))
+						s_Values[kv.Key] = int.Parse(kv.Value);
 				}
 				return s_Values;
 			}
@@ -184,10 +174,7 @@ namespace UnityEngine
 		// the values live in memory; the file is written here, as the host does on pause and quit
 		public static void Save()
 		{
-			StringBuilder sb = new StringBuilder();
-			foreach (KeyValuePair<string, int> kv in Values)
-				sb.Append(kv.Key).Append('\t').Append(kv.Value).Append('\n');
-			File.WriteAllText(FilePath, sb.ToString());
+			Host.WriteSaved("PlayerPrefs.txt", Values);
 		}
 	}
 

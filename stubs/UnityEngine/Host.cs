@@ -95,6 +95,29 @@ namespace UnityEngine
 				Frame(1f / 30f);
 		}
 
+		// key<tab>value lines of a file kept under COINPARTY_DATA (the prefs, the achievements); a missing file gives none
+		internal static Dictionary<string, string> ReadSaved(string file)
+		{
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			string path = System.IO.Path.Combine(Application.persistentDataPath, file);
+			if (System.IO.File.Exists(path))
+				foreach (string line in System.IO.File.ReadAllLines(path))
+				{
+					int tab = line.LastIndexOf('\t');
+					if (tab > 0)
+						values[line.Substring(0, tab)] = line.Substring(tab + 1);
+				}
+			return values;
+		}
+
+		internal static void WriteSaved(string file, IDictionary values)
+		{
+			System.Text.StringBuilder sb = new System.Text.StringBuilder();
+			foreach (DictionaryEntry entry in values)
+				sb.Append(entry.Key).Append('\t').Append(Convert.ToString(entry.Value, System.Globalization.CultureInfo.InvariantCulture)).Append('\n');
+			System.IO.File.WriteAllText(System.IO.Path.Combine(Application.persistentDataPath, file), sb.ToString());
+		}
+
 		// key=value lines of a settings file beside the program, '#' comments; a missing file gives none
 		public static Dictionary<string, string> Settings(string file)
 		{

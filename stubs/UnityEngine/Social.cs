@@ -3,19 +3,12 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
-using System.Text;
 
 namespace UnityEngine
 {
 	public static class Social
 	{
 		internal static SortedDictionary<string, double> s_Progress;
-
-		static string FilePath
-		{
-			get { return Path.Combine(Application.persistentDataPath, "Achievements.txt"); }
-		}
 
 		static SortedDictionary<string, double> Progress
 		{
@@ -24,13 +17,8 @@ namespace UnityEngine
 				if (s_Progress == null)
 				{
 					s_Progress = new SortedDictionary<string, double>();
-					if (File.Exists(FilePath))
-						foreach (string line in File.ReadAllLines(FilePath))
-						{
-							int tab = line.LastIndexOf('\t');
-							if (tab > 0)
-								s_Progress[line.Substring(0, tab)] = double.Parse(line.Substring(tab + 1), CultureInfo.InvariantCulture);
-						}
+					foreach (KeyValuePair<string, string> entry in Host.ReadSaved("Achievements.txt"))
+						s_Progress[entry.Key] = double.Parse(entry.Value, CultureInfo.InvariantCulture);
 				}
 				return s_Progress;
 			}
@@ -42,10 +30,7 @@ namespace UnityEngine
 			if (!Progress.TryGetValue(achievementID, out old) || old < progress)
 			{
 				s_Progress[achievementID] = progress;
-				StringBuilder sb = new StringBuilder();
-				foreach (KeyValuePair<string, double> entry in s_Progress)
-					sb.Append(entry.Key).Append('\t').Append(entry.Value.ToString(CultureInfo.InvariantCulture)).Append('\n');
-				File.WriteAllText(FilePath, sb.ToString());
+				Host.WriteSaved("Achievements.txt", s_Progress);
 			}
 			if (callback != null)
 				callback(true);
