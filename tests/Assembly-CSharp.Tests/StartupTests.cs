@@ -17,16 +17,24 @@ public class StartupTests
 		Assert.False(Screen.autorotateToLandscapeLeft);
 	}
 
+	// the economy server: a folder serving version 2 of the built-in economy, with these starting coins and level 2 at 60 XP
+	static string Serve(int startingCoins)
+	{
+		string server = Directory.CreateTempSubdirectory().FullName;
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
+		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
+		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"),
+			economy.Replace("\n100,5,", "\n" + startingCoins + ",5,").Replace("\n2,100,", "\n2,60,"));
+		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		return server;
+	}
+
 	[Fact]
 	public void S2_OfflineThenTheServerEconomyReplacesTheBuiltInOne()
 	{
 		Game.Start("wait 2");
 		Assert.Contains("version not found in prefs", Game.Log());
-		string server = Directory.CreateTempSubdirectory().FullName;
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
-		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n2,100,", "\n2,60,"));
-		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		Serve(100);
 		try
 		{
 			Game.Restart("wait 2");
@@ -44,11 +52,7 @@ public class StartupTests
 	[Fact]
 	public void S2_TheHudShowsTheServerEconomysCoinsAndLevel()
 	{
-		string server = Directory.CreateTempSubdirectory().FullName;
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
-		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n100,5,", "\n150,5,").Replace("\n2,100,", "\n2,60,"));
-		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		Serve(150);
 		try
 		{
 			Game.Start();
@@ -130,11 +134,7 @@ public class StartupTests
 	[Fact]
 	public void S7_OfflineTheCachedEconomyLoads_AVersionNoneHoldsShowsTheCrashDialogAndBothButtonsQuit()
 	{
-		string server = Directory.CreateTempSubdirectory().FullName;
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5_version.txt"), "2");
-		string economy = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Resources", "Economy.csv"));
-		File.WriteAllText(Path.Combine(server, "live_coinparty_android_4_1_5.unity3d"), economy.Replace("\n2,100,", "\n2,60,"));
-		Environment.SetEnvironmentVariable("COINPARTY_SERVER", server);
+		string server = Serve(100);
 		try
 		{
 			Game.Start("wait 2");
