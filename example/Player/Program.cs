@@ -36,6 +36,13 @@ public static class Player
 		string[] words = line.Trim().Split(new char[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0 || words[0].StartsWith("#"))
 			return true;
+		// a command word without the words it takes is reported, and the next line is read
+		int needed = words[0] == "trigger" || words[0] == "collide" ? 3 : Array.IndexOf(new string[] { "click", "wait", "load", "gui", "type" }, words[0]) >= 0 ? 2 : 1;
+		if (words.Length < needed)
+		{
+			Console.WriteLine("missing argument: " + line.Trim());
+			return true;
+		}
 		switch (words[0])
 		{
 		case "click":

@@ -340,7 +340,7 @@ public class KTPlayTest : MonoBehaviour {
 		tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
 		tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
 		tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit FriendLeaderboard")) {
+		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit FriendLeaderboard") && IsInt(tf02) && IsInt(tf03)) {
 			KTPlayLeaderboard.FriendsLeaderboard(tf01, int.Parse(tf02), int.Parse(tf03), this, onLeaderboard);
 		}
 	}
@@ -357,7 +357,7 @@ public class KTPlayTest : MonoBehaviour {
 		tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
 		tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
 		tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit GameLeaderboard")) {
+		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit GameLeaderboard") && IsInt(tf02) && IsInt(tf03)) {
 			KTPlayLeaderboard.GlobalLeaderboard(tf01, int.Parse(tf02), int.Parse(tf03), this, onLeaderboard);
 		}
 	}
@@ -374,7 +374,7 @@ public class KTPlayTest : MonoBehaviour {
 		tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
 		tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
 		tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit LastFriendLeaderboard")) {
+		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit LastFriendLeaderboard") && IsInt(tf02) && IsInt(tf03)) {
 			KTPlayLeaderboard.LastFriendsLeaderboard(tf01, int.Parse(tf02), int.Parse(tf03), this, onLeaderboard);
 		}
 	}
@@ -391,7 +391,7 @@ public class KTPlayTest : MonoBehaviour {
 		tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
 		tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
 		tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit LastGameLeaderboard")) {
+		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit LastGameLeaderboard") && IsInt(tf02) && IsInt(tf03)) {
 			KTPlayLeaderboard.LastGlobalLeaderboard(tf01, int.Parse(tf02), int.Parse(tf03), this, onLeaderboard);
 		}
 	}
@@ -423,7 +423,7 @@ public class KTPlayTest : MonoBehaviour {
 		tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
 		tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
 		tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit ReportScore")) {
+		if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit ReportScore") && IsLong(tf01)) {
 			KTPlayLeaderboard.ReportScore(long.Parse(tf01), tf02, tf03, this, onLeaderboard);
 		}
 	}
@@ -696,7 +696,7 @@ public class KTPlayTest : MonoBehaviour {
         tf04 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), tf04);
         tf05 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*5, buttonWidth, buttonHeight), tf05);
         tf06 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*6, buttonWidth, buttonHeight), tf06);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*7, buttonWidth, buttonHeight), "Commit ChargeRequest")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*7, buttonWidth, buttonHeight), "Commit ChargeRequest") && IsInt(tf03) && IsLong(tf05)) {
             bool isReq = KTTagging.OnChargeRequest(tf01, tf02, int.Parse(tf03), tf04, long.Parse(tf05), tf06);
             if (isReq) {
                 KTInfoWindow.Info("[------Unity------] onMenuChargeRequest is TRUE");
@@ -735,7 +735,7 @@ public class KTPlayTest : MonoBehaviour {
             menuState = 6000;
         }
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), "Commit StageStart")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), "Commit StageStart") && IsInt(tf01)) {
             bool isStageStart = KTTagging.OnStageStart(int.Parse(tf01));
             if (isStageStart) {
                 KTInfoWindow.Info("[------Unity------] onMenuStageStart is TRUE");
@@ -756,7 +756,7 @@ public class KTPlayTest : MonoBehaviour {
         }
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
         tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit StagePass")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit StagePass") && IsInt(tf01) && IsLong(tf02)) {
             bool isStagePass = KTTagging.OnStagePass(int.Parse(tf01), long.Parse(tf02));
             if (isStagePass) {
                 KTInfoWindow.Info("[------Unity------] onMenuStagePass is TRUE");
@@ -777,7 +777,7 @@ public class KTPlayTest : MonoBehaviour {
         }
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
         tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit StageFailed")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit StageFailed") && IsInt(tf01) && IsLong(tf02)) {
             bool isStageFailed = KTTagging.OnStageFailed(int.Parse(tf01), long.Parse(tf02));
             if (isStageFailed) {
                 KTInfoWindow.Info("[------Unity------] onMenuStageFailed is TRUE");
@@ -798,7 +798,7 @@ public class KTPlayTest : MonoBehaviour {
         }
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
         tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit newLevel")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit newLevel") && IsInt(tf01) && IsLong(tf02)) {
             bool isLevelUp = KTTagging.OnLevelUp(int.Parse(tf01), long.Parse(tf02));
             if (isLevelUp) {
                 KTInfoWindow.Info("[------Unity------] onMenuLevelUp is TRUE");
@@ -820,7 +820,7 @@ public class KTPlayTest : MonoBehaviour {
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
         tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
         tf03 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), tf03);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit SetUserProfile")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*4, buttonWidth, buttonHeight), "Commit SetUserProfile") && IsInt(tf02) && IsInt(tf03)) {
             bool isSetting = KTTagging.SetUserProfile(tf01, int.Parse(tf02), int.Parse(tf03));
             if (isSetting) {
                 KTInfoWindow.Info("[------Unity------] onMenuSetUserProfile is TRUE");
@@ -841,7 +841,7 @@ public class KTPlayTest : MonoBehaviour {
         }
         tf01 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*1, buttonWidth, buttonHeight), tf01);
         tf02 = GUI.TextField(new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*2, buttonWidth, buttonHeight), tf02);
-        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit Event")) {
+        if (GUI.Button (new Rect (Screen.width/4, gapY + (buttonGap+buttonHeight)*3, buttonWidth, buttonHeight), "Commit Event") && (!isNumberical || IsInt(tf02))) {
             if (isNumberical) {
                 bool isOnNumberical = KTTagging.SetNumericalValue(tf01, int.Parse(tf02));
                 if (isOnNumberical) {
@@ -860,6 +860,17 @@ public class KTPlayTest : MonoBehaviour {
         }
     }
     
+	// a number field that still holds its placeholder words sends nothing
+	static bool IsInt (string text) {
+		int value;
+		return int.TryParse(text, out value);
+	}
+
+	static bool IsLong (string text) {
+		long value;
+		return long.TryParse(text, out value);
+	}
+
 	void onKTPlay (string param)
 	{
         KTPlay.KTPlayCallbackParams kTPlayCallbackParams = new KTPlay.KTPlayCallbackParams(param);

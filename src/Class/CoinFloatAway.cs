@@ -17,7 +17,7 @@ public class CoinFloatAway : MonoBehaviour
 		newObj.transform.parent=this.gameObject.transform;
 
 		//change the rotation to display propelly in vertical mode
-		transform.rotation = new Quaternion (90f, 0f, 0f, 0f);
+		transform.rotation = Quaternion.Euler (90f, 0f, 0f);
 		transform.GetChild (0).transform.rotation = Quaternion.identity;
 
 		if (transform.position.x > 0) {

@@ -258,15 +258,15 @@ namespace UnityEngine
 			return AddPart(go, type);
 		}
 
-		internal static Component FindInChildren(GameObject go, Type type)
+		internal static Component FindInChildren(GameObject go, Type type, bool includeInactive)
 		{
 			Component c = GetPart(go, type, false);
 			if ((object)c != null)
 				return c;
 			foreach (Transform t in go.transform.m_Children)
-				if (t.gameObject.activeInHierarchy)
+				if (includeInactive || t.gameObject.activeInHierarchy)
 				{
-					c = FindInChildren(t.gameObject, type);
+					c = FindInChildren(t.gameObject, type, includeInactive);
 					if ((object)c != null)
 						return c;
 				}

@@ -164,7 +164,15 @@ namespace UnityEngine
 
 		public T GetComponentInChildren<T>() where T : Component
 		{
-			Component c = Host.FindInChildren(this, typeof(T));
+			return GetComponentInChildren<T>(false);
+		}
+
+		// as in Unity, an inactive object's parts are found only with includeInactive
+		public T GetComponentInChildren<T>(bool includeInactive) where T : Component
+		{
+			if (!includeInactive && !activeInHierarchy)
+				return null;
+			Component c = Host.FindInChildren(this, typeof(T), includeInactive);
 			if ((object)c == null)
 				c = Host.GetPart(this, typeof(T), true);
 			return (T)c;

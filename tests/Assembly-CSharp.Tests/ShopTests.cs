@@ -264,10 +264,15 @@ public class ShopTests
 		Assert.Equal(1, CEventDialogs.multiPowersIds.Count);
 		Assert.False(cTable.jungleFence);
 		Assert.True(GameObject.Find("multiPowerBtns3").transform.GetChild(2).gameObject.activeSelf);
+		// with the jungle revolution card revealed, the event's fence leaves the dozer's speed as it was
+		cMasterPrefs.Instance.CurrentQuestCard = (int)cQuestData.Quest.jungleRevolution + 1;
+		float speed = gSimulation.dozerSpeed;
 		for (int i = 1; i < powers; i++)
 			Game.Run("click ePowerUpBtnClick@multiPowerBtns" + (i - 1));
 		Assert.True(cTable.jungleFence);
 		Assert.False(Game.Find<pUIHudDialogReferences>().scienceEventRewardDialog.activeSelf);
+		Game.Run("wait 21");
+		Assert.Equal(speed, gSimulation.dozerSpeed);
 	}
 
 	[Fact]

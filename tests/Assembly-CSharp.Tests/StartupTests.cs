@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -8,7 +9,8 @@ public class StartupTests
 	[Fact]
 	public void S1_LaunchLoadsEconomyAndOpensTheTable()
 	{
-		Game.Start("wait 1");
+		Game.Start("wait 1", "click");
+		Assert.Contains("missing argument: click", Game.Log());
 		string shown = Game.Show();
 		Assert.Contains("scene: Main", shown);
 		Assert.Contains("Coins: 100", shown);
@@ -71,7 +73,18 @@ public class StartupTests
 	[Fact]
 	public void S3_EconomyTablesFilledAndUnknownSectionLogged()
 	{
-		Game.Start("wait 1");
+		// a device whose decimal separator is a comma reads the economy's decimals as written
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			Game.Start("wait 1");
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
+		Assert.Equal(0.09f, gEconomy.levels[9].specialSpawnProbability);
 		Assert.Equal(2, gEconomy.upgradesChip["1_2"].quality);
 		Assert.Equal(0, gEconomy.upgradesChip["1_2"].prize2);
 		Assert.Equal(125, gEconomy.prizeValuesJungle["10"].Coins);

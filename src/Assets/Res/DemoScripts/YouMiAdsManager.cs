@@ -19,7 +19,7 @@ public class YouMiAdsManager : MonoBehaviour {
 	}
 	private void Awake(){
 		_instance = this;
-		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
+		if (Application.platform == RuntimePlatform.Android) {
 			if (agent == null) {
 				agent = new AndroidJavaClass (JAVACLASS);
 			}
@@ -44,7 +44,7 @@ public class YouMiAdsManager : MonoBehaviour {
 	}
 
 	public bool IsYoumiAvilable(){
-		return ymInstance.Call<bool> ("isAvaliable");
+		return ymInstance != null && ymInstance.Call<bool> ("isAvaliable");
 	}
 
 	public bool IsintegralWallAvilable(){
@@ -56,7 +56,7 @@ public class YouMiAdsManager : MonoBehaviour {
 	}
 
 	public bool IsSplashAvilable(){
-		return mmAdsManager.getInstance().menuSpotSwitchOn && IsYoumiAvilable ();
+		return IsYoumiAvilable ();
 	}
 
 	public void showSplashView(){
@@ -66,7 +66,7 @@ public class YouMiAdsManager : MonoBehaviour {
 		}
 
 
-		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
+		if (Application.platform == RuntimePlatform.Android) {
 			if ( mmPlatformManager.getInstance ().IsStoreAdsSwitchOn ()) {
 				ymInstance.Call ("showSplashView");	
 			}
@@ -74,7 +74,7 @@ public class YouMiAdsManager : MonoBehaviour {
 	}
 
 	public void showIntegralWall(){
-		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
+		if (Application.platform == RuntimePlatform.Android) {
 			ymInstance.Call ("showIntegralWall");	
 		}
 	}

@@ -111,8 +111,7 @@ public class mmAdsManager : MonoBehaviour {
 	}
 
 	public bool IsInterstitialAdsReady(){
-		YouMiAdsManager.getInstance().showSplashView();
-		return true;
+		return YouMiAdsManager.getInstance().IsSplashAvilable();
 	}
 
 	public bool IsVedioAdsReady(){

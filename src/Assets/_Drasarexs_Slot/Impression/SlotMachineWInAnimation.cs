@@ -47,7 +47,7 @@ public class SlotMachineWInAnimation : MonoBehaviour {
         yield return new WaitForSeconds(0.4f);
         winSprite.GetComponent<TweenRotation>().Play(false);
         winSprite.GetComponent<TweenRotation>().enabled = false;
-        winSprite.transform.localRotation = new Quaternion(0, 0, 0, 0);
+        winSprite.transform.localRotation = Quaternion.identity;
         winSprite.GetComponent<TweenAlpha>().Play(true);
 
         StartCoroutine("UpdatePosition");
@@ -67,6 +67,6 @@ public class SlotMachineWInAnimation : MonoBehaviour {
         NGUITools.SetActive(boxes, false);
         NGUITools.SetActive(winShine, false);
         winSprite.transform.localPosition = new Vector3(0f,80f,0f);
-        winSprite.transform.localRotation = new Quaternion(0, 0, 0, 0);
+        winSprite.transform.localRotation = Quaternion.identity;
     }
 }

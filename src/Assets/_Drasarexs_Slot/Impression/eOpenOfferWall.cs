@@ -57,6 +57,12 @@ public class eOpenOfferWall : MonoBehaviour
             CoinsTvAds.SetActive(false);
             CoinsAppAds.SetActive(true);
          }
+        else
+        {
+            CoinsTvAndAppAds.SetActive(false);
+            CoinsTvAds.SetActive(false);
+            CoinsAppAds.SetActive(false);
+        }
      }
      
     public void EnterBucksFreeShop()
@@ -84,6 +90,12 @@ public class eOpenOfferWall : MonoBehaviour
             BucksTvAndAppAds.SetActive(false);
             BucksTvAds.SetActive(false);
             BucksAppAds.SetActive(true);
+        }
+        else
+        {
+            BucksTvAndAppAds.SetActive(false);
+            BucksTvAds.SetActive(false);
+            BucksAppAds.SetActive(false);
         }
     }
 }

@@ -7,9 +7,9 @@ public class KTInfoWindow : MonoBehaviour
 	//滑动条y轴偏值
 	public Vector2 scrollPosition = Vector2.zero;
 	// 打印窗口宽度
-	static float width = Screen.width * 4 / 5 ;
+	static float width { get { return Screen.width * 4 / 5; } }
 	//打印窗口高度
-	static float height = Screen.height / 4;
+	static float height { get { return Screen.height / 4; } }
 	//需要打印的string
 	static string s_info = "The info display here!";
 	void Start()

@@ -1,6 +1,7 @@
 using System;
 using Debug = DebugUtility.Debug;
 using System.IO;
+using System.Globalization;
 using UnityEngine;
 
 //Script para leer .csv con la informacion de configuracion del juego.
@@ -275,7 +276,7 @@ public static class cSettingsLoader
 		{
 			return 0;
 		}
-		return float.Parse(val);
+		return float.Parse(val, CultureInfo.InvariantCulture);
 	}
 	private static int toInt(string val)
 	{

@@ -11,7 +11,7 @@ public static class cLeaderboards
 	const string prizeAchievement = "Prize";
 	const string rateUsAchievement = "RateUs";
 
-	// the coin score last sent to the board
+	// the coin score last sent to the board; a failed report is sent again
 	static int reportedCoinScore = -1;
 
 	// hall of fame login: KTPlay's login view, then the coin score goes up
@@ -93,6 +93,7 @@ public static class cLeaderboards
 		KTPlayLeaderboard.KTLeaderboardCallbackParams callbackParams = new KTPlayLeaderboard.KTLeaderboardCallbackParams(param);
 		if (callbackParams.playError != null)
 		{
+			reportedCoinScore = -1;
 			Debug.Log("KTPlay score report failed: " + callbackParams.playError.code + " " + callbackParams.playError.description);
 		}
 	}

@@ -124,7 +124,7 @@ public static class cHud
 
 		int tokens = cMasterPrefs.Instance.SpinTokens;
 		NGUITools.SetActive(refs.SpinTokenCounter, tokens > 0);
-		refs.SpinTokenCounter.GetComponentInChildren<UILabel>().text = tokens.ToString();
+		refs.SpinTokenCounter.GetComponentInChildren<UILabel>(true).text = tokens.ToString();
 	}
 
 	// the quest button counts the cells of the current card that are ready to complete

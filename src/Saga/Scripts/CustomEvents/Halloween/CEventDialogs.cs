@@ -45,6 +45,10 @@ public static class CEventDialogs
 
 	public static void MultiPowerBoxClicked(GameObject box, int boxNum)
 	{
+        foreach (GameObject boxInstantiated in boxesInstantiated)
+        {
+            boxInstantiated.GetComponent<BoxCollider>().enabled = false;
+        }
         numberOfPower = UnityEngine.Random.Range(2, 5);
 	    multiPowerRefs.numberLbls[boxNum].text = numberOfPower.ToString();
 

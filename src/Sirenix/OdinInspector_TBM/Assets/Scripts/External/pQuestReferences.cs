@@ -78,11 +78,11 @@ public class pQuestReferences : MonoBehaviour {
 	public GameObject CrownObject;
 	public GameObject CrownOriginalParent;
 	public GameObject EagleObject;
-	float duration;
-	float leftX;
-	float rightX;
-	float topY;
-	float bottomY;
+	public float duration;
+	public float leftX;
+	public float rightX;
+	public float topY;
+	public float bottomY;
 	public GameObject FishObject;
 	
 	// jungle page

@@ -87,8 +87,8 @@ public class cTableFence : MonoBehaviour {
             stopStamp = Time.time;
         }
 
-        if (cQuestData.IsQuestCardRevealed(
-                (int)cQuestData.Quest.jungleRevolution)) {
+        if (cTable.isShieldRumble) {
+            cTable.isShieldRumble = false;
             gSimulation.dozerSpeed /= dozerSpeedFactor;
             gSimulation.dozerSpeedFast /= dozerSpeedFactor;
             gSimulation.dozerBackSpeed /= dozerSpeedFactor;

@@ -17,9 +17,9 @@ public class eEconomyUpdate : MonoBehaviour {
 		string versionUrl = GetVersionUrl();
 		WWW www = new WWW(versionUrl);
 		yield return www;
-    	if (www.error == null) {
+		int version;
+    	if (www.error == null && int.TryParse(www.text, out version)) {
 			DebugUtility.Debug.Log ("Version file downloaded...........");
-			int version = System.Convert.ToInt32(www.text);
 			StartCoroutine(DownloadAndCacheEconomy(version));
 		}
 		else {
