@@ -307,7 +307,7 @@ public static class Scenes
 
 	public static readonly string[] currencies = { "Coins", "Dollars", "GoldBars", "SpinTokens", "Diamonds", "InstantKarmaCount", "Level", "XP" };
 
-	static readonly Assembly[] assemblies = { typeof(DebugUtility.Debug).Assembly, typeof(UILabel).Assembly, typeof(GameObject).Assembly };
+	static readonly Assembly[] assemblies = { typeof(cTable).Assembly, typeof(UILabel).Assembly, typeof(GameObject).Assembly };
 	static List<Component> placed = new List<Component>();
 	static Dictionary<string, GameObject> built = new Dictionary<string, GameObject>();
 	static List<object[]> links = new List<object[]>();

@@ -19,17 +19,17 @@ public class eEconomyUpdate : MonoBehaviour {
 		yield return www;
 		int version;
     	if (www.error == null && int.TryParse(www.text, out version)) {
-			DebugUtility.Debug.Log ("Version file downloaded...........");
+			Debug.Log ("Version file downloaded...........");
 			StartCoroutine(DownloadAndCacheEconomy(version));
 		}
 		else {
 			int prefVersion = PlayerPrefs.GetInt(kEconomyVersion,-1);
-			DebugUtility.Debug.Log ("Error downloading version file, pref version is ......." + prefVersion);
+			Debug.Log ("Error downloading version file, pref version is ......." + prefVersion);
 			if(prefVersion != -1) {
 				StartCoroutine(DownloadAndCacheEconomy(prefVersion));
 			}
 			else {
-				DebugUtility.Debug.Log ("version not found in prefs..........");
+				Debug.Log ("version not found in prefs..........");
 				LoadOfflineEconomy();
 			}
 		}
@@ -41,8 +41,8 @@ public class eEconomyUpdate : MonoBehaviour {
 		while (!Caching.ready) {
 			yield return null;
 		}
-		DebugUtility.Debug.Log("Bundle version        " + version);
-		DebugUtility.Debug.Log("Bundle url        " + url);
+		Debug.Log("Bundle version        " + version);
+		Debug.Log("Bundle url        " + url);
 		using(WWW www = WWW.LoadFromCacheOrDownload(url,version)) {
 			yield return www;
 			if(www.error != null) {
@@ -56,11 +56,11 @@ public class eEconomyUpdate : MonoBehaviour {
 				cHud.SetCoinText(cMasterPrefs.Instance.Coins.ToString());
 				cHud.UpdateLevel();
 				PlayerPrefs.SetInt(kEconomyVersion, version);
-				DebugUtility.Debug.Log ("Bundle Downloaded sucessfully......\n" + economyData.text);
+				Debug.Log ("Bundle Downloaded sucessfully......\n" + economyData.text);
 				bundle.Unload(false);
 			}
 			else {
-				DebugUtility.Debug.Log ("Bundle is not downlaoded properly..................");
+				Debug.Log ("Bundle is not downlaoded properly..................");
 				LoadOfflineEconomy();
 			}
 		}
@@ -68,7 +68,7 @@ public class eEconomyUpdate : MonoBehaviour {
 
 
 	void LoadOfflineEconomy() {
-		DebugUtility.Debug.Log ("Loading Economy from resources........");
+		Debug.Log ("Loading Economy from resources........");
 		TextAsset economyData = Resources.Load("Economy") as TextAsset;
 		cSettingsLoader.LoadEconomy(economyData);
 	}

@@ -3,6 +3,6 @@ using UnityEngine;
 public class eFBFriendsClick : MonoBehaviour {
 	
 	public void OnClick() {
-		DebugUtility.Debug.Log("fb friends...");
+		Debug.Log("fb friends...");
 	}
 }

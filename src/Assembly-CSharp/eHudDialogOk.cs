@@ -56,7 +56,7 @@ public class eHudDialogOk : MonoBehaviour
             Application.Quit();
         }
         else if (cHudDialogs.currentDialogId == mHudDialogs.DialogId.fbRetrieve) {
-            DebugUtility.Debug.Log("retrieving state...");
+            Debug.Log("retrieving state...");
             cHudDialogs.CloseDialog();
         }
         else if (cHudDialogs.currentDialogId == mHudDialogs.DialogId.levelUp) 
@@ -76,7 +76,7 @@ public class eHudDialogOk : MonoBehaviour
     {
         yield return new WaitForSeconds(10f);       
         cHudDialogs.CloseDialog();
-        DebugUtility.Debug.Log("dialog closed");
+        Debug.Log("dialog closed");
     }
 
 }

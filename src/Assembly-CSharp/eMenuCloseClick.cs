@@ -17,7 +17,7 @@ public class eMenuCloseClick : MonoBehaviour {
 
     void Close()
     {
-		DebugUtility.Debug.Log("menu close called.......");
+		Debug.Log("menu close called.......");
         cMainMenu.CloseMenuDialog();
     }
 

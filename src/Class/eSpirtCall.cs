@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
-using DebugUtility;
 using UnityEngine;
-using Debug = DebugUtility.Debug;
 
 public class eSpirtCall:MonoBehaviour {
 	public GameObject sprit;

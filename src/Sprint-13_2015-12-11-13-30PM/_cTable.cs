@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
 using UnityEngine;
-using Debug = DebugUtility.Debug;
 
 public static class cTable {
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Debug = DebugUtility.Debug;
 
 public static class cTableCannon {
     static pInactiveReferences refs;

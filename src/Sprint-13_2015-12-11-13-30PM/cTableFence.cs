@@ -1,5 +1,4 @@
 using UnityEngine;
-using Debug = DebugUtility.Debug;
 
 public class cTableFence : MonoBehaviour {
     public static pInactiveReferences refs;

@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using DebugUtility;
-using Debug = DebugUtility.Debug;
 
 public class SpawnDROP : MonoBehaviour {
 	public void OnClick() {

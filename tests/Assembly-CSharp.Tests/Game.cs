@@ -78,7 +78,7 @@ public static class Game
 		if (pristine == null)
 		{
 			pristine = new Dictionary<FieldInfo, object>();
-			foreach (Type type in typeof(DebugUtility.Debug).Assembly.GetTypes())
+			foreach (Type type in typeof(cTable).Assembly.GetTypes())
 			{
 				if (type.ContainsGenericParameters)
 					continue;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DebugUtility;
 
 /// <summary>
 ///  Handle the Application Unity events.
@@ -224,7 +223,7 @@ public class AppstateHelper : MonoBehaviour
         //slot
         else if (cUI.activeId == cUI.UI.slotMachine && cSlot.isSpinning == false)
         {
-            DebugUtility.Debug.LogError(cHudDialogs.currentDialogId);
+            Debug.LogError(cHudDialogs.currentDialogId);
             cSlot.OnClose();
             cUI.SetUI(cUI.UI.mainMenu);
             cHudDialogs.currentDialogId = mHudDialogs.DialogId.none;

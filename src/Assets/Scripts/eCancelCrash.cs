@@ -1,4 +1,3 @@
-using DebugUtility;
 using UnityEngine;
 
 public class eSubmitCrash : MonoBehaviour

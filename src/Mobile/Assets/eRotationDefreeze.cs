@@ -1,5 +1,4 @@
 using UnityEngine;
-using Debug = DebugUtility.Debug;
 
 public class eRotationDefreeze : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DebugUtility;
 
 public class eBuyShopItem : MonoBehaviour
 {
@@ -80,7 +79,7 @@ public class eBuyShopItem : MonoBehaviour
         }
         else
         {
-            DebugUtility.Debug.LogError("InvalidItemType: need to set the type on button from Inspector");
+            Debug.LogError("InvalidItemType: need to set the type on button from Inspector");
         }
     }
 }

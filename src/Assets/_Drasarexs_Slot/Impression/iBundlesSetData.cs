@@ -1,5 +1,4 @@
 using UnityEngine;
-using DebugUtility;
 
 public class iBundlesSetData : MonoBehaviour
 {

@@ -4,6 +4,6 @@ public class TestRigid : MonoBehaviour
 {
     void FixedUpdate()
     {
-        DebugUtility.Debug.Log(GetComponent<Rigidbody>().velocity.ToString());
+        Debug.Log(GetComponent<Rigidbody>().velocity.ToString());
     }
 }

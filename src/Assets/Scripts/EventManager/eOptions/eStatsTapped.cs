@@ -1,4 +1,3 @@
-using DebugUtility;
 using UnityEngine;
 
 
@@ -6,7 +5,7 @@ public class eStatsTapped : MonoBehaviour
 {
 	void OnClick ()
 	{
-		DebugUtility.Debug.Log ("showing dialog....");
+		Debug.Log ("showing dialog....");
 		cOptions.ShowStatsDialog (new mWelcomeBackDialogInfo 
         {
 			level = cMasterPrefs.Instance.Level,

@@ -1,4 +1,4 @@
-using DebugUtility;
+using UnityEngine;
 
 /// <summary>
 ///  Game analytics events. No analytics service is reachable from this build: each event goes to the log.

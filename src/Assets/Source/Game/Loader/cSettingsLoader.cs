@@ -1,5 +1,4 @@
 using System;
-using Debug = DebugUtility.Debug;
 using System.IO;
 using System.Globalization;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using Debug = DebugUtility.Debug;
 
 public static class cSpawner {
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Debug = DebugUtility.Debug;
 
 public class eTornado : MonoBehaviour
 {

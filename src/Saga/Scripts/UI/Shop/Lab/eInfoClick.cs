@@ -5,7 +5,7 @@ public class eInfoClick : MonoBehaviour
 	public int sloteId;
 	void OnClick()
 	{
-		DebugUtility.Debug.Log("Info Clicked");
+		Debug.Log("Info Clicked");
 		cCoinLab.ShowInfoDialog(sloteId);
 	}
 }

@@ -421,7 +421,7 @@ public static class cShop
     
     public static void Purchase(string m_pid, float m_price, string m_ProductName)
     {
-        DebugUtility.Debug.Log ( "m_pid = " + m_pid +  "m_price = " + m_price  + "m_ProductName = " + m_ProductName);
+        Debug.Log ( "m_pid = " + m_pid +  "m_price = " + m_price  + "m_ProductName = " + m_ProductName);
         cHudDialogs.EnableWaiter();
 		
 		currentPid=m_pid;
@@ -467,7 +467,7 @@ public static class cShop
         tPid = currentPid;
         var amount = getAmountWithPid(tPid);
         var price = getPriceWithPid(tPid);
-        DebugUtility.Debug.Log("purchase pid is  " + tPid + " amount is: " + amount + "  price is :" + price);
+        Debug.Log("purchase pid is  " + tPid + " amount is: " + amount + "  price is :" + price);
         switch (tPid)
         {
             case "0":
@@ -560,22 +560,22 @@ public static class cShop
             //Item calculation is done when bundle is getting recalculate
             if (gSimulation.bundleItemsInBuyQueue != null && gSimulation.bundleItemsInBuyQueue[i] != null)
             {
-                DebugUtility.Debug.Log("Hello i am in purchase complete bundle 1");
+                Debug.Log("Hello i am in purchase complete bundle 1");
                 mBundleItems.ItemType type = gSimulation.bundleItemsInBuyQueue[i].itemType;
                 int quantity = gSimulation.bundleItemsInBuyQueue[i].value;
-                DebugUtility.Debug.Log("Hello i am in purchase complete bundle 1 " + type.ToString() + " Quantity " + quantity);
+                Debug.Log("Hello i am in purchase complete bundle 1 " + type.ToString() + " Quantity " + quantity);
                 AwardUserBundleItem(type, quantity);
             }
             else if (cUI.activeId == cUI.UI.shop && refs != null && refs.iBundleItemImg2 != null)
             {
-                DebugUtility.Debug.Log("Hello i am in purchase complete bundle 2");
+                Debug.Log("Hello i am in purchase complete bundle 2");
                 string itemImg = (i == 0) ? refs.iBundleItemImg2.spriteName : refs.iBundleItemImg3.spriteName;
                 mBundleItems.ItemType type = GetItemNamesFromUI(itemImg);
                 AwardUserBundleItem(type, quantityFromUI);
             }
             else
             {
-                DebugUtility.Debug.Log("Hello i am in purchase complete bundle 3");
+                Debug.Log("Hello i am in purchase complete bundle 3");
                 //Default Values need not precalculated
                 cData.AddDollars(6);
                 cData.AddGoldbars(40);
@@ -647,7 +647,7 @@ public static class cShop
 
     private static void PurchaseCompletEBundle()
     {
-        DebugUtility.Debug.Log("Hello i am in E purchase complete E bundle");
+        Debug.Log("Hello i am in E purchase complete E bundle");
         cData.AddCoins(280);
         cData.AddDollars(10);
         cData.AddPotions(8);
@@ -676,7 +676,7 @@ public static class cShop
 
     private static void PurchaseCompletBBundle()
     {
-        DebugUtility.Debug.Log("Hello i am in B purchase complete B bundle");
+        Debug.Log("Hello i am in B purchase complete B bundle");
         cData.AddGoldbars(300);
         cData.AddCoins(600);
         cData.AddDollars(50);
