@@ -52,8 +52,8 @@ public class eSwitchPurchaseMode : MonoBehaviour {
         price = m_price;
         ProductName = m_ProductName;
     }
-    public static void SetActive(bool temp)
+    public static void SetActive(bool active)
     {
-        getInstance().refs.SetActive(temp);
+        getInstance().refs.SetActive(active);
     }
 }
