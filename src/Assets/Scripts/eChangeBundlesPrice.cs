@@ -5,7 +5,6 @@ public class eChangeBundlesPrice : MonoBehaviour
 
     public enum Bundle {IBundlePrice,EBundlePrice,IBundleCoins,EBundleCoins,EBundlePotions,EBundleBucks,EBundleTokens,IBundleImg,EBundleImg};
     public Bundle type;
-    private UILabel temp1;
     void Awake() {
 
 
