@@ -107,11 +107,11 @@ public class eRotateReel : MonoBehaviour
                
                 if (Time.time - jerkStartTime <= jerkTime / 2)
                 {
-                    base.gameObject.transform.Translate(-Vector3.up * Time.deltaTime * jerkSpeed);
+                    gameObject.transform.Translate(-Vector3.up * Time.deltaTime * jerkSpeed);
                 }
                 else
                 {
-                    base.gameObject.transform.Translate(Vector3.up * Time.deltaTime * jerkSpeed);
+                    gameObject.transform.Translate(Vector3.up * Time.deltaTime * jerkSpeed);
                 }
             }
             else
