@@ -21,7 +21,7 @@ public class UmengDelegate : MonoBehaviour {
 	}
 	#endregion
 
-	#region interface for C# EditorAndroidAntisii test
+	#region interface for C# iOS test
 
 	[DllImport("__Internal", EntryPoint="umeng_setReceiver")]
 	private static extern void umeng_setReceiver(string receiver);
@@ -86,7 +86,7 @@ public class UmengDelegate : MonoBehaviour {
 
 	#endregion
 
-	#region calling を from C#
+	#region calling from C#
 
 	public void onlineConfigureUpdated(){
 
