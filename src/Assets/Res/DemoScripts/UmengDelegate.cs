@@ -140,19 +140,13 @@ public class UmengDelegate : MonoBehaviour {
 	}
 
 	public bool IsWxShareEnable(){
-		bool v = true;
-
-		v = UmengManagerInstance.Call<bool> ("isWxShareEnable");	
-
-		return v;
+		return UmengManagerInstance.Call<bool> ("isWxShareEnable");	
 	}
 
 	public string getOnlineConfigValueForkey(string key){
-		string ret = string.Empty;
 		ArrayList arglist = new ArrayList();
 		arglist.Add (key);
-		ret = UmengManagerInstance.Call<string> ("getOnlineConfigValueForKey", arglist.ToArray());	
-		return ret;
+		return UmengManagerInstance.Call<string> ("getOnlineConfigValueForKey", arglist.ToArray());	
 	}
 	#endregion
 
@@ -237,20 +231,13 @@ public class UmengDelegate : MonoBehaviour {
 		}
 	}
 	public static string getUmengKey(){
-		string ret = string.Empty;
-
-		ret = getInstnace().UmengManagerInstance.Call<string>("getUmengKey");
-		return ret;
+		return getInstnace().UmengManagerInstance.Call<string>("getUmengKey");
 	}
 	public static string getWxAppKey(){
-		string ret = string.Empty;
-		ret = getInstnace().UmengManagerInstance.Call<string>("getWxAppKey");	
-		return ret;
+		return getInstnace().UmengManagerInstance.Call<string>("getWxAppKey");	
 	}
 	public static string getWxAppId(){
-		string ret = string.Empty;
-		ret = getInstnace().UmengManagerInstance.Call<string>("getWxAppId");	
-		return ret;
+		return getInstnace().UmengManagerInstance.Call<string>("getWxAppId");	
 
 
 	}

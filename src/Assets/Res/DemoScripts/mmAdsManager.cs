@@ -98,8 +98,7 @@ public class mmAdsManager : MonoBehaviour {
 
 
 	public bool IsIntegralWallAvilable(){
-		bool retvalue = false;
-		return retvalue;
+		return false;
 	}
 
 	public void ShowVideoAds(){
