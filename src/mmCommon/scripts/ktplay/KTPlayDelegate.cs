@@ -245,8 +245,8 @@ public class KTPlayDelegate : MonoBehaviour
 
 				ArrayList items1 = friendsPaginator.items;
 				int count1 = items1.Count;
-				refs.LeaderBoardFriendDragCollider.center = new Vector3(0.423f, (50f + 1 - (float)count1), -50f);
-				refs.LeaderBoardFriendDragCollider.size = new Vector3(1.15f, 0f + 2 * (float)count1, 0f);
+				refs.LeaderBoardFriendDragCollider.center = new Vector3(0.423f, (50f + 1 - count1), -50f);
+				refs.LeaderBoardFriendDragCollider.size = new Vector3(1.15f, 0f + 2 * count1, 0f);
 				for (int i = 0; i < count1; i++)
 				{
 					KTUser user = (KTUser)items1[i];
@@ -266,8 +266,8 @@ public class KTPlayDelegate : MonoBehaviour
 				ArrayList items = globalPaginator.items;
 
 				int count = items.Count;
-				refs.LeaderBoardGlobalDragCollider.center = new Vector3(0.423f, (50f + 1 - (float)count), -50f);
-				refs.LeaderBoardGlobalDragCollider.size = new Vector3(1.15f, 0f + 2 * (float)count, 0f);
+				refs.LeaderBoardGlobalDragCollider.center = new Vector3(0.423f, (50f + 1 - count), -50f);
+				refs.LeaderBoardGlobalDragCollider.size = new Vector3(1.15f, 0f + 2 * count, 0f);
 
                 for (int i = 0; i < count; i++)
 				{
