@@ -890,16 +890,16 @@ public class KTPlayTest : MonoBehaviour {
             break;
         case KTPlay.KTPlayCallbackParams.KTPlayEvent.OnSoundStart:
             {
-                string bgmPlayingTime = "[------Unity------]KTPlay callback,KTPlay sOnSoundStart";
-                Debug.Log(bgmPlayingTime);
-                KTInfoWindow.Info(bgmPlayingTime);
+                string kTPlaySoundStart = "[------Unity------]KTPlay callback,KTPlay sOnSoundStart";
+                Debug.Log(kTPlaySoundStart);
+                KTInfoWindow.Info(kTPlaySoundStart);
             }
             break;
         case KTPlay.KTPlayCallbackParams.KTPlayEvent.OnSoundStop:
             {
-                string kTPlayDidDispatchRewards = "[------Unity------]KTPlay callback,KTPlay OnSoundStop";
-                Debug.Log(kTPlayDidDispatchRewards);
-                KTInfoWindow.Info(kTPlayDidDispatchRewards);
+                string kTPlaySoundStop = "[------Unity------]KTPlay callback,KTPlay OnSoundStop";
+                Debug.Log(kTPlaySoundStop);
+                KTInfoWindow.Info(kTPlaySoundStop);
             }
             break;
         case KTPlay.KTPlayCallbackParams.KTPlayEvent.OnActivityStatusChanged:
