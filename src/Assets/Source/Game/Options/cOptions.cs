@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public static class cOptions
 {
-	// the build's version, as in the economy bundle's name (gEEconomyUpdate)
+	// the build's version, as in the economy bundle's name (eEconomyUpdate)
 	const string version = "4.1.5";
 
 	static pUIOptionReferences refs = null;
