@@ -12,7 +12,7 @@ public static class cAppManager
 	{
 		if(!dataLoaded)
 		{
-			// one economy load per run: the loader adds to the economy tables, a second load would throw
+			// an economy already loaded (a served one, by eEconomyUpdate) is kept
 			if(gEconomy.levels.Count == 0)
 			{
 				cSettingsLoader.LoadEconomy(economy);
