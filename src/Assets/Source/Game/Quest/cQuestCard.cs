@@ -166,9 +166,9 @@ public static class cQuestCard
 		}
 	}
 
-	public static void CloseCardGoBackToQuest(bool b)
+	public static void CloseCardGoBackToQuest(bool playUnlock)
 	{
-		cQuest.ShowMap(b && cardCompleted);
+		cQuest.ShowMap(playUnlock && cardCompleted);
 		cardCompleted = false;
 		refs = null;
 	}
