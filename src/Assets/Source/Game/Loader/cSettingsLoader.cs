@@ -210,11 +210,11 @@ public static class cSettingsLoader
 		value.Coins = toInt (elements[2]);
 		value.Bucks = toInt (elements[3]);
 
-		if(location == 0)
+		if(location == (int)gConstants.TableId.OCEAN)
 		{
 			gEconomy.prizeValuesOcean.Add(key,value);
 		}
-		else if(location == 1)
+		else if(location == (int)gConstants.TableId.JUNGLE)
 		{
 			gEconomy.prizeValuesJungle.Add(key,value);
 		}
