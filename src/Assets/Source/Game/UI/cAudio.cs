@@ -82,7 +82,7 @@ public static class cAudio
 		{
 			if (cUI.activeId == cUI.UI.quest || cUI.activeId == cUI.UI.questCard)
 				music = audioRefs.BGMusicQuest;
-			else if (cMasterPrefs.Instance.TableId == 1)
+			else if (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE)
 				music = audioRefs.BGMusicJungle;
 			else
 				music = audioRefs.BGMusicOcean;
