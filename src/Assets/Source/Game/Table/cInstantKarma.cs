@@ -40,26 +40,26 @@ public static class cInstantKarma {
 		cHudDialogs.CloseInstantKarmaDialog();
 
 		switch (karmaType) {
-			case 1: cTableShields.LaunchShields(); break;
-			case 2: cTable.DoCoinQuake(); break;
-			case 3: cTable.DoMegaDozer(); break;
-			case 4: cTableCannon.Launch(); break;
-			case 5: cTable.DoTornado(); break;
-			case 6: cTable.DoCoinQuakeEgypt(); break;
-			case 7: cTable.DoPigme(); break;
-			case 8: cTable.ActivateAngryMonkeyMegaDozer(); break;
-			case 9: cTable.DoFence(); break;
-			case 10: cTable.DoSpirt(); break;
+			case (int)cTableCurrentKarmas.KarmaType.Shield: cTableShields.LaunchShields(); break;
+			case (int)cTableCurrentKarmas.KarmaType.Quake: cTable.DoCoinQuake(); break;
+			case (int)cTableCurrentKarmas.KarmaType.MegaDozer: cTable.DoMegaDozer(); break;
+			case (int)cTableCurrentKarmas.KarmaType.Cannon: cTableCannon.Launch(); break;
+			case (int)cTableCurrentKarmas.KarmaType.Tornado: cTable.DoTornado(); break;
+			case (int)cTableCurrentKarmas.KarmaType.AngryStorm: cTable.DoCoinQuakeEgypt(); break;
+			case (int)cTableCurrentKarmas.KarmaType.PigmyAmbush: cTable.DoPigme(); break;
+			case (int)cTableCurrentKarmas.KarmaType.AngryGod: cTable.ActivateAngryMonkeyMegaDozer(); break;
+			case (int)cTableCurrentKarmas.KarmaType.WoodFence: cTable.DoFence(); break;
+			case (int)cTableCurrentKarmas.KarmaType.SpiritCall: cTable.DoSpirt(); break;
 		}
 	}
 
 	static bool IsFreeTry (int karmaType) {
 		cMasterPrefs prefs = cMasterPrefs.Instance;
 		switch (karmaType) {
-			case 7: return !prefs.InstantKarmaFreeTryGumBall;
-			case 8: return !prefs.InstantKarmaFreeTryMegaDozer;
-			case 9: return !prefs.InstantKarmaFreeTryCandyWalls;
-			case 10: return !prefs.InstantKarmaFreeTryCocaWind;
+			case (int)cTableCurrentKarmas.KarmaType.PigmyAmbush: return !prefs.InstantKarmaFreeTryGumBall;
+			case (int)cTableCurrentKarmas.KarmaType.AngryGod: return !prefs.InstantKarmaFreeTryMegaDozer;
+			case (int)cTableCurrentKarmas.KarmaType.WoodFence: return !prefs.InstantKarmaFreeTryCandyWalls;
+			case (int)cTableCurrentKarmas.KarmaType.SpiritCall: return !prefs.InstantKarmaFreeTryCocaWind;
 		}
 		return false;
 	}
