@@ -26,7 +26,7 @@ public static class cDevSpawner {
 	}
 
 	public static void PrizeSpawn () {
-		Spawn(new Vector3(-2.85f, 11f, 2f));
+		Spawn(new Vector3(-2.85f, cSpawner.dropHeight, 2f));
 	}
 
 	public static void EdgeSpawn () {

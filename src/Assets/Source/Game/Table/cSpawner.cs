@@ -25,7 +25,7 @@ public static class cSpawner {
 
 	const string keyCount = "SavedSpawnCount";
 	const float saveInterval = 1f;
-	const float dropHeight = 11f;
+	public const float dropHeight = 11f;
 
 	public static void Initialize () {
 		coinRefData = GameObject.Find("InactiveReferences").GetComponent<pInactiveReferences>();
