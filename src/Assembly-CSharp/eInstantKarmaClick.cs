@@ -9,19 +9,19 @@ public class eInstantKarmaClick : MonoBehaviour
 	{
 		gSimulation.isMenuRedirected = false;
 		cInstantKarma.GetInstantKarma(karmaType);
-        if(karmaType == 7)
+        if(karmaType == (int)cTableCurrentKarmas.KarmaType.PigmyAmbush)
         {
             cMasterPrefs.Instance.InstantKarmaFreeTryGumBall = true;
         }
-        if (karmaType == 9)
+        if (karmaType == (int)cTableCurrentKarmas.KarmaType.WoodFence)
         {
             cMasterPrefs.Instance.InstantKarmaFreeTryCandyWalls = true;
         }
-        if (karmaType == 8)
+        if (karmaType == (int)cTableCurrentKarmas.KarmaType.AngryGod)
         {
             cMasterPrefs.Instance.InstantKarmaFreeTryMegaDozer = true;
         }
-        if (karmaType == 10)
+        if (karmaType == (int)cTableCurrentKarmas.KarmaType.SpiritCall)
         {
             cMasterPrefs.Instance.InstantKarmaFreeTryCocaWind = true;
         }

@@ -18,61 +18,61 @@ public class eKarmaClicked : MonoBehaviour
 			if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.Cannon) 
 			{
 				karmaName = "CoinCannon";
-				karmaType = 4;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.Cannon;
 				cTableCannon.Launch();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.Shield)
 			{
 				karmaName = "CoinShield";
-				karmaType = 1;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.Shield;
 				cTableShields.LaunchShields();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.MegaDozer) 
 			{
 				karmaName = "MegaDozer";
-				karmaType = 3;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.MegaDozer;
 				cTable.DoMegaDozer();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.Quake) 
 			{
 				karmaName = "CoinQuake";
-				karmaType = 2;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.Quake;
 				cTable.DoCoinQuake();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.Tornado) 
 			{
 				karmaName = "Tornado";
-				karmaType = 5;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.Tornado;
 				cTable.DoTornado();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.PigmyAmbush) 
 			{
 				karmaName = "PigmyAmbush";
-				karmaType = 7;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.PigmyAmbush;
 				cTable.DoPigme();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.WoodFence) 
 			{
 				karmaName = "JungleFence";
-				karmaType = 9;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.WoodFence;
 				cTable.DoFence();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.AngryGod) 
 			{
 				karmaName = "MonkeyMegaDozer";
-				karmaType = 8;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.AngryGod;
 				cTable.ActivateAngryMonkeyMegaDozer();
 			}
 			else if(currentTableKarmaType == (int)cTableCurrentKarmas.KarmaType.AngryStorm) 
 			{
 				karmaName = "MonkeyDrum";
-				karmaType = 6;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.AngryStorm;
 				cTable.DoCoinQuakeEgypt();
 			}
 			else if(currentTableKarmaType ==  (int)cTableCurrentKarmas.KarmaType.SpiritCall) 
 			{
 				karmaName = "SpiritCall";
-				karmaType = 10;
+				karmaType = (int)cTableCurrentKarmas.KarmaType.SpiritCall;
 				cTable.DoSpirt();
 			}
 
