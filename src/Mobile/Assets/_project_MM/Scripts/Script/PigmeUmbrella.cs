@@ -84,8 +84,8 @@ public class PigmeUmbrella : MonoBehaviour
 
     public void PigmyKarmaEnded() 
     {
-        float fill = Mathf.Min(100, cTableCurrentKarmas.GetKarmaFillForTable(1));
-        if (cTable.IsJungleTable() && fill >= gEconomy.generalSettings.minKarma && cTableCurrentKarmas.GetKarmaTypeForTable(1) == (int)FlipType.tUmbrella)
+        float fill = Mathf.Min(100, cTableCurrentKarmas.GetKarmaFillForTable((int)gConstants.TableId.JUNGLE));
+        if (cTable.IsJungleTable() && fill >= gEconomy.generalSettings.minKarma && cTableCurrentKarmas.GetKarmaTypeForTable((int)gConstants.TableId.JUNGLE) == (int)FlipType.tUmbrella)
         {
             ActivePigme();
         }
