@@ -48,8 +48,8 @@ public class eTornado : MonoBehaviour
 		collPath[0] = new Vector3(-2.8f, pushCollider.transform.localPosition.y , pushCollider.transform.localPosition.z);
 		collPath[1] = new Vector3(-2.8f, pushCollider.transform.localPosition.y, 6.0f);
 
-		float num = Random.Range(0, 4);
-		if(num < 2)
+		float randomDirection = Random.Range(0, 4);
+		if(randomDirection < 2)
 			args.Add("path", path);
 		else
 			args.Add("path", pathLeft);
