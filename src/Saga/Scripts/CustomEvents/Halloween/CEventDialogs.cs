@@ -31,7 +31,7 @@ public static class CEventDialogs
         boxesInstantiated = new List<GameObject>();
         for (int i = 1; i < 4; i++)
         {
-            GameObject Box = (GameObject)UnityEngine.Object.Instantiate(multiPowerRefs.Box);
+            GameObject Box = UnityEngine.Object.Instantiate(multiPowerRefs.Box);
             Box.transform.parent = multiPowerRefs.screen1.transform;
             boxesInstantiated.Add(Box);
             Box.GetComponent<eMultiPowerBoxClick>().boxNum = (i-1);

@@ -107,7 +107,7 @@ public class pQuestReferences : MonoBehaviour {
             tweenPosition.ResetToBeginning();
             tweenPosition.from = new Vector3(leftX, bottomY, 0.0f);
             tweenPosition.to = new Vector3(rightX, topY, 0.0f);
-            tweenPosition.duration = (float)duration;
+            tweenPosition.duration = duration;
             tweenPosition.style = UITweener.Style.Once;
             tweenPosition.Play(true);
         }
@@ -122,7 +122,7 @@ public class pQuestReferences : MonoBehaviour {
             tweenPosition.ResetToBeginning();
             tweenPosition.from = new Vector3(rightX, bottomY, 0.0f);
             tweenPosition.to = new Vector3(leftX, topY, 0.0f);
-            tweenPosition.duration = (float)duration;
+            tweenPosition.duration = duration;
             tweenPosition.style = UITweener.Style.Once;
             tweenPosition.Play(true);
         }
@@ -137,7 +137,7 @@ public class pQuestReferences : MonoBehaviour {
     void runFishAnimation() {
         UISpriteAnimation animScript = FishObject.GetComponentInChildren<UISpriteAnimation>();
         if (animScript != null && animScript.isPlaying == false) {
-            int randomRotation = (int)UnityEngine.Random.Range(1, 5);
+            int randomRotation = UnityEngine.Random.Range(1, 5);
             if (randomRotation > 1)
             {
                 FishObject.transform.localScale = new Vector3(FishObject.transform.localScale.x * -1, FishObject.transform.localScale.y, FishObject.transform.localScale.z);
