@@ -103,23 +103,23 @@ public static class CEventDialogs
             }
             foreach (int powerupId in multiPowersIds)
             {
-                if (powerupId == 7)
+                if (powerupId == (int)cTableCurrentKarmas.KarmaType.PigmyAmbush)
                 {
                     cTable.DoEventPigme(3);
                 }
-                else if (powerupId == 9)
+                else if (powerupId == (int)cTableCurrentKarmas.KarmaType.WoodFence)
                 {
                     cTableFence.LaunchEventFenceShield(3);
                 }
-                else if (powerupId == 8)
+                else if (powerupId == (int)cTableCurrentKarmas.KarmaType.AngryGod)
                 {
                     cTable.ActivateEventAngryMonkeyMegaDozer(3);
                 }
-                else if (powerupId == 6)
+                else if (powerupId == (int)cTableCurrentKarmas.KarmaType.AngryStorm)
                 {
                     cTable.DoEventCoinQuakeEgypt(3);
                 }
-                else if(powerupId == 10)
+                else if(powerupId == (int)cTableCurrentKarmas.KarmaType.SpiritCall)
                 {
                     cTable.DoEventSpirt(3);
                 }
