@@ -57,15 +57,15 @@ public class eBumperSaleOffer : MonoBehaviour
         {
             if (runOnce == true)
             {
-                tempB = UnityEngine.Random.Range(0, 100);
+                bundleRoll = UnityEngine.Random.Range(0, 100);
                 runOnce = false;
             }
 
-            if (tempB < 8)
+            if (bundleRoll < 8)
             {
                 return "IBundle";
             }
-            else if (tempB < 15 && tempB > 7)
+            else if (bundleRoll < 15 && bundleRoll > 7)
             {
                 return "EBundle";
             }
@@ -82,7 +82,7 @@ public class eBumperSaleOffer : MonoBehaviour
 
 
     static bool runOnce = true;
-    static int tempB = 999;
+    static int bundleRoll = 999;
 	
 	void Awake()
 	{
