@@ -43,8 +43,7 @@ public class eSpecialSaleOffer : MonoBehaviour
             }
             else
             {
-                int tempRand = UnityEngine.Random.Range(0, 100);
-                if (tempRand < 30)
+                if (UnityEngine.Random.Range(0, 100) < 30)
                 {
                     showEBundle = true;
                 }
