@@ -223,7 +223,7 @@ public static class cTable {
     }
 
     public static void DoTornado () {
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         mTornado tornadoData = cData.GetTornadoInfo();
         tornado.initializeTornado(tornadoData);
@@ -231,7 +231,7 @@ public static class cTable {
 
     public static void DoSpirt () {
         spiritCall = true;
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         mTornado tornadoData = cData.GetSpirtInfo();
         tornado.initializeTornado(tornadoData);
@@ -239,7 +239,7 @@ public static class cTable {
 
     public static void DoEventSpirt (int level) {
         spiritCall = true;
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         gTornadoSettings.initialize();
         mTornado tornadoData = gTornadoSettings.tornadoList[level + 1];
@@ -356,7 +356,7 @@ public static class cTable {
         if (!portalEnabled) {
             UnityEngine.Object obj = UnityEngine.Object.Instantiate(refs.pfx_portal, Vector3.zero,
                         Quaternion.Euler(0f, 0f, 0f));
-            portalPfx = (GameObject)(obj as GameObject);
+            portalPfx = obj as GameObject;
             portalEnabled = true;
             gSimulation.collectPortalCoins = true;
             refs.portalCollectZone.SetActive(true);
@@ -513,11 +513,11 @@ public static class cTable {
     }
 
     public static bool IsOceanTable () {
-        return ((int)cMasterPrefs.Instance.TableId == (int)gConstants.TableId.OCEAN);;
+        return (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.OCEAN);
     }
 
     public static bool IsJungleTable () {
-        return ((int)cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE);;
+        return (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE);
     }
 
 }
