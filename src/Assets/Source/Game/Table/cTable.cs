@@ -334,8 +334,7 @@ public static class cTable {
 
         if (cometImpact) {
             float t = (Time.time - cometStamp);
-            float amp = amplitude;
-            float shakeAmount = amp * Mathf.Cos(freq * t * twoPI) / Mathf.Exp(decay * t);
+            float shakeAmount = amplitude * Mathf.Cos(freq * t * twoPI) / Mathf.Exp(decay * t);
             quakePlate.MovePosition(plateOriginalPos + new Vector3(
                     0f, shakeAmount, shakeAmount));
             refs.cam.transform.position = camOriginalPos + new Vector3(
@@ -354,9 +353,8 @@ public static class cTable {
         portalStamp = Time.time;
         portalExpiry = portalStamp + expiry;
         if (!portalEnabled) {
-            UnityEngine.Object obj = UnityEngine.Object.Instantiate(refs.pfx_portal, Vector3.zero,
-                        Quaternion.Euler(0f, 0f, 0f));
-            portalPfx = obj as GameObject;
+            portalPfx = UnityEngine.Object.Instantiate(refs.pfx_portal, Vector3.zero,
+                        Quaternion.Euler(0f, 0f, 0f)) as GameObject;
             portalEnabled = true;
             gSimulation.collectPortalCoins = true;
             refs.portalCollectZone.SetActive(true);

@@ -189,14 +189,10 @@ public static class cTableCannon {
     }
 
     static void StartPFX (GameObject cannonFlare) {
-        ParticleSystem
-            awardPfx = cannonFlare.GetComponent<ParticleSystem>();
-        awardPfx.Play();
+        cannonFlare.GetComponent<ParticleSystem>().Play();
     }
     static void StopPFX (GameObject cannonFlare) {
-        ParticleSystem
-            awardPfx = cannonFlare.GetComponent<ParticleSystem>();
-        awardPfx.Stop(true);
+        cannonFlare.GetComponent<ParticleSystem>().Stop(true);
     
     }
 }
