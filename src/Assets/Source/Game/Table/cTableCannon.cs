@@ -39,7 +39,7 @@ public static class cTableCannon {
         }
         if (coinsLeft > 0
                 && (Time.time - fireStamp) > fireDelay
-                && cQuestData.IsQuestCardRevealed(1)) {
+                && cQuestData.IsQuestCardRevealed((int)cQuestData.Quest.cannonBallSuper)) {
             DisableAllFlares();
             FireCoins();
         }
