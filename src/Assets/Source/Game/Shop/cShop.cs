@@ -237,7 +237,7 @@ public static class cShop
 
             refs.coinsTabs[i].priceLbl.text = "￥" + coinPrice.ToString("F2");
 
-            var cnt = (int)(25 * (int)(Mathf.Ceil(coinPrice)));
+            var cnt = 25 * (int)(Mathf.Ceil(coinPrice));
 
             // The percentage extra is being calculated from price to put in label 
             var px = (float)(refs.coinsTabs[i].Qunatity - cnt) / (float)cnt * 100;
