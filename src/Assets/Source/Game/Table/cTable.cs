@@ -223,7 +223,7 @@ public static class cTable {
     }
 
     public static void DoTornado () {
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         mTornado tornadoData = cData.GetTornadoInfo();
         tornado.initializeTornado(tornadoData);
@@ -231,7 +231,7 @@ public static class cTable {
 
     public static void DoSpirt () {
         spiritCall = true;
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         mTornado tornadoData = cData.GetSpirtInfo();
         tornado.initializeTornado(tornadoData);
@@ -239,7 +239,7 @@ public static class cTable {
 
     public static void DoEventSpirt (int level) {
         spiritCall = true;
-        GameObject tornadoPFX = (GameObject)((Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado"))).gameObject;
+        GameObject tornadoPFX = Transform.Instantiate(refs.tornado).transform.FindChild("pfx_tornado").gameObject;
         eTornado tornado = tornadoPFX.GetComponent<eTornado>();
         gTornadoSettings.initialize();
         mTornado tornadoData = gTornadoSettings.tornadoList[level + 1];
@@ -334,8 +334,7 @@ public static class cTable {
 
         if (cometImpact) {
             float t = (Time.time - cometStamp);
-            float amp = amplitude;
-            float shakeAmount = amp * Mathf.Cos(freq * t * twoPI) / Mathf.Exp(decay * t);
+            float shakeAmount = amplitude * Mathf.Cos(freq * t * twoPI) / Mathf.Exp(decay * t);
             quakePlate.MovePosition(plateOriginalPos + new Vector3(
                     0f, shakeAmount, shakeAmount));
             refs.cam.transform.position = camOriginalPos + new Vector3(
@@ -354,9 +353,8 @@ public static class cTable {
         portalStamp = Time.time;
         portalExpiry = portalStamp + expiry;
         if (!portalEnabled) {
-            UnityEngine.Object obj = UnityEngine.Object.Instantiate(refs.pfx_portal, Vector3.zero,
-                        Quaternion.Euler(0f, 0f, 0f));
-            portalPfx = (GameObject)(obj as GameObject);
+            portalPfx = UnityEngine.Object.Instantiate(refs.pfx_portal, Vector3.zero,
+                        Quaternion.Euler(0f, 0f, 0f)) as GameObject;
             portalEnabled = true;
             gSimulation.collectPortalCoins = true;
             refs.portalCollectZone.SetActive(true);
@@ -513,11 +511,11 @@ public static class cTable {
     }
 
     public static bool IsOceanTable () {
-        return ((int)cMasterPrefs.Instance.TableId == (int)gConstants.TableId.OCEAN);;
+        return (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.OCEAN);
     }
 
     public static bool IsJungleTable () {
-        return ((int)cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE);;
+        return (cMasterPrefs.Instance.TableId == (int)gConstants.TableId.JUNGLE);
     }
 
 }

@@ -39,7 +39,7 @@ public static class cTableCannon {
         }
         if (coinsLeft > 0
                 && (Time.time - fireStamp) > fireDelay
-                && cQuestData.IsQuestCardRevealed(1)) {
+                && cQuestData.IsQuestCardRevealed((int)cQuestData.Quest.cannonBallSuper)) {
             DisableAllFlares();
             FireCoins();
         }
@@ -189,14 +189,10 @@ public static class cTableCannon {
     }
 
     static void StartPFX (GameObject cannonFlare) {
-        ParticleSystem
-            awardPfx = cannonFlare.GetComponent<ParticleSystem>();
-        awardPfx.Play();
+        cannonFlare.GetComponent<ParticleSystem>().Play();
     }
     static void StopPFX (GameObject cannonFlare) {
-        ParticleSystem
-            awardPfx = cannonFlare.GetComponent<ParticleSystem>();
-        awardPfx.Stop(true);
+        cannonFlare.GetComponent<ParticleSystem>().Stop(true);
     
     }
 }
